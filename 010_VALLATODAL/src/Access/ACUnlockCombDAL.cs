@@ -1,0 +1,14 @@
+using NHibernate;
+using NHibernate.Criterion;
+using VALLATO.Entities.Access;
+using VALLATO.DAL.Base;
+
+namespace VALLATO.DAL.Access
+{
+    /// <summary>
+    /// Adds no members; all data access for ACUnlockComb comes from BaseDAL.
+    /// </summary>
+    public class ACUnlockCombDAL : BaseDAL<ACUnlockComb>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using VALLATO.Entities.Attendance;
+using NHibernate;
+using NHibernate.Criterion;
+using VALLATO.DAL.Base;
+namespace VALLATO.DAL.Attendance
+{
+    /// <summary>
+    /// Adds no members; all data access for Timetable comes from BaseDAL.
+    /// </summary>
+    public class TimetableDAL : BaseDAL<Timetable>
+    {
+    }
+}

@@ -1,0 +1,325 @@
+namespace VALLATO.Global.Core
+{
+    /// <summary>
+    /// Numeric values may be stored or returned to callers; keep existing numbers when adding
+    /// codes.
+    /// </summary>
+    public enum ErrorCode
+    {
+        SAVESUCCEED = 0,
+        REPEATPIN = 101,
+        REPEATCARDNUMBER = 102,
+        REPEATID = 103,
+        REPEATIP = 104,
+        REPEATDOMAIN = 105,
+        REPEATNAME = 106,
+        REPEATACPRIVILEGE = 107,
+        HadAssigned = 108,
+        RepeatData = 109,
+
+        DataNotExist = 404,
+        SAVEFAILED = 999
+    }
+
+    public enum OperationMode
+    {
+        Salary,
+        Hours
+    }
+
+    public enum TemplateType
+    {
+        Password = 1,
+        FingerPrinter = 2,
+        Card = 3,
+    }
+
+    public enum TerminalAction
+    {
+        Door,
+        Alarm,
+        NewUser,
+        DeleteFinger,
+        EnrollFinger,
+        EnrollFace,
+        Identify
+    }
+
+    /// <summary>
+    /// Starts at 1, so a default (zero) value is not any named status.
+    /// </summary>
+    public enum TerminalStatus
+    {
+        Disabled = 1,
+        Enabled = 2,
+
+        Disconnected = 3,
+        Connected = 4,
+        Downloading = 5,
+        Alarming = 6,
+        DoorOpen = 7,
+        DoorClose = 8,
+    }
+
+    public enum TerminalOrder
+    {
+        Enable,
+        Disable,
+        Connect,
+        Disconnect,
+        Reboot,
+        PowerOff,
+
+        SyncTime,
+        SyncData,
+        DownloadLogs,
+        DownloadAttPhoto,
+
+        OpenDoor,
+
+        OpenSync,
+        CloseSync,
+
+        ResetPolicy,
+        MergePolicy
+    }
+
+    /// <summary>
+    /// 485 here refers to the serial link, which the Chinese comments on each member describe.
+    /// </summary>
+    public enum ST_ErrorCode
+    {
+        /// <summary>
+        /// 正确的
+        /// </summary>
+        Correct = 0,
+        /// <summary>
+        /// 没有打开485
+        /// </summary>
+        NotOpenZKProto = 1,
+        /// <summary>
+        /// 连接485失败
+        /// </summary>
+        ConnectZKProtoFailed = 2
+    }
+
+    /// <summary>
+    /// Values are not sequential; ZPad is 11 and MT100 is 2, so code must cast by value, not
+    /// position.
+    /// </summary>
+    public enum TerminalCategory
+    {
+        Linux = 1,
+
+        ZPad = 11,
+
+        MT100 = 2
+    }
+
+    public enum ScheduleCategory
+    {
+        Schedule,
+        TempSchedule,
+        Holiday,
+        OFFday
+    }
+
+    public enum ShiftCycleType
+    {
+        ///<summary>
+        /// 日
+        ///</summary>		
+        Day,
+        ///<summary>
+        /// 周
+        ///</summary>		
+        Week,
+        ///<summary>
+        /// 月
+        ///</summary>		
+        Month
+    }
+
+    public enum HolidayCycleType
+    {
+        ///<summary>
+        /// 固定日期模式
+        ///</summary>		
+        FixedDate,
+        /// <summary>
+	    /// 周期为年
+	    /// </summary>
+        CycleYear,
+        /// <summary>
+	    /// 周期内顺序
+	    /// </summary>
+        CycleDate
+    }
+
+    public enum LicenseType
+    {
+        DEMO,
+        PROFESSIONAL,
+        ADVANCED
+    }
+
+    /// <summary>
+    /// Member names are language codes; their order defines the underlying integers, so add new
+    /// languages at the end.
+    /// </summary>
+    public enum Languages
+    {
+        /// <summary>
+        /// English
+        /// </summary>
+        us,
+        /// <summary>
+        /// Spanish
+        /// </summary>
+        es,
+        /// <summary>
+        /// Arabic
+        /// </summary>
+        ar,
+        /// <summary>
+        /// French
+        /// </summary>
+        fr,
+        /// <summary>
+        /// Vietnam
+        /// </summary>
+        vn,
+        /// <summary>
+        /// Russian
+        /// </summary>
+        ru,
+        /// <summary>
+        /// Portuguese
+        /// </summary>
+        pt,
+        /// <summary>
+        /// Thai
+        /// </summary>
+        th,
+        /// <summary>
+        /// Japanese
+        /// </summary>
+        ja,
+        /// <summary>
+        /// German
+        /// </summary>
+        de,
+        /// <summary>
+        /// Chinese Simplified
+        /// </summary>
+        zh
+    }
+
+    /// <summary>
+    /// Values are implicit positions; inserting a member renumbers every later one, breaking any
+    /// stored or compared integer.
+    /// </summary>
+    public enum EnumSecondMenu
+    {
+        Guide,
+        Config,
+        EmailSet,
+        PlanTask,
+        User,
+        Role,
+        OperatorLog,
+        Database,
+        Companies,
+        Employees,
+        PayCode,
+        Group,
+        Timetable,
+        Shifts,
+        Schedule,
+        ExceptionAssign,
+        Calculate,
+        DeviceManagement,
+        TerminalGroup,
+        RealTime,
+        DataSync,
+        ImportExport,
+        workcode,
+        Punches,
+        Message,
+        ACTimezone,
+        ACGroup,
+        ACUnlockComb,
+        UserACPrivilege,
+        UploadACPrivilege,
+        OpenDoor,
+        AccessSettings,
+        EmployeeReport,
+        AttReport,
+        AccessReport,
+        SalaryExport,
+        Rules,
+        PayrollSettings,
+        PayDetails,
+        SalaryStructure,
+        LoanDetails,
+        ReimbursementDetails,
+        PayrollRecords,
+        SalaryReport
+    }
+
+    public enum GridType
+    {
+        Grid,
+        Card
+    }
+
+    /// <summary>
+    /// Implicit values starting at SQLite = 0; reorder only if no stored value depends on them.
+    /// </summary>
+    public enum DatabaseKind
+    {
+        SQLite,
+        PostgreSQL,
+        MSSQL,
+        MYSQL,
+        ORACLE
+    }
+
+    public enum ReportCategory
+    {
+        EmployeeReport,
+        AttReport,
+        AccessReport
+    }
+
+    public enum CalendarType
+    {
+       Normal,
+       Iran,
+       Arabia
+    }
+
+    /// <summary>
+    /// Starts at 1, so zero is not a valid config type.
+    /// </summary>
+    public enum ConfigType
+    {
+        EmailSet = 1, 
+        CollectionData = 2,
+        AttCalculate = 3,
+        SystemOption = 4
+    }
+
+    public enum RoleType
+    {
+        Normal,
+        Admin
+    }
+
+    public enum PaymentType
+    {
+        BankTransfer,
+        ChequeDD,
+        Cash
+    }
+}
