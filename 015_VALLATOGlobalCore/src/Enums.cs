@@ -7,6 +7,16 @@ namespace VALLATO.Global.Core
     public enum ErrorCode
     {
         SAVESUCCEED = 0,
+        // The parts spell success, failure, absence and duplication in several ways; each
+        // spelling shares the value of its outcome so a result tests the same under any of them.
+        Success = SAVESUCCEED,
+        SUCCESS = SAVESUCCEED,
+        SUCESS = SAVESUCCEED,
+        Successful = SAVESUCCEED,
+        OK = SAVESUCCEED,
+        ERROR_NONE = SAVESUCCEED,
+        ErrorNone = SAVESUCCEED,
+        OperationRealizationSucceeded = SAVESUCCEED,
         REPEATPIN = 101,
         REPEATCARDNUMBER = 102,
         REPEATID = 103,
@@ -16,15 +26,63 @@ namespace VALLATO.Global.Core
         REPEATACPRIVILEGE = 107,
         HadAssigned = 108,
         RepeatData = 109,
+        DuplicateValues = RepeatData,
+        DUPLICATE = RepeatData,
+        CreateDuplicateError = RepeatData,
+        NameDuplicate = RepeatData,
+        ErrorExist = RepeatData,
+        CODE_REPEAT = RepeatData,
+        CodeRepeat = RepeatData,
+        MsgCodeRepeat = RepeatData,
+        ERROR_PATH_EXIST = RepeatData,
+        DeptCodeExisted = RepeatData,
+        WORKCODE_EXIST = RepeatData,
+        areaCode_is_exist = RepeatData,
+        MsgExisted = 110,
+        LockerGroupInUse = MsgExisted,
+        UpdateCannotBeCompleteBecauseNrOfItemsNotZero = 111,
+        NullObject = 112,
 
         DataNotExist = 404,
-        SAVEFAILED = 999
+        DataNotFound = DataNotExist,
+        NotFound = DataNotExist,
+        NotFind = DataNotExist,
+        ErrorNotFind = DataNotExist,
+        DeptNotFind = DataNotExist,
+        NotExisted = DataNotExist,
+        NOTEXIST = DataNotExist,
+        NOT_EXIST = DataNotExist,
+        IS_NOT_EXIST = DataNotExist,
+        IdNotExist = DataNotExist,
+        EditDataNotExist = DataNotExist,
+        RECORD_NOT_EXIST = DataNotExist,
+        ERROR_ID_NOT_FOUND = DataNotExist,
+        EMPLOYEE_ENTRY_NOT_EXISTED = DataNotExist,
+        SAVEFAILED = 999,
+        FAILED = SAVEFAILED,
+        Failed = SAVEFAILED,
+        FAIL = SAVEFAILED,
+        FAILURE = SAVEFAILED,
+        OperateFail = SAVEFAILED,
+        OperationRealizationFailed = SAVEFAILED,
+        SAVE_EMPLOYEE_ERROR = SAVEFAILED,
+        DBError = SAVEFAILED,
+        DatabaseError = SAVEFAILED,
+        DataAccessException = SAVEFAILED,
+        ERROR_SERVER_ERROR = SAVEFAILED,
+        Unknown = SAVEFAILED,
+        ErrorUnknown = SAVEFAILED,
+        UNKNOW_ERROR = SAVEFAILED,
+        UNKOWN_ERROR = SAVEFAILED
     }
 
     public enum OperationMode
     {
         Salary,
-        Hours
+        Hours,
+        // A user taken from a device starts in the default mode.
+        UserPin = Salary,
+        OperationMode_2 = Salary
     }
 
     public enum TemplateType
@@ -32,6 +90,7 @@ namespace VALLATO.Global.Core
         Password = 1,
         FingerPrinter = 2,
         Card = 3,
+        ResidentedInDevice = FingerPrinter
     }
 
     public enum TerminalAction
@@ -42,7 +101,8 @@ namespace VALLATO.Global.Core
         DeleteFinger,
         EnrollFinger,
         EnrollFace,
-        Identify
+        Identify,
+        WriteAttendanceFromTerminal
     }
 
     /// <summary>
@@ -100,7 +160,20 @@ namespace VALLATO.Global.Core
         /// <summary>
         /// 连接485失败
         /// </summary>
-        ConnectZKProtoFailed = 2
+        ConnectZKProtoFailed = 2,
+        S_OK = Correct,
+        ZKProtocolNotOpen = NotOpenZKProto,
+        E_ControlSeverisNotOpened = NotOpenZKProto,
+        ConnectToIPFailed = ConnectZKProtoFailed,
+        E_Unknown = 3
+    }
+
+    /// <summary>
+    /// A terminal's stored state; 1 is active.
+    /// </summary>
+    public enum Terminal_State
+    {
+        NotActived = 0
     }
 
     /// <summary>
@@ -153,14 +226,18 @@ namespace VALLATO.Global.Core
         /// <summary>
 	    /// 周期内顺序
 	    /// </summary>
-        CycleDate
+        CycleDate,
+        Monthly = FixedDate,
+        Daily = CycleYear,
+        Cycle = CycleDate
     }
 
     public enum LicenseType
     {
         DEMO,
         PROFESSIONAL,
-        ADVANCED
+        ADVANCED,
+        NotApproved = -1
     }
 
     /// <summary>
@@ -264,7 +341,15 @@ namespace VALLATO.Global.Core
         LoanDetails,
         ReimbursementDetails,
         PayrollRecords,
-        SalaryReport
+        SalaryReport,
+        // Menu flags that modules check under their own names.
+        TimeSegment,
+        TimezoneAccess,
+        BreakSetup,
+        EnumCompanyEdit,
+        ReportOfSalary,
+        Configuration,
+        DBManager
     }
 
     public enum GridType
@@ -282,6 +367,7 @@ namespace VALLATO.Global.Core
         PostgreSQL,
         MSSQL,
         MYSQL,
+        MySQL = MYSQL,
         ORACLE
     }
 
@@ -296,7 +382,9 @@ namespace VALLATO.Global.Core
     {
        Normal,
        Iran,
-       Arabia
+       Arabia,
+       Windows = Normal,
+       GOR = Normal
     }
 
     /// <summary>
@@ -307,13 +395,15 @@ namespace VALLATO.Global.Core
         EmailSet = 1, 
         CollectionData = 2,
         AttCalculate = 3,
-        SystemOption = 4
+        SystemOption = 4,
+        Email = EmailSet
     }
 
     public enum RoleType
     {
         Normal,
-        Admin
+        Admin,
+        System = Admin
     }
 
     public enum PaymentType

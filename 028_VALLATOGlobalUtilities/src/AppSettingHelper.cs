@@ -1,0 +1,44 @@
+using System.Configuration;
+
+namespace VALLATO.Global.Utilities
+{
+    /// <summary>
+    /// Reads and writes the appSettings of the program's own config file (VALLATO.exe.config).
+    /// </summary>
+    public static class AppSettingHelper
+    {
+        /// <summary>
+        /// A key that is not set gives null.
+        /// </summary>
+        public static string GetAppSetElement(string key)
+        {
+            ConfigurationManager.RefreshSection("appSettings");
+            return ConfigurationManager.AppSettings[key];
+        }
+
+        public static bool GetAppSetElement(string key, string expected)
+        {
+            return GetAppSetElement(key) == expected;
+        }
+
+        public static void SetConfigurations(string key, string value)
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            if (config.AppSettings.Settings[key] == null)
+                config.AppSettings.Settings.Add(key, value);
+            else
+                config.AppSettings.Settings[key].Value = value;
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+        }
+
+        /// <summary>
+        /// The last calculated range, as the calculation stored it; empty when none is stored.
+        /// </summary>
+        public static void GetCalculateDate(out string from, out string to)
+        {
+            from = GetAppSetElement("CalculateDateFrom");
+            to = GetAppSetElement("CalculateDateTo");
+        }
+    }
+}

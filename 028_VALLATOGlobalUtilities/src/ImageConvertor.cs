@@ -1,0 +1,30 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+
+namespace VALLATO.Global.Utilities
+{
+    public class ImageConvertor
+    {
+        public static Image FromBytes(byte[] data)
+        {
+            if (data == null || data.Length == 0)
+                return null;
+            using (MemoryStream ms = new MemoryStream(data))
+            {
+                return new Bitmap(Image.FromStream(ms));
+            }
+        }
+
+        public static byte[] ToBytes(Image image)
+        {
+            if (image == null)
+                return null;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                image.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+    }
+}
