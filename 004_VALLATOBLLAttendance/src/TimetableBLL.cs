@@ -56,9 +56,9 @@ namespace VALLATO.BLL.Attendance
         /// </summary>
         public List<Timetable> GetAllTimetableBreak()
         {
-            // Fetching both collections in one query multiplies the joined rows; "distinct" still
-            // returns each timetable once.
-            string sql = "select distinct t from Timetable t  left join fetch t.break_timetableList left join fetch t.flexibleTimetableList ";
+            // One bag per query can be fetched; the flexible list loads with the timetable.
+            // "distinct" returns each timetable once.
+            string sql = "select distinct t from Timetable t  left join fetch t.break_timetableList ";
             return new List<Timetable>(timeTableDal.GetEntities(sql, null));
         }
         /// <summary>

@@ -73,9 +73,8 @@ namespace VALLATO.BLL.HR
 
         public Company GetFirstCompany()
         {
-            string hql = " from Company c left join fetch c.holidayList hoList "
-                        +" left join fetch c.payclassList pcList "
-                        + " left join fetch c.attendanceRuleList attRuleList ";
+            // One bag per query can be fetched; the pay classes and rules load with the company.
+            string hql = " from Company c left join fetch c.holidayList hoList ";
             IList<Company> clist= companyDAL.GetEntities(hql,null);
 
             // Fetch joins can repeat the company once per joined row, so only the first entry is

@@ -119,7 +119,7 @@ namespace VALLATO.BLL.HR
                 DeptPushqueue deptpush = new DeptPushqueue();
                 // The queue gets the outcome even on failure. needpush and isOpSuccess are passed
                 // through for SaveData to act on.
-                deptpush.SaveData(department, EnumCRUD.Create, needpush, isOpSuccess);
+                deptpush.SaveData(department, EnumCRUD.add, needpush, isOpSuccess);
                 return isOpSuccess ? ErrorCode.Success : ErrorCode.OperateFail;
             }
             catch
@@ -141,7 +141,7 @@ namespace VALLATO.BLL.HR
                 bool isOpSuccess = departmentDAL.BatchAddEntity(departmentList);
 
                 DeptPushqueue deptpush = new DeptPushqueue();
-                deptpush.SaveData(departmentList, EnumCRUD.Create, needpush, isOpSuccess);
+                deptpush.SaveData(departmentList, EnumCRUD.add, needpush, isOpSuccess);
                 return isOpSuccess;
             }
             catch
@@ -170,7 +170,7 @@ namespace VALLATO.BLL.HR
                 bool isOpSuccess = departmentDAL.Update(department);
 
                 DeptPushqueue deptpush = new DeptPushqueue();
-                deptpush.SaveData(department, EnumCRUD.Update, needpush, isOpSuccess);
+                deptpush.SaveData(department, EnumCRUD.update, needpush, isOpSuccess);
                 return isOpSuccess ? ErrorCode.Success : ErrorCode.OperateFail;
             }
             catch
@@ -190,7 +190,7 @@ namespace VALLATO.BLL.HR
             {
                 bool isOpSuccess = departmentDAL.BatchUpdateEntity(departmentList);
                 DeptPushqueue deptpush = new DeptPushqueue();
-                deptpush.SaveData(departmentList, EnumCRUD.Update, needpush, isOpSuccess);
+                deptpush.SaveData(departmentList, EnumCRUD.update, needpush, isOpSuccess);
                 return isOpSuccess;
             }
             catch
@@ -218,7 +218,7 @@ namespace VALLATO.BLL.HR
             bool isOpSuccess = departmentDAL.DeleteDepartment(department);
 
             DeptPushqueue deptpush = new DeptPushqueue();
-            deptpush.SaveData(department, EnumCRUD.Delete, needpush, isOpSuccess);
+            deptpush.SaveData(department, EnumCRUD.delete, needpush, isOpSuccess);
 
             return isOpSuccess ? ErrorCode.Success : ErrorCode.OperateFail;
         }
@@ -254,7 +254,7 @@ namespace VALLATO.BLL.HR
             if (deptpush.bWDMSyncData)
             {
                 List<Department> depts = GetDepartmentsByIds(departmentIDs);
-                deptpush.SaveData(depts, EnumCRUD.Delete, needpush, true);
+                deptpush.SaveData(depts, EnumCRUD.delete, needpush, true);
             }
 
             // The count returned is whatever the DAL reports for this delete alone. The employee
@@ -272,7 +272,7 @@ namespace VALLATO.BLL.HR
                 DeptPushqueue deptpush = new DeptPushqueue();
                 // A delete counts as successful for the push queue only when at least one row was
                 // removed.
-                deptpush.SaveData(departmentList, EnumCRUD.Delete, needpush, result > 0);
+                deptpush.SaveData(departmentList, EnumCRUD.delete, needpush, result > 0);
                 return result;
             }
             catch

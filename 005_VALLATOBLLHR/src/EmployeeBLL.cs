@@ -223,7 +223,7 @@ namespace VALLATO.BLL.HR
                     new EmployeeHolidayBLL().AddEmpHDayWhenNewEmp(employee);
                 }
                 EmpPushqueue bEmpPushQueue = new EmpPushqueue();
-                bEmpPushQueue.SaveData(employee, EnumCRUD.CREATE, needpush, bSucc);
+                bEmpPushQueue.SaveData(employee, EnumCRUD.add, needpush, bSucc);
                 return errorCode;
             }
             catch
@@ -265,7 +265,7 @@ namespace VALLATO.BLL.HR
                     }
                 }
                 EmpPushqueue bEmpPushQueue = new EmpPushqueue();
-                bEmpPushQueue.SaveData(employeeList, EnumCRUD.CREATE, true, bSucc);
+                bEmpPushQueue.SaveData(employeeList, EnumCRUD.add, true, bSucc);
                 return bSucc;
             }
             catch
@@ -303,7 +303,7 @@ namespace VALLATO.BLL.HR
                     bool bSucc = employeeDAL.Update(employee);
 
                     EmpPushqueue bEmpPushQueue = new EmpPushqueue();
-                    bEmpPushQueue.SaveData(employee, EnumCRUD.UPDATE, needpush, bSucc);
+                    bEmpPushQueue.SaveData(employee, EnumCRUD.update, needpush, bSucc);
 
                     return bSucc == true ? ErrorCode.SUCCESS : ErrorCode.SAVE_EMPLOYEE_ERROR;
                 }
@@ -338,7 +338,7 @@ namespace VALLATO.BLL.HR
                 bool bSucc = employeeDAL.BatchUpdateEntity(employeeList);
 
                 EmpPushqueue bEmpPushQueue = new EmpPushqueue();
-                bEmpPushQueue.SaveData(employeeList, EnumCRUD.UPDATE, needpush, bSucc);
+                bEmpPushQueue.SaveData(employeeList, EnumCRUD.update, needpush, bSucc);
                 return bSucc;
             }
             catch
@@ -364,7 +364,7 @@ namespace VALLATO.BLL.HR
                     bool bSucc = employeeDAL.Delete(employee);
 
                     EmpPushqueue bEmpPushQueue = new EmpPushqueue();
-                    bEmpPushQueue.SaveData(employee, EnumCRUD.DELETE, needpush, bSucc);
+                    bEmpPushQueue.SaveData(employee, EnumCRUD.delete, needpush, bSucc);
 
                     return bSucc == true ? ErrorCode.SUCCESS : ErrorCode.SAVE_EMPLOYEE_ERROR;
                 }
@@ -379,7 +379,7 @@ namespace VALLATO.BLL.HR
             {
                 int count = employeeDAL.BatchDeleteEntity(employeeList);
                 EmpPushqueue bEmpPushQueue = new EmpPushqueue();
-                bEmpPushQueue.SaveData(employeeList, EnumCRUD.DELETE, needpush, count>0);
+                bEmpPushQueue.SaveData(employeeList, EnumCRUD.delete, needpush, count>0);
                 return count;
             }
             catch
@@ -437,7 +437,7 @@ namespace VALLATO.BLL.HR
             if (empPushQueue.bWDMSyncData)
             {
                 List<Employee> tempEmps = GetMainFields2(string.Format(" where e.id in ({0})", ids));
-                empPushQueue.SaveData(tempEmps, EnumCRUD.DELETE, needpush, bSucess);
+                empPushQueue.SaveData(tempEmps, EnumCRUD.delete, needpush, bSucess);
             }
 
             //最后删除永久员工

@@ -57,7 +57,7 @@ namespace VALLATO.BLL.HR
                 // The push queue is told whether the insert succeeded, so a queue entry is
                 // recorded even when the save failed; the flag travels with it instead of skipping
                 // the call.
-                templatePushqueue.SaveData(template, EnumCRUD.CREATE, needpush, flag);
+                templatePushqueue.SaveData(template, EnumCRUD.add, needpush, flag);
                 return flag ? ErrorCode.SUCCESS : ErrorCode.UNKOWN_ERROR;
             }
             catch
@@ -74,7 +74,7 @@ namespace VALLATO.BLL.HR
                 // handed to the push queue, so every item is queued with a single success value.
                 bool result = templateDAL.BatchAddEntity(templateList);
                 TemplatePushqueue templatePushqueue = new TemplatePushqueue();
-                templatePushqueue.SaveData(templateList, EnumCRUD.CREATE, needpush, result);
+                templatePushqueue.SaveData(templateList, EnumCRUD.add, needpush, result);
                 return result;
             }
             catch (Exception ex)
@@ -94,7 +94,7 @@ namespace VALLATO.BLL.HR
                
                 bool result = templateDAL.BatchUpdateEntity(templateList);
                 TemplatePushqueue templatePushqueue = new TemplatePushqueue();
-                templatePushqueue.SaveData(templateList, EnumCRUD.UPDATE, needpush, result);
+                templatePushqueue.SaveData(templateList, EnumCRUD.update, needpush, result);
                 return result;
             }
             catch
@@ -118,7 +118,7 @@ namespace VALLATO.BLL.HR
                 TemplatePushqueue templatePushqueue = new TemplatePushqueue();
                 // A delete counts as successful for the push queue only when at least one row was
                 // removed, so zero affected rows is reported as a failure.
-                templatePushqueue.SaveData(templateList, EnumCRUD.DELETE, needpush, result > 0);
+                templatePushqueue.SaveData(templateList, EnumCRUD.delete, needpush, result > 0);
                 return result;
             }
             catch
@@ -147,7 +147,7 @@ namespace VALLATO.BLL.HR
             // from the DAL or push queue reaches the caller.
             bool result = templateDAL.Update(template);
             TemplatePushqueue templatePushqueue = new TemplatePushqueue();
-            templatePushqueue.SaveData(template, EnumCRUD.UPDATE, needpush, result);
+            templatePushqueue.SaveData(template, EnumCRUD.update, needpush, result);
             return result ? ErrorCode.SUCCESS : ErrorCode.UNKOWN_ERROR;
         }
 
@@ -167,7 +167,7 @@ namespace VALLATO.BLL.HR
 
             bool result = templateDAL.Delete(template);
             TemplatePushqueue templatePushqueue = new TemplatePushqueue();
-            templatePushqueue.SaveData(template, EnumCRUD.DELETE, needpush, result);
+            templatePushqueue.SaveData(template, EnumCRUD.delete, needpush, result);
             return result ? ErrorCode.SUCCESS : ErrorCode.UNKOWN_ERROR;
         }
 

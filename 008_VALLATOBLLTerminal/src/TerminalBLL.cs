@@ -49,7 +49,7 @@ namespace VALLATO.BLL.Terminal
                 //插入wdms推送队列
 
                 TerminalPushqueue pushTerminalBll = new TerminalPushqueue();
-                pushTerminalBll.SaveData(terminal, EnumCRUD.Create, needpush,result);
+                pushTerminalBll.SaveData(terminal, EnumCRUD.add, needpush,result);
 
                 return result ? ErrorCode.SUCCESS : ErrorCode.UNKNOW_ERROR;
                 
@@ -71,7 +71,7 @@ namespace VALLATO.BLL.Terminal
             {
                 bool result = terminalDAL.BatchAddEntity(TerminalList);
                 TerminalPushqueue pushTerminalBll = new TerminalPushqueue();
-                pushTerminalBll.SaveData(TerminalList, EnumCRUD.Create, needPush, result);
+                pushTerminalBll.SaveData(TerminalList, EnumCRUD.add, needPush, result);
                 return result;
             }
             catch
@@ -95,7 +95,7 @@ namespace VALLATO.BLL.Terminal
                 }
                 bool result = terminalDAL.Update(Terminal);
                 TerminalPushqueue pushTerminalBll = new TerminalPushqueue();
-                pushTerminalBll.SaveData(Terminal, EnumCRUD.Update, needpush, result);
+                pushTerminalBll.SaveData(Terminal, EnumCRUD.update, needpush, result);
                 return result ? ErrorCode.SUCCESS : ErrorCode.UNKNOW_ERROR;
             }
             catch
@@ -115,7 +115,7 @@ namespace VALLATO.BLL.Terminal
             {
                 bool result = terminalDAL.BatchUpdateEntity(TerminalList);
                 TerminalPushqueue pushTerminalBll = new TerminalPushqueue();
-                pushTerminalBll.SaveData(TerminalList, EnumCRUD.Update, needpush, result);
+                pushTerminalBll.SaveData(TerminalList, EnumCRUD.update, needpush, result);
                 return result;
             }
             catch
@@ -140,7 +140,7 @@ namespace VALLATO.BLL.Terminal
                 bool result = terminalDAL.Delete(Terminal);
 
                 TerminalPushqueue pushTerminalBll = new TerminalPushqueue();
-                pushTerminalBll.SaveData(Terminal, EnumCRUD.Delete, needpush, result);
+                pushTerminalBll.SaveData(Terminal, EnumCRUD.delete, needpush, result);
 
                 return result ? ErrorCode.SUCCESS : ErrorCode.UNKNOW_ERROR;
             }
@@ -166,7 +166,7 @@ namespace VALLATO.BLL.Terminal
                BatchDeleteTerminal(IDs);
 
                 TerminalPushqueue pushTerminalBll = new TerminalPushqueue();
-                pushTerminalBll.SaveData(TerminalList, EnumCRUD.Delete, needpush, true);
+                pushTerminalBll.SaveData(TerminalList, EnumCRUD.delete, needpush, true);
                 return TerminalList.Count;
             }
             catch
@@ -220,7 +220,7 @@ namespace VALLATO.BLL.Terminal
             if (pushTerminalBll.bWDMSyncData)
             {
                 var terminallist = GetTerminalByType(type);
-                pushTerminalBll.SaveData(terminallist, EnumCRUD.Delete, needpush, true);
+                pushTerminalBll.SaveData(terminallist, EnumCRUD.delete, needpush, true);
             }
 
             int i = terminalDAL.CreateSQLQuery(sqlstr, null);

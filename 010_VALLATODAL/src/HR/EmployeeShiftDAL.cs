@@ -5,7 +5,6 @@ using System.Data;
 using VALLATO.DAL.Base;
 using VALLATO.Entities;
 using VALLATO.Entities.HR;
-using VALLATO.Global.Utilities.QueryUtility;
 using NHibernate.Criterion;
 using VALLATO.Log;
 using NHibernate;

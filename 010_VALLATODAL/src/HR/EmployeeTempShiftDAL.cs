@@ -5,7 +5,6 @@ using System.Data;
 using VALLATO.DAL.Base;
 using VALLATO.Entities.HR;
 using VALLATO.Entities;
-using VALLATO.Global.Utilities.QueryUtility;
 using NHibernate.Criterion;
 using NHibernate;
 using VALLATO.Log;
@@ -33,7 +32,7 @@ namespace VALLATO.DAL.HR
                     {
                         List<EmployeeTempShift> list = s.QueryOver<EmployeeTempShift>()
                         .WhereRestrictionOn(p => p.employee).IsInG(emplst)
-                        .Where(p => p.schDate <= startDate && p.schDate >= endDate)
+                        .Where(p => p.schDate >= startDate && p.schDate <= endDate)
                         .OrderBy(p => p.employee).Asc.List() as List<EmployeeTempShift>;
                         return list;
                     }
@@ -41,7 +40,7 @@ namespace VALLATO.DAL.HR
                     {
                         List<EmployeeTempShift> empTempShiftList = new List<EmployeeTempShift>();
                         List<EmployeeTempShift> estlist = s.QueryOver<EmployeeTempShift>()
-               .Where(p => p.schDate <= startDate && p.schDate >= endDate)
+               .Where(p => p.schDate >= startDate && p.schDate <= endDate)
                 .OrderBy(p => p.employee).Asc.List() as List<EmployeeTempShift>;
                         // Iterating the ordered query result keeps the employee ordering in the
                         // filtered list.
@@ -58,7 +57,7 @@ namespace VALLATO.DAL.HR
                 else
                 {
                     List<EmployeeTempShift> list = s.QueryOver<EmployeeTempShift>()
-                        .Where(p => p.schDate <= startDate && p.schDate >= endDate)
+                        .Where(p => p.schDate >= startDate && p.schDate <= endDate)
                         .OrderBy(p => p.employee).Asc.List() as List<EmployeeTempShift>;
                     return list;
                 }

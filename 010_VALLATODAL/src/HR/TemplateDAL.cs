@@ -4,12 +4,10 @@ using System.Linq;
 using System.Data;
 using VALLATO.DAL.Base;
 using VALLATO.Entities.HR;
-using VALLATO.Global.Utilities.QueryUtility;
 using NHibernate.Criterion;
 using VALLATO.Entities;
 using NHibernate;
 using VALLATO.Log;
-using VALLATO.Entities.Utility;
 
 namespace VALLATO.DAL.HR
 {

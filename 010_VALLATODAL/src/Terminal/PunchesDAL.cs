@@ -5,9 +5,9 @@ namespace VALLATO.DAL.Terminal
     using VALLATO.Entities.Terminals;
     using NHibernate;
     using NHibernate.Criterion;
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
 
     /// <summary>
     /// Reads clock punches for employees in a date range, ordered by employee and then by punch

@@ -5,8 +5,8 @@ namespace VALLATO.DAL.WDMS
     using VALLATO.Entities.Terminals;
     using VALLATO.Entities.WDMS;
     using VALLATO.Global.Utilities;
-    using System;
-    using System.Collections.Generic;
+    using global::System;
+    using global::System.Collections.Generic;
 
     /// <summary>
     /// Queues text commands under "/SyncData/" for attendance terminals to pick up.

@@ -1,6 +1,6 @@
 namespace VALLATO.Entities.Terminals
 {
-    [System.Serializable]
+    [global::System.Serializable]
     public class Message2Entity
     {
         private int _id;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using VALLATO.DAL.Base;
 using VALLATO.Global.Core;
 using VALLATO.Permission;
 
@@ -14,6 +15,8 @@ namespace VALLATO
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             ApplyLicense();
+            // The first session builds the factory, which gives a new database its schema.
+            SessionManager.GetSession().Dispose();
             Application.Run(new FrmMain());
         }
 
