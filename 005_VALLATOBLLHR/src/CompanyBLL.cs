@@ -115,10 +115,10 @@ namespace VALLATO.BLL.HR
                 {
                     // Example: today 2015-03-20 with start day 5 gives end 03-05, start 02-05,
                     // then end 03-04. The period is the month before this month's start day, even
-                    // if today is earlier than that day. A start day past the month's length
-                    // throws from the DateTime constructor.
-                    end = new DateTime(end.Year, end.Month, start_from);
-                    start = end.AddMonths(-1);
+                    // if today is earlier than that day. A start day past a month's length falls
+                    // on that month's last day.
+                    end = PayDay(end, start_from);
+                    start = PayDay(end.AddMonths(-1), start_from);
                     end = end.AddDays(-1);
 
                 }
@@ -179,8 +179,8 @@ namespace VALLATO.BLL.HR
                     // day of the given month and runs to one second before the same day next
                     // month. Example: "3/2015" with start day 5 gives 2015-03-05 00:00:00 to
                     // 2015-04-04 23:59:59.
-                    start = new DateTime(end.Year, end.Month,start_from);
-                    end = start.AddMonths(1).AddSeconds(-1);
+                    start = PayDay(end, start_from);
+                    end = PayDay(start.AddMonths(1), start_from).AddSeconds(-1);
                 }
                 else if (company.cmp_paycycle == 1)//2 weeks pay cycle
                 {
@@ -203,6 +203,14 @@ namespace VALLATO.BLL.HR
             }
         }
 
+
+        /// <summary>
+        /// The start day in the month of the given date; past the month's length, its last day.
+        /// </summary>
+        private static DateTime PayDay(DateTime month, int day)
+        {
+            return new DateTime(month.Year, month.Month, Math.Min(day, DateTime.DaysInMonth(month.Year, month.Month)));
+        }
 
         public Company GetCompanyByID(int cmp_id)
         {

@@ -8,12 +8,12 @@ namespace VALLATO.Global.Utilities
     public static class AppSettingHelper
     {
         /// <summary>
-        /// A key that is not set gives null.
+        /// Read from the file each time, so a value just set is seen; a key that is not set gives null.
         /// </summary>
         public static string GetAppSetElement(string key)
         {
-            ConfigurationManager.RefreshSection("appSettings");
-            return ConfigurationManager.AppSettings[key];
+            KeyValueConfigurationElement element = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key];
+            return element == null ? null : element.Value;
         }
 
         public static bool GetAppSetElement(string key, string expected)
@@ -29,7 +29,6 @@ namespace VALLATO.Global.Utilities
             else
                 config.AppSettings.Settings[key].Value = value;
             config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
         }
 
         /// <summary>
