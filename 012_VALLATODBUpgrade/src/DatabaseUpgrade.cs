@@ -26,9 +26,9 @@ namespace VALLATO.DBUpgrade
         /// <summary>
         /// Folder of the old installation; it must end with a separator because file names are
         /// appended by plain concatenation, and the whole folder is deleted after a successful
-        /// transfer.
+        /// transfer. The setting VALLATO2InstallPath may point it elsewhere.
         /// </summary>
-        private static string VALLATO2InstallPath = @"C:\Temp\";
+        private static string VALLATO2InstallPath = Global.Utilities.AppSettingHelper.GetAppSetElement("VALLATO2InstallPath") ?? @"C:\Temp\";
         private static string DBName = string.Empty;
         private static string DBServer = string.Empty;
         private static string DBUsername = string.Empty;
@@ -374,7 +374,7 @@ namespace VALLATO.DBUpgrade
             RefreshTransferMessage("sys_menu");
             // Menus are read from the working directory, not the install folder, so the process
             // must be started from the program folder.
-            TransferData.LoadMenuFile(Environment.CurrentDirectory + @"\Menus.xml");
+            TransferData.LoadMenuFile(System.Environment.CurrentDirectory + @"\Menus.xml");
             TransferData.TransferMenu(ToSessionFactory, FromSessionFactory);
 
             RefreshTransferMessage("sys_role");
