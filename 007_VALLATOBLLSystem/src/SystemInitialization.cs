@@ -4,6 +4,7 @@ using System.Text;
 using VALLATO.DAL.HR;
 using VALLATO.DAL.System;
 using VALLATO.DAL.Base;
+using VALLATO.DBUpgrade;
 using VALLATO.Entities.HR;
 using VALLATO.Entities.Attendance;
 using VALLATO.Entities.Terminals;
@@ -584,7 +585,7 @@ namespace VALLATO.BLL.System
                 systemOption.timeformat = "HH:mm";
 
                 Config config = new Config();
-                config.ConfigType = (short)Global.Core.ACSConfigType.SystemOption;
+                config.ConfigType = (short)Global.Core.ConfigType.SystemOption;
                 config.Data = SerializationHelper.SerializeToBytes(systemOption);
                 ConfigBLL configBLL = new ConfigBLL();
                 configBLL.CreateConfig(config);

@@ -6,6 +6,7 @@ using NHibernate;
 using NHibernate.Cfg;
 using VALLATO.Entities;
 using VALLATO.DAL.Base;
+using VALLATO.DBUpgrade;
 using VALLATO.DAL.System;
 using VALLATO.Entities.System;
 using VALLATO.Global.Core;

@@ -128,7 +128,8 @@ namespace VALLATO.BLL.System
         /// <returns></returns>
         public User GetLoginUser(String userName)
         {
-            string hql = "select distinct a from User as a left join fetch a.roleList as b left join fetch  b.role_rightsList as c left join fetch c.menu where a.username=:username ";
+            // One bag per query can be fetched; the rights and their menus load with the roles.
+            string hql = "select distinct a from User as a left join fetch a.roleList as b where a.username=:username ";
 
             Hashtable hb = new Hashtable();
             hb.Add("username", userName);
@@ -171,7 +172,7 @@ namespace VALLATO.BLL.System
 
         public List<User> GetPrivilegeByUser(string loginName, string pass)
         {
-            string hql = "select distinct a from User as a left join fetch a.roleList as b left join fetch  b.role_rightsList as c where a.username=:Username";
+            string hql = "select distinct a from User as a left join fetch a.roleList as b where a.username=:Username";
             Hashtable hb = new Hashtable();
             hb.Add("Username", loginName);
 

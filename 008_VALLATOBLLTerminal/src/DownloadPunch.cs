@@ -95,12 +95,11 @@ namespace VALLATO.BLL.Terminal
             foreach (Entities.Terminals.Terminal ter in terminalList)
             {
                 terId = ter.id;
-                // break, not continue: the first inactive terminal ends the whole run, and
-                // terminals after it are not downloaded.
+                // An inactive terminal is skipped; the terminals after it are still downloaded.
                 if (ter.terminal_status == (int)Terminal_State.NotActived)
                 {
                     SendMessage(string.Format(notActived, ter.ToString()), ter.id);
-                    break;
+                    continue;
                 }
 
                 punchesList.Clear();

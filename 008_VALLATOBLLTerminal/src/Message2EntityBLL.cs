@@ -8,7 +8,6 @@ using VALLATO.Entities.Terminals;
 using VALLATO.Entities.HR;
 using VALLATO.Global.Core;
 using VALLATO.DAL.Base;
-using VALLATO.DAL.Query;
 namespace VALLATO.BLL.Terminal
 {
     public class Message2EntityBLL

@@ -7,7 +7,6 @@ using VALLATO.DAL.Terminal;
 using VALLATO.Entities.Terminals;
 using VALLATO.Global.Core;
 using VALLATO.DAL.Base;
-using VALLATO.DAL.Query;
 namespace VALLATO.BLL.Terminal
 {
     /// <summary>

@@ -94,6 +94,8 @@ namespace VALLATO.BLL.Terminal
 
         private string GetIP()
         {
+            string configured = Global.Utilities.AppSettingHelper.GetAppSetElement("PhotoMonitorAddress");
+            if (!string.IsNullOrEmpty(configured)) return configured;
             System.Net.NetworkInformation.NetworkInterface[] fNetworkInterfaces
                 = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
             try

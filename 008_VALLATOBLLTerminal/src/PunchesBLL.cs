@@ -8,7 +8,6 @@ using VALLATO.DAL;
 using VALLATO.Entities.Terminals;
 using VALLATO.Entities.HR;
 using VALLATO.Global.Core;
-using VALLATO.DAL.Query;
 using VALLATO.DAL.Terminal;
 namespace VALLATO.BLL.Terminal
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using VALLATO.DAL;
 using VALLATO.Entities.Terminals;
 using VALLATO.Global.Core;
-using VALLATO.DAL.Query;
 using VALLATO.DAL.Terminal;
 using NHibernate;
 using NHibernate.Criterion;

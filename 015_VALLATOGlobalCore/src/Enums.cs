@@ -1,4 +1,4 @@
-namespace VALLATO.Global.Core
+﻿namespace VALLATO.Global.Core
 {
     /// <summary>
     /// Numeric values may be stored or returned to callers; keep existing numbers when adding
@@ -404,6 +404,43 @@ namespace VALLATO.Global.Core
         Normal,
         Admin,
         System = Admin
+    }
+
+    /// <summary>
+    /// The seeded pay codes are system codes.
+    /// </summary>
+    public enum PaycodeType
+    {
+        System
+    }
+
+    /// <summary>
+    /// A company's operation mode: 0 is the salary (normal) mode, as Employee.emp_operationmode.
+    /// </summary>
+    public enum OperateMode
+    {
+        Normal
+    }
+
+    /// <summary>
+    /// Company.cmp_paycycle: 0 monthly, as CompanyBLL.GetPayPeriod reads it.
+    /// </summary>
+    public enum PayCycle
+    {
+        Month
+    }
+
+    /// <summary>
+    /// The default shift's cycle: a plan of working days repeated day by day.
+    /// </summary>
+    public enum WorkOption
+    {
+        WorkingDay
+    }
+
+    public enum CycleTimeUnit
+    {
+        Day
     }
 
     public enum PaymentType

@@ -32,6 +32,27 @@ namespace VALLATO.Global.Utilities
         }
 
         /// <summary>
+        /// The photo-push settings (PhotoMonitor), keys Photo + property name: PhotoUseHttp, PhotoDirectory,
+        /// PhotoPort, PhotoTranseType, PhotoRealTime, PhotoTransInterval, PhotoTransTimes, PhotoTimezone,
+        /// PhotoAddNewTerminal. Unset: off, AttPhoto folder, port 8080.
+        /// </summary>
+        public static VALLATO.Global.Core.TransePhoto GetTransePhoto()
+        {
+            return new VALLATO.Global.Core.TransePhoto
+            {
+                UseHttp = GetAppSetElement("PhotoUseHttp", "1") || GetAppSetElement("PhotoUseHttp", "true"),
+                PhotoDirectory = string.IsNullOrEmpty(GetAppSetElement("PhotoDirectory")) ? VALLATO.Global.Core.GlobaVaribles.AttPhotoDirectory : GetAppSetElement("PhotoDirectory"),
+                Port = string.IsNullOrEmpty(GetAppSetElement("PhotoPort")) ? 8080 : GetAppSetElement("PhotoPort").ToInt(),
+                TranseType = GetAppSetElement("PhotoTranseType").ToInt(),
+                RealTime = GetAppSetElement("PhotoRealTime").ToInt(),
+                TransInterval = GetAppSetElement("PhotoTransInterval").ToInt(),
+                TransTimes = GetAppSetElement("PhotoTransTimes") ?? string.Empty,
+                Timezone = GetAppSetElement("PhotoTimezone") ?? string.Empty,
+                AddNewTerminal = GetAppSetElement("PhotoAddNewTerminal", "1") || GetAppSetElement("PhotoAddNewTerminal", "true")
+            };
+        }
+
+        /// <summary>
         /// The last calculated range, as the calculation stored it; empty when none is stored.
         /// </summary>
         public static void GetCalculateDate(out string from, out string to)

@@ -44,4 +44,21 @@ namespace zkemkeeper
 
     [TypeIdentifier("fe9ded34-e159-408e-8490-b720a5e632c7", "zkemkeeper._IZKEMEvents_OnNewUserEventHandler")]
     public delegate void _IZKEMEvents_OnNewUserEventHandler([In] int EnrollNumber);
+
+    /// <summary>
+    /// The terminal SDK's events, typed by the delegates above; _IZKEMEvents_EventProvider raises them.
+    /// </summary>
+    public interface _IZKEMEvents_Event
+    {
+        event _IZKEMEvents_OnAlarmEventHandler OnAlarm;
+        event _IZKEMEvents_OnAttTransactionEventHandler OnAttTransaction;
+        event _IZKEMEvents_OnAttTransactionExEventHandler OnAttTransactionEx;
+        event _IZKEMEvents_OnDeleteTemplateEventHandler OnDeleteTemplate;
+        event _IZKEMEvents_OnDoorEventHandler OnDoor;
+        event _IZKEMEvents_OnEnrollFingerEventHandler OnEnrollFinger;
+        event _IZKEMEvents_OnEnrollFingerExEventHandler OnEnrollFingerEx;
+        event _IZKEMEvents_OnFingerFeatureEventHandler OnFingerFeature;
+        event _IZKEMEvents_OnHIDNumEventHandler OnHIDNum;
+        event _IZKEMEvents_OnNewUserEventHandler OnNewUser;
+    }
 }

@@ -25,7 +25,7 @@ namespace VALLATO.SDKFactory
                     case 11:
                         break;
                     case 2:
-                        sdk = new PullSDK(terminal);
+                        sdk = new SDKS.PullSDK(terminal);
                         break;
                     case 4:
                         break;
