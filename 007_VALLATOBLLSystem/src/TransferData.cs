@@ -227,6 +227,8 @@ namespace VALLATO.BLL.System
                 foreach (Role r in roles)
                 {
                     r.id = 0;
+                    // Rights are copied by TransferRolePrivilege.
+                    r.role_rightsList = new List<Privilege>();
                     list.Add(r);
                 }
                 if (IsRestore == true)
@@ -338,6 +340,8 @@ namespace VALLATO.BLL.System
                 foreach (Entities.System.User u in users)
                 {
                     u.id = 0;
+                    // Roles are copied by TransferUserRole.
+                    u.roleList = new List<Role>();
                     list.Add(u);
                 }
 
@@ -1131,6 +1135,8 @@ namespace VALLATO.BLL.System
                         }
                     }
                     e.id = 0;
+                    // Zone links are copied by TransferZone.
+                    e.zoneList = new List<Zone>();
                     list.Add(e);
                 }
 
@@ -1427,6 +1433,8 @@ namespace VALLATO.BLL.System
                 foreach (Terminal t in terminals)
                 {
                     t.id = 0;
+                    // Zone links are copied by TransferZone.
+                    t.zoneList = new List<Zone>();
                     list.Add(t);
                 }
 
@@ -1998,6 +2006,7 @@ namespace VALLATO.BLL.System
                     // zone is saved under a new id.
                     zoneid = z.id;
                     z.id = 0;
+                    z.terminalList = new List<Terminal>();
                     if (IsRestore == true)
                         res = bll.CreateZone(z) == ErrorCode.SUCESS;
                     else

@@ -7,7 +7,6 @@ namespace VALLATO.UI.HR
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraScheduler;
     using DevExpress.XtraTab;
     using VALLATO.BLL.HR;
     using VALLATO.BLL.System;

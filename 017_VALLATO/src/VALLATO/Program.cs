@@ -1,7 +1,8 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using VALLATO.DAL.Base;
+using VALLATO.DAL.System;
+using VALLATO.DBUpgrade;
 using VALLATO.Global.Core;
 using VALLATO.Permission;
 
@@ -15,9 +16,23 @@ namespace VALLATO
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             ApplyLicense();
-            // The first session builds the factory, which gives a new database its schema.
-            SessionManager.GetSession().Dispose();
+            if (DatabaseUpgrade.CheckVALLATO2DBConfig())
+                DatabaseUpgrade.BeginTransfer();
+            // The first query builds the factory, which gives a new database its schema; a
+            // database without menus gets the defaults.
+            if (new MenuDAL().CreateQuery("select count(m.id) from Menu m") == 0)
+                CallSystem("SystemInitialization", "InitializeSystem");
+            CallSystem("LoginManagement", "Login", string.Empty, string.Empty);
             Application.Run(new FrmMain());
+        }
+
+        /// <summary>
+        /// The system part (VALLATO.BLL.System) stands above the device layer this exe holds, so
+        /// the start reaches it by name in the program's folder.
+        /// </summary>
+        public static object CallSystem(string type, string method, params object[] args)
+        {
+            return Type.GetType("VALLATO.BLL.System." + type + ", VALLATO.BLL.System", true).GetMethod(method).Invoke(null, args);
         }
 
         /// <summary>
