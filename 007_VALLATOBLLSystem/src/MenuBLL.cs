@@ -18,20 +18,16 @@ namespace VALLATO.BLL.System
         /// </summary>
         public static Menu CurrentMenu;
 
-        private static List<Menu> systemMenuList;
-
         /// <summary>
         /// First-level menus with their second-level menus. A second-level menu names the module it
-        /// opens (ModelName) and its actions (AllowOperator, comma-separated), one privilege each.
+        /// opens (ModelName), its actions (AllowOperator, comma-separated), one privilege each,
+        /// whether the main window shows a record list (GridListVisiable, with check boxes:
+        /// GLCheckBoxVisiable) and the action toolbar (FunctionBtnVisiable), and the list's source.
         /// </summary>
         public static List<Menu> SystemMenuList
         {
-            get
-            {
-                if (systemMenuList == null)
-                    systemMenuList = LoadMenus(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Menus.xml"));
-                return systemMenuList;
-            }
+            // Read anew each time: saving the menus gives these objects and their children ids.
+            get { return LoadMenus(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Menus.xml")); }
         }
 
         public static IList<Menu> GetAllMenu()
@@ -64,12 +60,33 @@ namespace VALLATO.BLL.System
                         MenuFlag = second.GetAttribute("MenuFlag"),
                         ModelName = second.GetAttribute("ModelName"),
                         AllowOperator = second.GetAttribute("AllowOperator"),
+                        GridListVisiable = second.GetAttribute("GridListVisiable") == "1",
+                        GLCheckBoxVisiable = second.GetAttribute("GLCheckBoxVisiable") == "1",
+                        FunctionBtnVisiable = second.GetAttribute("FunctionBtnVisiable") == "1",
                         ParentNo = menu.MenuNo
                     };
                     child.privilegeList = new List<Privilege>();
                     foreach (string action in child.AllowOperator.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                     {
                         child.privilegeList.Add(new Privilege { privilege_name = action, menu = child });
+                    }
+                    // The record list beside the module: the DAL that lists the records and the
+                    // two fields it shows.
+                    child.menuparaList = new List<Menupara>();
+                    foreach (XmlElement para in second.SelectNodes("Menupara"))
+                    {
+                        child.menuparaList.Add(new Menupara
+                        {
+                            menu = child,
+                            menu_dal_name = para.GetAttribute("menu_dal_name"),
+                            menu_entity_name = para.GetAttribute("menu_entity_name"),
+                            field1_name = para.GetAttribute("field1_name"),
+                            field1_caption = para.GetAttribute("field1_caption"),
+                            field1_visible = true,
+                            field2_name = para.GetAttribute("field2_name"),
+                            field2_caption = para.GetAttribute("field2_caption"),
+                            field2_visible = para.HasAttribute("field2_name")
+                        });
                     }
                     menu.childMenuList.Add(child);
                 }

@@ -30,9 +30,14 @@ namespace VALLATO
         /// The system part (VALLATO.BLL.System) stands above the device layer this exe holds, so
         /// the start reaches it by name in the program's folder.
         /// </summary>
+        public static Type SystemType(string type)
+        {
+            return Type.GetType("VALLATO.BLL.System." + type + ", VALLATO.BLL.System", true);
+        }
+
         public static object CallSystem(string type, string method, params object[] args)
         {
-            return Type.GetType("VALLATO.BLL.System." + type + ", VALLATO.BLL.System", true).GetMethod(method).Invoke(null, args);
+            return SystemType(type).GetMethod(method).Invoke(null, args);
         }
 
         /// <summary>
