@@ -68,7 +68,7 @@ namespace VALLATO.BLL.System
             {
                 Configuration cfg = new Configuration();
                 cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionDriver, typeof(NHibernate.Driver.SQLite20Driver).AssemblyQualifiedName);
-                cfg.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(NHibernate.Dialect.SQLiteDialect).AssemblyQualifiedName);
+                cfg.SetProperty(NHibernate.Cfg.Environment.Dialect, typeof(SQLiteDialect).AssemblyQualifiedName);
                 cfg.SetProperty(NHibernate.Cfg.Environment.ConnectionString, connectionString);
                 cfg.SetProperty(NHibernate.Cfg.Environment.QuerySubstitutions, SessionManager.Configuration.GetProperty(NHibernate.Cfg.Environment.QuerySubstitutions));
                 cfg.AddAssembly("VALLATO.Entities");

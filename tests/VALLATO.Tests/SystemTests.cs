@@ -34,11 +34,14 @@ namespace VALLATO.Tests
         [Fact]
         public void InitialisedDatabaseHoldsTheDefaults()
         {
+            // A second initialisation numbers the seeded rows from 1 again.
+            SystemInitialization.InitializeSystem();
             SystemInitialization.InitializeSystem();
             int menus = MenuBLL.SystemMenuList.Sum(m => m.childMenuList.Count);
             int privileges = MenuBLL.SystemMenuList.Sum(m => m.childMenuList.Sum(c => c.privilegeList.Count));
             Assert.Equal(new[] { 1, 1, 0, 1, 1, 7, 15, 38, menus, privileges, privileges, 7, 11 },
                 new[] { "hr_company", "hr_department", "hr_employee", "att_zone", "att_timetable", "att_shift_details", "hr_paycode", "ReportTemplate", "sys_menu", "sys_privilege", "sys_role_rights", "att_workstate", "salary_payrollItems" }.Select(Count));
+            Assert.Equal(1, new VALLATO.DAL.Terminal.ZoneDAL().FindAll().Single().id);
             Department department = new DepartmentBLL().GetDefaultDepartment();
             Assert.NotNull(department.shift);
             Assert.Equal(7, department.shift.shift_detailsList.Count);
