@@ -19,7 +19,8 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
     /// <summary>
     /// Works out one employee's day. It splits punches into in/out details, derives the worked,
     /// overtime, late, early, absence and break minutes, and returns nine summaries in pay code
-    /// order, plus one for the exception pay code when there is one.
+    /// order, plus one for the exception pay code when there is one, and one for a temporary
+    /// shift's own pay code above 12.
     /// </summary>
     public class DayResultSalaryMode
     {
@@ -38,6 +39,8 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
         public const int PCBreaksID = 9;
 
         List<Timetable> allTimetable = new List<Timetable>();
+        // The pay codes passed to Calculate; a break names its pay codes by database id (BreakModule).
+        List<Paycode> allPaycodes = new List<Paycode>();
         /// <summary>
         /// Minutes either side of the shift start used when a timetable leaves its check-in window
         /// at 00:00.
@@ -93,6 +96,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
             bool allowEmpTempWorkTime = false;//是否允许员工当天备班的备班时间的薪资项目
             //用于考勤计算的临时paycode变量，因为排班可修改考勤的薪资项目
             Paycode tempPaycode = allPaycode[0];
+            allPaycodes = allPaycode;
             DateTime timeTableStart;
             DateTime timeTableEnd;
             ScheduleDetail schDetail = schDetails.Find(delegate(ScheduleDetail detail) { return detail.date == currentDate.Date; });
@@ -713,8 +717,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
             #endregion
             #region 输出DaySummary的结果
             // A temporary shift's own pay code overrides the tier split. Codes above 12 get a
-            // separate summary with all worked minutes, but this summary is not added to the list
-            // returned.
+            // separate summary with all worked minutes, added after the nine below.
             if (allowEmpTempWorkTime)//分班薪资项目优先计算
             {
                 //如果备班用的是一天的缺勤薪资项目，则将缺勤时间计算正常工作时间，以免重复加薪酬
@@ -724,6 +727,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
                     totalWorkMins = 0;
                     totalOT1Mins = 0;
                     totalOT2Mins = 0;
+                    totalOT3Mins = 0;
                     daySummaryItem = CreateDaySummary(emp, currentDate, tempPaycode, totalWorked, emptimetable);
                 }
                 else if (tempPaycode.pc_code == PCWorkID)
@@ -776,6 +780,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
             daySummaryRet.Add(early);
             daySummaryRet.Add(absence);
             daySummaryRet.Add(breaks);
+            if (daySummaryItem.paycode != null) daySummaryRet.Add(daySummaryItem);
 
             if (exceptPaycode != null)
             {
@@ -1361,7 +1366,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
                             if (breakTs.TotalMinutes >= breakItem.break_deductminute + breakItem.break_overminutes)
                             {//超出休息时间应该转为一个迟到5分钟，扣除需要注意一下
                                 breakExceedMins = Convert.ToInt32(breakTs.TotalMinutes) - breakItem.break_deductminute;
-                                exceedCode = breakItem.break_overcount_paycode;
+                                exceedCode = allPaycodes.Find(p => p.id == breakItem.break_overcount_paycode)?.pc_code ?? exceedCode;
                             }
                         }
                         //休息不足
@@ -1375,7 +1380,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
                             {
                                 tempTime = breakItem.break_end;
                                 breakSurplusMins = Convert.ToInt32((tempTime.TimeOfDay - breakIn.TimeOfDay).TotalMinutes);
-                                surplusCode = breakItem.break_earlycount_paycode;
+                                surplusCode = allPaycodes.Find(p => p.id == breakItem.break_earlycount_paycode)?.pc_code ?? surplusCode;
                             }
                         }
                     }

@@ -7,7 +7,6 @@ using VALLATO.BLL.Terminal;
 using VALLATO.Entities.Attendance;
 using VALLATO.Entities.HR;
 using VALLATO.Entities.Terminals;
-using VALLATO.Entities.Data;
 using VALLATO.Global.Core;
 using VALLATO.Global.Utilities;
 using VALLATO.UI.AttAlgorithm.EmailNotify;

@@ -81,7 +81,8 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
                 else if (hor.hor_cycleType == Convert.ToInt32(HolidayCycleType.Daily))
                 {
                     // Repeats every year on the same month and day; hor_days extends it across
-                    // later days.
+                    // later days. A day the year does not have (29 February) is no holiday that year.
+                    if (hor.hor_day_cycleYear > DateTime.DaysInMonth(currentDate.Year, hor.hor_month_cycleYear)) continue;
                     DateTime currentHolidayDate = new DateTime(currentDate.Year,hor.hor_month_cycleYear,hor.hor_day_cycleYear);
 
                     // Unlike the fixed-date branch, this compares the full date and time, so

@@ -12,7 +12,6 @@ using VALLATO.Entities.System;
 using VALLATO.Entities.HR;
 using VALLATO.Entities.Attendance;
 using VALLATO.Entities.Terminals;
-using VALLATO.Entities.Data;
 
 using VALLATO.Global.Core;
 using VALLATO.Global.Utilities;
