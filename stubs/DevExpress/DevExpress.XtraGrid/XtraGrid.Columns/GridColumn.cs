@@ -25,21 +25,21 @@ namespace DevExpress.XtraGrid.Columns
         {
             AppearanceCell = NewAppearance();
             AppearanceHeader = NewAppearance();
-            OptionsColumn = new OptionsColumn(Changed);
+            OptionsColumn = new OptionsColumn(Repaint);
         }
 
         private AppearanceObject NewAppearance()
         {
             var a = new AppearanceObject();
-            a.Changed += (s, e) => Changed();
+            a.Changed += (s, e) => Repaint();
             return a;
         }
 
         [Browsable(false)] public ColumnView View { get; internal set; }
         public string Name { get; set; } = string.Empty;
         public object Tag { get; set; }
-        public string Caption { get => caption; set { caption = value ?? string.Empty; Changed(); } }
-        public string FieldName { get => fieldName; set { fieldName = value ?? string.Empty; View?.OnColumnFieldChanged(this); Changed(); } }
+        public string Caption { get => caption; set { if (caption == (value ?? string.Empty)) return; caption = value ?? string.Empty; Repaint(); } }
+        public string FieldName { get => fieldName; set { fieldName = value ?? string.Empty; Repaint(); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; }
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
@@ -49,11 +49,11 @@ namespace DevExpress.XtraGrid.Columns
         public int MaxWidth { get; set; }
 
         /// <summary>The in-place editor; its GetDisplayText gives the cell text.</summary>
-        public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
+        public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Repaint(); } }
 
         /// <summary>Index of View.Images drawn in the header (-1: none).</summary>
-        public int ImageIndex { get => imageIndex; set { if (imageIndex == value) return; imageIndex = value; Changed(); } }
-        public StringAlignment ImageAlignment { get => imageAlignment; set { imageAlignment = value; Changed(); } }
+        public int ImageIndex { get => imageIndex; set { if (imageIndex == value) return; imageIndex = value; Repaint(); } }
+        public StringAlignment ImageAlignment { get => imageAlignment; set { if (imageAlignment == value) return; imageAlignment = value; Repaint(); } }
 
         /// <summary>True once code or the designer gave the width (banded columns otherwise share their band's width).</summary>
         internal bool WidthSet { get; private set; }
@@ -101,7 +101,10 @@ namespace DevExpress.XtraGrid.Columns
         internal bool PendingVisible => visible;
         internal int PendingVisibleIndex => visibleIndex;
 
+        /// <summary>Place or width changed: the view lays out again.</summary>
         internal void Changed() => View?.OnColumnChanged(this);
+        /// <summary>Only the look changed: the view repaints.</summary>
+        internal void Repaint() => View?.OnColumnRepaint(this);
 
         public override string ToString() => GetCaption();
     }

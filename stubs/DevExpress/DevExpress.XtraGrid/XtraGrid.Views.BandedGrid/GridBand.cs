@@ -14,13 +14,13 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public GridBand()
         {
             Columns = new GridBandColumnCollection(this);
-            AppearanceHeader.Changed += (s, e) => Changed();
+            AppearanceHeader.Changed += (s, e) => View?.Invalidate();
         }
 
         public BandedGridView View { get; internal set; }
         public string Name { get; set; } = string.Empty;
         public object Tag { get; set; }
-        public string Caption { get => caption; set { caption = value ?? string.Empty; Changed(); } }
+        public string Caption { get => caption; set { caption = value ?? string.Empty; View?.Invalidate(); } }
         public GridBandColumnCollection Columns { get; }
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 

@@ -21,7 +21,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// (through each column's repository item). A BindingSource's position follows the focus
     /// and the other way round; a list that notifies (IBindingList) reloads the rows itself.
     /// </summary>
-    public class ColumnView : BaseView
+    public partial class ColumnView : BaseView
     {
         private readonly List<GridColumn> shownColumns = new List<GridColumn>();
         private readonly List<int> rows = new List<int>();
@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private CurrencyManager currency;
         private int focused = GridControl.InvalidRowHandle;
         private GridColumn focusedColumn, sortColumn;
-        private bool sortDescending, syncingCurrency;
+        private bool sortDescending, syncingCurrency, autoColumns;
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
 
@@ -95,7 +95,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual List<GridColumn> GetVisibleColumns() => new List<GridColumn>(shownColumns);
 
         internal protected virtual void OnColumnChanged(GridColumn c) => LayoutChanged();
-        internal protected virtual void OnColumnFieldChanged(GridColumn c) { }
+        internal protected virtual void OnColumnRepaint(GridColumn c) { }
 
         /// <summary>One visible column per field of the data source's rows (what an empty view gets on binding).</summary>
         public void PopulateColumns()
@@ -125,8 +125,29 @@ namespace DevExpress.XtraGrid.Views.Base
         protected internal override void OnDataSourceChanged()
         {
             Bind();
-            if (Columns.Count == 0 && fields.Count > 0) PopulateColumns();
+            AutoPopulate();
             ReloadRows();
+        }
+
+        /// <summary>
+        /// A view without columns gets one per field. Columns made that way are made again when a
+        /// new data source has other fields (a source with the same fields keeps them as set).
+        /// </summary>
+        private void AutoPopulate()
+        {
+            if (autoColumns && Columns.Count > 0)
+            {
+                var names = new HashSet<string>();
+                foreach (PropertyDescriptor p in fields) if (p.IsBrowsable) names.Add(p.Name);
+                bool same = names.Count == Columns.Count;
+                foreach (GridColumn c in Columns) same &= names.Contains(c.FieldName);
+                if (!same && names.Count > 0) Columns.Clear();
+            }
+            if (Columns.Count == 0 && fields.Count > 0)
+            {
+                PopulateColumns();
+                autoColumns = true;
+            }
         }
 
         private void Bind()
@@ -160,7 +181,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 case ListChangedType.PropertyDescriptorDeleted:
                 case ListChangedType.PropertyDescriptorChanged:
                     ReadFields();
-                    if (Columns.Count == 0 && fields.Count > 0) PopulateColumns();
+                    AutoPopulate();
                     ReloadRows();
                     break;
                 default:
@@ -194,7 +215,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (list == null || !ReferenceEquals(list, ListSourceHelper.GetList(DataSource))) Bind();
             else if (fields.Count == 0) ReadFields();
-            if (Columns.Count == 0 && fields.Count > 0) PopulateColumns();
+            AutoPopulate();
             ReloadRows();
         }
 
@@ -203,6 +224,15 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (list != null && fields.Count == 0) ReadFields();
             ReloadRows();
+        }
+
+        /// <summary>
+        /// A plain list that grew without telling (code adds an item, then focuses it before
+        /// RefreshDataSource): re-read the rows so the new handle exists.
+        /// </summary>
+        private void CatchUpWithList()
+        {
+            if (list != null && watched == null && list.Count != rows.Count) ReloadRows();
         }
 
         private void ReloadRows()
@@ -319,6 +349,23 @@ namespace DevExpress.XtraGrid.Views.Base
             return t == typeof(bool) || t == typeof(bool?) ? defaultCheckItem : (RepositoryItem)defaultTextItem;
         }
 
+        /// <summary>The item's check state of a value; ValueChecked/ValueUnchecked are compared in the value's own type (true matches 1).</summary>
+        internal static System.Windows.Forms.CheckState GetCheckState(RepositoryItemCheckEdit item, object value)
+        {
+            if (value == null || value is DBNull) return item.GetCheckState(value);
+            if (Matches(item.ValueChecked, value)) return System.Windows.Forms.CheckState.Checked;
+            if (Matches(item.ValueUnchecked, value)) return System.Windows.Forms.CheckState.Unchecked;
+            return item.AllowGrayed && Matches(item.ValueGrayed, value) ? System.Windows.Forms.CheckState.Indeterminate : System.Windows.Forms.CheckState.Unchecked;
+        }
+
+        private static bool Matches(object itemValue, object value)
+        {
+            if (Equals(itemValue, value)) return true;
+            if (itemValue == null || !(itemValue is IConvertible) || !(value is IConvertible)) return false;
+            try { return Equals(Convert.ChangeType(itemValue, value.GetType()), value); }
+            catch (Exception ex) when (ex is InvalidCastException || ex is FormatException || ex is OverflowException) { return false; }
+        }
+
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
             => column == null ? string.Empty : GetDisplayText(column, GetRowCellValue(rowHandle, column), GetDataSourceRowIndex(rowHandle));
 
@@ -326,7 +373,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal string GetDisplayText(GridColumn column, object value, int listSourceRowIndex)
         {
-            string text = GetColumnItem(column).GetDisplayText(column.DisplayFormat, value) ?? string.Empty;
+            RepositoryItem item = GetColumnItem(column);
+            string text = item is RepositoryItemCheckEdit check && value != null && !(value is DBNull)
+                ? GetCheckState(check, value).ToString()
+                : item.GetDisplayText(column.DisplayFormat, value) ?? string.Empty;
             if (CustomColumnDisplayText != null)
             {
                 var e = new CustomColumnDisplayTextEventArgs(column, value, text, listSourceRowIndex);
@@ -362,193 +412,11 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         #endregion
 
-        #region Focus and selection
-        public int FocusedRowHandle
-        {
-            get => focused;
-            set => SetFocus(value, true, true);
-        }
-
-        /// <summary>
-        /// Moves the focus. leaving: raise BeforeLeaveRow (whose Allow = false keeps the row).
-        /// resetSelection: in multi-select mode the focused row becomes the only selected one.
-        /// </summary>
-        internal bool SetFocus(int handle, bool leaving, bool resetSelection)
-        {
-            if (rows.Count == 0) handle = GridControl.InvalidRowHandle;
-            else if (!IsValidRowHandle(handle)) return false;
-            if (handle == focused) return true;
-            if (leaving && IsValidRowHandle(focused))
-            {
-                CloseEditor();
-                var a = new RowAllowEventArgs(focused, true);
-                BeforeLeaveRow?.Invoke(this, a);
-                if (!a.Allow) return false;
-            }
-            int prev = focused;
-            focused = handle;
-            SyncCurrency();
-            OnFocusedCellMoved();
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
-            if (resetSelection && MultiSelect && IsValidRowHandle(focused)
-                && !(selected.Count == 1 && selected.Contains(rows[focused])))
-            {
-                selected.Clear();
-                selected.Add(rows[focused]);
-                RaiseSelectionChanged(CollectionChangeAction.Refresh, focused);
-            }
-            return true;
-        }
-
-        /// <summary>Moves the focus by a number of rows (keyboard), clamped to the rows.</summary>
-        internal void MoveFocusBy(int delta)
-        {
-            if (rows.Count == 0) return;
-            int h = focused < 0 ? 0 : focused + delta;
-            SetFocus(Math.Max(0, Math.Min(rows.Count - 1, h)), true, true);
-        }
-
-        /// <summary>A plain click on the focused row: in multi-select mode it becomes the only selected row.</summary>
-        internal void ResetSelectionToFocused()
-        {
-            if (!MultiSelect || !IsValidRowHandle(focused) || (selected.Count == 1 && selected.Contains(rows[focused]))) return;
-            selected.Clear();
-            selected.Add(rows[focused]);
-            RaiseSelectionChanged(CollectionChangeAction.Refresh, focused);
-        }
-
-        public void SelectRow(int rowHandle)
-        {
-            if (!MultiSelect || !IsValidRowHandle(rowHandle)) return;
-            if (selected.Add(rows[rowHandle])) RaiseSelectionChanged(CollectionChangeAction.Add, rowHandle);
-        }
-
-        public void UnselectRow(int rowHandle)
-        {
-            if (!MultiSelect || !IsValidRowHandle(rowHandle)) return;
-            if (selected.Remove(rows[rowHandle])) RaiseSelectionChanged(CollectionChangeAction.Remove, rowHandle);
-        }
-
-        /// <summary>Toggles a row's selection (Ctrl+click).</summary>
-        internal void InvertRowSelection(int rowHandle)
-        {
-            if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle);
-        }
-
-        /// <summary>Selects the rows between two handles only (Shift+click).</summary>
-        internal void SelectRange(int fromHandle, int toHandle)
-        {
-            if (!MultiSelect) return;
-            selected.Clear();
-            for (int h = Math.Min(fromHandle, toHandle); h <= Math.Max(fromHandle, toHandle); h++)
-                if (IsValidRowHandle(h)) selected.Add(rows[h]);
-            RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
-        }
-
-        public void ClearSelection()
-        {
-            if (!MultiSelect || selected.Count == 0) return;
-            selected.Clear();
-            RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
-        }
-
-        public void SelectAll()
-        {
-            if (!MultiSelect) return;
-            foreach (int d in rows) selected.Add(d);
-            RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
-        }
-
-        public bool IsRowSelected(int rowHandle)
-            => IsValidRowHandle(rowHandle) && (MultiSelect ? selected.Contains(rows[rowHandle]) : rowHandle == focused);
-
-        /// <summary>Handles of the selected rows in display order (the focused row in single-select mode).</summary>
-        public int[] GetSelectedRows()
-        {
-            var result = new List<int>();
-            for (int h = 0; h < rows.Count; h++) if (IsRowSelected(h)) result.Add(h);
-            return result.ToArray();
-        }
-
-        public int SelectedRowsCount => GetSelectedRows().Length;
-
-        /// <summary>Single-select mode keeps only the focused row selected.</summary>
-        protected void OnMultiSelectChanged()
-        {
-            selected.Clear();
-            if (MultiSelect && IsValidRowHandle(focused)) selected.Add(rows[focused]);
-            OnSelectionMoved();
-        }
-
-        private void RaiseSelectionChanged(CollectionChangeAction action, int controllerRow)
-        {
-            OnSelectionMoved();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(action, controllerRow));
-        }
-        #endregion
-
-        #region Sorting
-        /// <summary>The column the rows are sorted by (null: data-source order).</summary>
-        internal GridColumn SortColumn => sortColumn;
-        internal bool SortDescending => sortDescending;
-
-        /// <summary>Header click: sort by the column, or reverse the order when it is already the sort column.</summary>
-        internal void ToggleSort(GridColumn column)
-        {
-            if (column == null || !CanSort(column)) return;
-            CloseEditor();
-            sortDescending = sortColumn == column && !sortDescending;
-            sortColumn = column;
-            int data = GetFocusedDataSourceRowIndex();
-            ApplySort();
-            int h = GetRowHandle(data);
-            int prev = focused;
-            OnRowsChanged();
-            if (IsValidRowHandle(h) && h != prev)
-            {
-                focused = h;
-                OnFocusedCellMoved();
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
-            }
-        }
-
-        private void ApplySort()
-        {
-            if (sortColumn == null || sortColumn.View != this || rows.Count < 2) return;
-            var keys = new Dictionary<int, object>();
-            foreach (int d in rows)
-            {
-                object row = d < list.Count ? list[d] : null;
-                object v = row == null ? null : ListSourceHelper.GetValue(row, sortColumn.FieldName);
-                keys[d] = v is DBNull ? null : v;
-            }
-            var order = new List<int>(rows);
-            var stable = new Dictionary<int, int>();
-            for (int i = 0; i < order.Count; i++) stable[order[i]] = i;
-            order.Sort((a, b) =>
-            {
-                int c = CompareValues(keys[a], keys[b]);
-                if (sortDescending) c = -c;
-                return c != 0 ? c : stable[a].CompareTo(stable[b]);
-            });
-            rows.Clear();
-            rows.AddRange(order);
-        }
-
-        private static int CompareValues(object a, object b)
-        {
-            if (a == null) return b == null ? 0 : -1;
-            if (b == null) return 1;
-            try { return Comparer.Default.Compare(a, b); }
-            catch (ArgumentException) { return string.Compare(a.ToString(), b.ToString(), StringComparison.CurrentCulture); }
-        }
-        #endregion
-
         #region Export
         /// <summary>Writes the visible columns and rows (their display texts) to an .xlsx workbook.</summary>
-        public void ExportToXlsx(string filePath) => Export.GridExport.ToXlsx(this, filePath);
+        public void ExportToXlsx(string filePath) => GridExport.ToXlsx(this, filePath);
         /// <summary>Writes the visible columns and rows (their display texts) to a PDF document.</summary>
-        public void ExportToPdf(string filePath) => Export.GridExport.ToPdf(this, filePath);
+        public void ExportToPdf(string filePath) => GridExport.ToPdf(this, filePath);
         /// <summary>Whether exports start with a header row.</summary>
         internal virtual bool ExportHeaders => true;
         #endregion

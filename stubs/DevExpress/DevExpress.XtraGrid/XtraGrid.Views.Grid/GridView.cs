@@ -20,7 +20,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// on header click, edits a cell in place with the column's repository item editor (a
     /// check column toggles on click), and hit-tests points (CalcHitInfo).
     /// </summary>
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         private readonly GridViewAppearances appearance;
         private readonly GridOptionsCustomization optionsCustomization;
@@ -90,8 +90,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             SyncSurface(s);
         }
 
+        /// <summary>Brings the DataGridView's columns, sizes and colours in line with the view; repaints only on a change.</summary>
         private void SyncSurface(GridSurface s)
         {
+            bool changed = false;
             syncing = true;
             try
             {
@@ -105,36 +107,47 @@ namespace DevExpress.XtraGrid.Views.Grid
                     s.Columns.Clear();
                     foreach (GridColumn c in cols)
                         s.Columns.Add(new DataGridViewTextBoxColumn { Tag = c, SortMode = DataGridViewColumnSortMode.NotSortable });
+                    changed = true;
                 }
                 bool auto = OptionsView.ColumnAutoWidth;
-                s.AutoSizeColumnsMode = auto ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                var mode = auto ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                if (s.AutoSizeColumnsMode != mode) { s.AutoSizeColumnsMode = mode; changed = true; }
+                // Columns that fill the width never need a horizontal scroll bar.
+                ScrollBars bars = auto ? ScrollBars.Vertical : ScrollBars.Both;
+                if (s.ScrollBars != bars) { s.ScrollBars = bars; changed = true; }
                 for (int i = 0; i < cols.Count; i++)
                 {
                     GridColumn c = cols[i];
                     DataGridViewColumn dc = s.Columns[i];
                     int w = Math.Max(2, GetColumnDisplayWidth(c));
-                    dc.HeaderText = c.GetCaption();
-                    dc.MinimumWidth = Math.Max(2, Math.Min(c.MinWidth, w));
+                    string caption = c.GetCaption();
+                    if (dc.HeaderText != caption) dc.HeaderText = caption;
+                    int min = Math.Max(2, Math.Min(c.MinWidth, w));
+                    if (dc.MinimumWidth != min) { dc.MinimumWidth = min; changed = true; }
                     if (auto && !c.OptionsColumn.FixedWidth)
                     {
-                        dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                        dc.FillWeight = w;
+                        if (dc.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) { dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; changed = true; }
+                        if (Math.Abs(dc.FillWeight - w) > 0.01f) { dc.FillWeight = w; changed = true; }
                     }
                     else
                     {
-                        dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                        dc.Width = w;
+                        if (dc.AutoSizeMode != DataGridViewAutoSizeColumnMode.None) { dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None; changed = true; }
+                        if (dc.Width != w) { dc.Width = w; changed = true; }
                     }
-                    dc.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
+                    var resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
+                    if (dc.Resizable != resizable) dc.Resizable = resizable;
                 }
-                s.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
-                s.RowHeadersVisible = OptionsView.ShowIndicator;
-                s.ColumnHeadersHeight = HeaderLines * (s.Font.Height + 9);
-                s.BackgroundColor = Opaque(Appearance.Empty.Options.UseBackColor ? Appearance.Empty.BackColor : Color.Empty, SystemColors.Window);
-                SyncRowCount(s);
+                if (s.ColumnHeadersVisible != OptionsView.ShowColumnHeaders) { s.ColumnHeadersVisible = OptionsView.ShowColumnHeaders; changed = true; }
+                if (s.RowHeadersVisible != OptionsView.ShowIndicator) { s.RowHeadersVisible = OptionsView.ShowIndicator; changed = true; }
+                int headerHeight = HeaderLines * (s.Font.Height + 9);
+                if (s.ColumnHeadersHeight != headerHeight) { s.ColumnHeadersHeight = headerHeight; changed = true; }
+                Color empty = Opaque(Appearance.Empty.Options.UseBackColor ? Appearance.Empty.BackColor : Color.Empty, SystemColors.Window);
+                if (s.BackgroundColor != empty) { s.BackgroundColor = empty; changed = true; }
+                int n = s.Columns.Count == 0 ? 0 : RowCount;
+                if (s.RowCount != n) { s.RowCount = n; changed = true; }
             }
             finally { syncing = false; }
-            s.Invalidate();
+            if (changed) s.Invalidate();
         }
 
         private void SyncRowCount(GridSurface s)
@@ -145,7 +158,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private static Color Opaque(Color c, Color fallback) => c.IsEmpty || c.A < 255 ? fallback : c;
 
-        private void Invalidate() => Surface?.Invalidate();
+        /// <summary>Repaints, except while painting (a paint handler that sets a column's look must not start another paint).</summary>
+        internal void Invalidate()
+        {
+            if (!painting) Surface?.Invalidate();
+        }
+
+        internal protected override void OnColumnRepaint(GridColumn c) => Invalidate();
 
         private GridColumn ColumnAt(int surfaceIndex)
         {
@@ -165,20 +184,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridSurface s = Surface;
             if (s == null) return;
             if (IsEditing && !IsValidRowHandle(editRow)) HideEditor();
-            if (!painting) SyncRowCount(s);
+            if (painting) return;
+            SyncRowCount(s);
             s.Invalidate();
         }
 
         protected override void OnRowChanged(int rowHandle)
         {
             GridSurface s = Surface;
-            if (s != null && rowHandle >= 0 && rowHandle < s.RowCount) s.InvalidateRow(rowHandle);
+            if (s != null && !painting && rowHandle >= 0 && rowHandle < s.RowCount) s.InvalidateRow(rowHandle);
         }
 
         protected override void OnFocusedCellMoved()
         {
             GridSurface s = Surface;
-            if (s == null) return;
+            if (s == null || painting) return;
             EnsureRowVisible(s, FocusedRowHandle);
             s.Invalidate();
         }
@@ -322,280 +342,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         #endregion
 
-        #region In-place editing
-        public override BaseEdit ActiveEditor => activeEditor;
-
-        /// <summary>Opens the focused cell's editor (the column's repository item); a check cell toggles instead.</summary>
-        public override void ShowEditor()
-        {
-            GridSurface s = Surface;
-            int h = FocusedRowHandle;
-            GridColumn c = FocusedColumn;
-            if (s == null || activeEditor != null || !IsValidRowHandle(h) || c == null || !CanEditColumn(c)) return;
-            int ci = SurfaceIndexOf(c);
-            if (ci < 0 || !RaiseShowingEditor()) return;
-            RepositoryItem item = GetColumnItem(c);
-            if (item is RepositoryItemCheckEdit)
-            {
-                ToggleCheck(h, c);
-                return;
-            }
-            EnsureRowVisible(s, h);
-            Rectangle r = s.GetCellDisplayRectangle(ci, h, false);
-            if (r.Width <= 0 || r.Height <= 0) return;
-            BaseEdit ed = GetEditor(item);
-            editRow = h;
-            editColumn = c;
-            ed.EditValue = GetRowCellValue(h, c);
-            ed.Bounds = r;
-            if (ed.Parent != s) s.Controls.Add(ed);
-            activeEditor = ed;
-            ed.Visible = true;
-            ed.BringToFront();
-            ed.Focus();
-        }
-
-        private BaseEdit GetEditor(RepositoryItem item)
-        {
-            if (editors.TryGetValue(item, out BaseEdit ed) && !ed.IsDisposed) return ed;
-            ed = item.CreateEditor() ?? new TextEdit();
-            ed.Visible = false;
-            ed.KeyDown += (s, e) =>
-            {
-                if (ed != activeEditor) return;
-                if (e.KeyCode == Keys.Enter) { CloseEditor(); Surface?.Focus(); e.Handled = true; }
-                else if (e.KeyCode == Keys.Escape) { HideEditor(); Surface?.Focus(); e.Handled = true; }
-            };
-            ed.Leave += (s, e) => { if (ed == activeEditor) CloseEditor(); };
-            editors[item] = ed;
-            return ed;
-        }
-
-        /// <summary>Closes the editor without writing its value.</summary>
-        public override void HideEditor()
-        {
-            BaseEdit ed = activeEditor;
-            if (ed == null) return;
-            activeEditor = null;
-            editColumn = null;
-            editRow = GridControl.InvalidRowHandle;
-            ed.Visible = false;
-            Invalidate();
-        }
-
-        public override bool PostEditor()
-        {
-            if (activeEditor != null && editColumn != null && IsValidRowHandle(editRow))
-                SetRowCellValue(editRow, editColumn, activeEditor.EditValue);
-            return true;
-        }
-
-        public override void CloseEditor()
-        {
-            PostEditor();
-            HideEditor();
-        }
-
-        private void ToggleCheck(int rowHandle, GridColumn column)
-        {
-            var item = (RepositoryItemCheckEdit)GetColumnItem(column);
-            CheckState state = GetCheckState(item, GetRowCellValue(rowHandle, column));
-            SetRowCellValue(rowHandle, column, item.GetValue(state == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked));
-        }
-
-        /// <summary>The item's check state of a value; ValueChecked/ValueUnchecked are compared in the value's own type (true matches 1).</summary>
-        internal static CheckState GetCheckState(RepositoryItemCheckEdit item, object value)
-        {
-            if (value == null || value is DBNull) return item.GetCheckState(value);
-            if (Matches(item.ValueChecked, value)) return CheckState.Checked;
-            if (Matches(item.ValueUnchecked, value)) return CheckState.Unchecked;
-            return item.AllowGrayed && Matches(item.ValueGrayed, value) ? CheckState.Indeterminate : CheckState.Unchecked;
-        }
-
-        private static bool Matches(object itemValue, object value)
-        {
-            if (Equals(itemValue, value)) return true;
-            if (itemValue == null || !(itemValue is IConvertible) || !(value is IConvertible)) return false;
-            try { return Equals(Convert.ChangeType(itemValue, value.GetType()), value); }
-            catch (Exception ex) when (ex is InvalidCastException || ex is FormatException || ex is OverflowException) { return false; }
-        }
-        #endregion
-
-        #region Painting
-        internal string GetSurfaceText(int rowIndex, int columnIndex) => GetRowCellDisplayText(rowIndex, ColumnAt(columnIndex));
-
-        internal void PaintSurfaceCell(DataGridViewCellPaintingEventArgs e)
-        {
-            if (Surface == null) return;
-            painting = true;
-            try
-            {
-                if (e.RowIndex >= 0 && e.ColumnIndex >= 0) PaintCell(e);
-                else if (e.RowIndex == -1 && e.ColumnIndex >= 0) PaintHeader(e);
-                else if (e.RowIndex >= 0 && e.ColumnIndex == -1) PaintIndicator(e);
-            }
-            finally { painting = false; }
-        }
-
-        private Color RowBackColor => Opaque(Appearance.Row.Options.UseBackColor ? Appearance.Row.BackColor : Color.Empty, SystemColors.Window);
-        private Color RowForeColor => Opaque(Appearance.Row.Options.UseForeColor ? Appearance.Row.ForeColor : Color.Empty, SystemColors.WindowText);
-        private Color HeaderBackColor => Opaque(Appearance.HeaderPanel.Options.UseBackColor ? Appearance.HeaderPanel.BackColor : Color.Empty, SystemColors.Control);
-
-        private void PaintCell(DataGridViewCellPaintingEventArgs e)
-        {
-            GridColumn col = ColumnAt(e.ColumnIndex);
-            if (col == null) return;
-            int h = e.RowIndex;
-            Graphics g = e.Graphics;
-            Rectangle cell = e.CellBounds;
-            bool highlighted = IsRowSelected(h) || h == FocusedRowHandle;
-            var look = new AppearanceObject
-            {
-                BackColor = highlighted ? SystemColors.Highlight : RowBackColor,
-                ForeColor = highlighted ? SystemColors.HighlightText : RowForeColor,
-                Font = Appearance.Row.Options.UseFont && Appearance.Row.Font != null ? Appearance.Row.Font : Surface.Font
-            };
-            look.TextOptions.HAlignment = col.AppearanceCell.Options.UseTextOptions ? col.AppearanceCell.TextOptions.HAlignment
-                : Appearance.Row.TextOptions.HAlignment;
-            Color back = look.BackColor;
-            using (var b = new SolidBrush(back)) g.FillRectangle(b, cell);
-            using (var pen = new Pen(Surface.GridColor))
-            {
-                g.DrawLine(pen, cell.Left, cell.Bottom - 1, cell.Right - 1, cell.Bottom - 1);
-                g.DrawLine(pen, cell.Right - 1, cell.Top, cell.Right - 1, cell.Bottom - 1);
-            }
-            Rectangle bounds = new Rectangle(cell.X, cell.Y, cell.Width - 1, cell.Height - 1);
-            object value = GetRowCellValue(h, col);
-            var args = new RowCellCustomDrawEventArgs(g, bounds, look, h, col, value, GetDisplayText(col, value, GetDataSourceRowIndex(h)));
-            CustomDrawCell?.Invoke(this, args);
-            if (!args.Handled)
-            {
-                if (look.BackColor != back)
-                    using (var b = new SolidBrush(Opaque(look.BackColor, back))) g.FillRectangle(b, bounds);
-                if (GetColumnItem(col) is RepositoryItemCheckEdit check)
-                {
-                    CheckState st = GetCheckState(check, value);
-                    int size = Math.Min(13, Math.Min(bounds.Width, bounds.Height) - 2);
-                    if (size > 4)
-                        ControlPaint.DrawCheckBox(g, new Rectangle(bounds.X + (bounds.Width - size) / 2, bounds.Y + (bounds.Height - size) / 2, size, size),
-                            (st == CheckState.Checked ? ButtonState.Checked : st == CheckState.Indeterminate ? ButtonState.Checked | ButtonState.Inactive : ButtonState.Normal) | ButtonState.Flat);
-                }
-                else DrawText(g, args.DisplayText, look, Rectangle.Inflate(bounds, -3, 0));
-            }
-            e.Handled = true;
-        }
-
-        private static void DrawText(Graphics g, string text, AppearanceObject look, Rectangle r)
-        {
-            if (string.IsNullOrEmpty(text) || r.Width <= 0) return;
-            TextFormatFlags f = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
-            switch (look.TextOptions.HAlignment)
-            {
-                case HorzAlignment.Center: f |= TextFormatFlags.HorizontalCenter; break;
-                case HorzAlignment.Far: f |= TextFormatFlags.Right; break;
-            }
-            TextRenderer.DrawText(g, text, look.Font ?? Control.DefaultFont, r, look.ForeColor, f);
-        }
-
-        private void PaintHeader(DataGridViewCellPaintingEventArgs e)
-        {
-            GridColumn col = ColumnAt(e.ColumnIndex);
-            if (col == null) return;
-            Graphics g = e.Graphics;
-            Rectangle cell = e.CellBounds;
-            int bandHeight = HeaderLines > 1 ? cell.Height / HeaderLines : 0;
-            Rectangle r = new Rectangle(cell.X, cell.Y + bandHeight, cell.Width, cell.Height - bandHeight);
-            if (bandHeight > 0) PaintBandPart(g, cell, new Rectangle(cell.X, cell.Y, cell.Width, bandHeight), col);
-            FillHeader(g, r, HeaderBackColor);
-            var look = new AppearanceObject { BackColor = HeaderBackColor, ForeColor = SystemColors.ControlText, Font = Surface.Font };
-            look.TextOptions.HAlignment = col.AppearanceHeader.Options.UseTextOptions ? col.AppearanceHeader.TextOptions.HAlignment
-                : Appearance.HeaderPanel.Options.UseTextOptions ? Appearance.HeaderPanel.TextOptions.HAlignment : HorzAlignment.Default;
-            var info = new GridColumnInfoArgs(col)
-            {
-                Caption = col.OptionsColumn.ShowCaption ? col.GetCaption() : string.Empty,
-                Bounds = new Rectangle(r.X, r.Y, r.Width - 1, r.Height - 1),
-                Graphics = g
-            };
-            var args = new ColumnHeaderCustomDrawEventArgs(g, col, info, look);
-            CustomDrawColumnHeader?.Invoke(this, args);
-            if (!args.Handled)
-            {
-                Rectangle inner = Rectangle.Inflate(info.Bounds, -3, 0);
-                Image img = GetImage(col.ImageIndex);
-                if (img != null)
-                {
-                    int side = Math.Min(img.Height, inner.Height - 2);
-                    int w = img.Height > 0 ? img.Width * side / img.Height : side;
-                    int x = col.ImageAlignment == StringAlignment.Center ? inner.X + (inner.Width - w) / 2
-                        : col.ImageAlignment == StringAlignment.Far ? inner.Right - w : inner.X;
-                    g.DrawImage(img, new Rectangle(x, inner.Y + (inner.Height - side) / 2, w, side));
-                    if (col.ImageAlignment == StringAlignment.Near) inner = new Rectangle(inner.X + w + 2, inner.Y, Math.Max(0, inner.Width - w - 2), inner.Height);
-                }
-                if (SortColumn == col) inner = DrawSortGlyph(g, inner, SortDescending);
-                DrawText(g, info.Caption, look, inner);
-            }
-            e.Handled = true;
-        }
-
-        internal static void FillHeader(Graphics g, Rectangle r, Color back)
-        {
-            using (var b = new SolidBrush(back)) g.FillRectangle(b, r);
-            using (var pen = new Pen(SystemColors.ControlDark))
-            {
-                g.DrawLine(pen, r.Left, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
-                g.DrawLine(pen, r.Right - 1, r.Top, r.Right - 1, r.Bottom - 1);
-            }
-        }
-
-        private static Rectangle DrawSortGlyph(Graphics g, Rectangle r, bool descending)
-        {
-            if (r.Width < 16) return r;
-            int cx = r.Right - 6, cy = r.Y + r.Height / 2;
-            Point[] tri = descending
-                ? new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 3) }
-                : new[] { new Point(cx - 4, cy + 2), new Point(cx + 4, cy + 2), new Point(cx, cy - 3) };
-            g.FillPolygon(SystemBrushes.ControlDarkDark, tri);
-            return new Rectangle(r.X, r.Y, r.Width - 12, r.Height);
-        }
-
-        /// <summary>Draws the band part of a header cell (banded views).</summary>
-        internal virtual void PaintBandPart(Graphics g, Rectangle headerCell, Rectangle bandPart, GridColumn column) { }
-
-        /// <summary>The surface-relative horizontal extent of a set of displayed columns.</summary>
-        internal Rectangle GetColumnsExtent(Predicate<GridColumn> match)
-        {
-            GridSurface s = Surface;
-            Rectangle result = Rectangle.Empty;
-            if (s == null) return result;
-            for (int i = 0; i < s.Columns.Count; i++)
-            {
-                if (!(s.Columns[i].Tag is GridColumn c) || !match(c)) continue;
-                Rectangle r = s.GetCellDisplayRectangle(i, -1, false);
-                if (r.Width <= 0) continue;
-                result = result.IsEmpty ? r : Rectangle.Union(result, r);
-            }
-            return result;
-        }
-
-        private void PaintIndicator(DataGridViewCellPaintingEventArgs e)
-        {
-            Rectangle r = e.CellBounds;
-            FillHeader(e.Graphics, r, HeaderBackColor);
-            if (e.RowIndex == FocusedRowHandle)
-            {
-                int cx = r.X + r.Width / 2, cy = r.Y + r.Height / 2;
-                e.Graphics.FillPolygon(SystemBrushes.ControlText, new[] { new Point(cx - 2, cy - 4), new Point(cx + 2, cy), new Point(cx - 2, cy + 4) });
-            }
-            e.Handled = true;
-        }
-
-        private Image GetImage(int index)
-        {
-            if (index < 0) return null;
-            if (Images is ImageCollection ic) return ic.GetImage(index);
-            if (Images is ImageList il && index < il.Images.Count) return il.Images[index];
-            return null;
-        }
-        #endregion
     }
 }

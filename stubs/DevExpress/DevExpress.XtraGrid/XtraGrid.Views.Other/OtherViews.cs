@@ -4,13 +4,13 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.Card
 {
-    /// <summary>A card view: behaves as a plain column view here (no caller shows one).</summary>
+    /// <summary>A card view: a plain column view here (no caller shows one).</summary>
     public class CardView : ColumnView { }
 }
 
 namespace DevExpress.XtraGrid.Views.Layout
 {
-    /// <summary>A layout view: behaves as a plain column view here (no caller shows one).</summary>
+    /// <summary>A layout view: a plain column view here (no caller shows one).</summary>
     public class LayoutView : ColumnView { }
 }
 

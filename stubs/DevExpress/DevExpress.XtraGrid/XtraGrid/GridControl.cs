@@ -34,10 +34,17 @@ namespace DevExpress.XtraGrid
             surface.DoubleClick += (s, e) => { mainView?.RaiseDoubleClick(e); OnDoubleClick(e); };
             surface.MouseDown += (s, e) => { mainView?.RaiseMouseDown(e); OnMouseDown(e); };
             surface.MouseUp += (s, e) => { mainView?.RaiseMouseUp(e); OnMouseUp(e); };
-            surface.KeyDown += (s, e) => { mainView?.RaiseKeyDown(e); if (!e.Handled) OnKeyDown(e); };
+            surface.KeyDown += (s, e) => OnSurfaceKeyDown(e);
         }
 
         protected override System.Drawing.Size DefaultSize => new System.Drawing.Size(400, 200);
+
+        /// <summary>Focus given to the grid goes to its DataGridView, which takes the keys.</summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (surface.CanFocus) surface.Focus();
+        }
 
         /// <summary>The DataGridView that shows the main view.</summary>
         internal GridSurface Surface => surface;
@@ -99,6 +106,13 @@ namespace DevExpress.XtraGrid
         {
             foreach (BaseView v in ViewCollection)
                 if (v.GridControl == this) v.OnDataSourceChanged();
+        }
+
+        /// <summary>A key pressed in the grid: the main view's KeyDown, then the grid's.</summary>
+        internal void OnSurfaceKeyDown(KeyEventArgs e)
+        {
+            mainView?.RaiseKeyDown(e);
+            if (!e.Handled) OnKeyDown(e);
         }
 
         internal void OnViewLeft(BaseView view)

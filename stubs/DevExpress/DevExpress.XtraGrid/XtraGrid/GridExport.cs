@@ -8,7 +8,7 @@ using System.Text;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
-namespace DevExpress.XtraGrid.Export
+namespace DevExpress.XtraGrid
 {
     /// <summary>Writes what a view shows (visible columns, rows in display order, cell texts) to a file.</summary>
     internal static class GridExport

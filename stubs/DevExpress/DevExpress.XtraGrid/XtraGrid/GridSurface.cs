@@ -64,10 +64,18 @@ namespace DevExpress.XtraGrid
             return base.ProcessDataGridViewKey(e);
         }
 
+        /// <summary>Enter and Escape reach the view (editor) and then the KeyDown handlers before the DataGridView's own use of them.</summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            GridView view = View;
-            if ((keyData & Keys.KeyCode) == Keys.Enter && view != null && view.OnSurfaceKey(keyData)) return true;
+            Keys code = keyData & Keys.KeyCode;
+            if (code == Keys.Enter || code == Keys.Escape)
+            {
+                GridView view = View;
+                if (code == Keys.Enter && view != null && view.OnSurfaceKey(keyData)) return true;
+                var e = new KeyEventArgs(keyData);
+                grid.OnSurfaceKeyDown(e);
+                if (e.Handled) return true;
+            }
             return base.ProcessDialogKey(keyData);
         }
     }
