@@ -114,7 +114,9 @@ namespace VALLATO
                 return;
             }
             Program.SystemType("MenuBLL").GetField("CurrentMenu").SetValue(null, menu);
-            object created = Activator.CreateInstance(type);
+            // A screen that takes a starting record opens from the menu without one.
+            ConstructorInfo ctor = type.GetConstructors().OrderBy(c => c.GetParameters().Length).First();
+            object created = ctor.Invoke(ctor.GetParameters().Select(p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
             Form dialog = created as Form;
             if (dialog != null)
             {
