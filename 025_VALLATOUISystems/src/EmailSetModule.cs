@@ -7,7 +7,6 @@ using VALLATO.Entities.System;
 using VALLATO.Global.Utilities;
 using VALLATO.Global.Core;
 using VALLATO.UI.Base;
-using VALLATO.UI.Base.GridViewColumns;
 
 namespace VALLATO.UI.Systems
 {
@@ -326,7 +325,7 @@ namespace VALLATO.UI.Systems
             this.chkSendAbsent.Properties.BeginInit();
             this.chkSendLate.Properties.BeginInit();
             this.chkSendEarlyOut.Properties.BeginInit();
-            this.errorProvider1.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider1).BeginInit();
             this.SuspendLayout();
             // 
             // txtPort
@@ -587,7 +586,7 @@ namespace VALLATO.UI.Systems
             this.chkSendAbsent.Properties.EndInit();
             this.chkSendLate.Properties.EndInit();
             this.chkSendEarlyOut.Properties.EndInit();
-            this.errorProvider1.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.errorProvider1).EndInit();
             this.ResumeLayout(false);
 
         }

@@ -53,6 +53,23 @@ namespace VALLATO.Global.Utilities
         }
 
         /// <summary>
+        /// Back to the default photo settings (GetTransePhoto's defaults).
+        /// </summary>
+        public static void InitTransePhoto()
+        {
+            foreach (string key in new[] { "PhotoUseHttp", "PhotoDirectory", "PhotoPort", "PhotoTranseType", "PhotoRealTime", "PhotoTransInterval", "PhotoTransTimes", "PhotoTimezone", "PhotoAddNewTerminal" })
+                SetConfigurations(key, string.Empty);
+        }
+
+        /// <summary>
+        /// Back to no task plan.
+        /// </summary>
+        public static void InitTaskPlan()
+        {
+            SetConfigurations("TaskPlan", string.Empty);
+        }
+
+        /// <summary>
         /// The last calculated range, as the calculation stored it; empty when none is stored.
         /// </summary>
         public static void GetCalculateDate(out string from, out string to)
