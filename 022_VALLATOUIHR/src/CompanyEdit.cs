@@ -280,7 +280,7 @@ namespace VALLATO.UI.HR
         {
             cbCountry.Properties.Items.Clear();
             // The file holds country names separated by commas; each piece becomes one item.
-            string countriesValue = TextReader.getAllCountries(Application.StartupPath + @"\Resources\EngCountries.txt");
+            string countriesValue = Global.Utilities.TextReader.getAllCountries(Application.StartupPath + @"\Resources\EngCountries.txt");
             string[] countries = countriesValue.Split(',');
             for (int i = 0; i < countries.Length; i++)
             {

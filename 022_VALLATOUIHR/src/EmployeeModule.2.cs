@@ -619,7 +619,7 @@ namespace VALLATO.UI.HR
                 tabEmployee.SelectedTabPageIndex = 0;
                 return false;
             }
-            else if (!RegexMatch.IsCardnumber(txtEmpCardNo1.Text.Trim()))
+            else if (txtEmpCardNo1.Text.Trim() != "" && !RegexMatch.IsCardnumber(txtEmpCardNo1.Text.Trim()))
             {
                 errorProvider.SetError(txtEmpCardNo1, invalidValue);
                 tabEmployee.SelectedTabPageIndex = 0;
@@ -679,7 +679,7 @@ namespace VALLATO.UI.HR
 
                 if (!isAndroid)
                 {
-                    if (!RegexMatch.IsCardnumber(txtEmpPwd1.Text.Trim()))
+                    if (txtEmpPwd1.Text.Trim() != "" && !RegexMatch.IsCardnumber(txtEmpPwd1.Text.Trim()))
                     {
                         errorProvider.SetError(txtEmpPwd1, invalidValue);
                         tabEmployee.SelectedTabPageIndex = 0;

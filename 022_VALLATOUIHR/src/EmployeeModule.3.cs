@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using History = VALLATO.Entities.HR.History;
 
 using VALLATO.UI.Base;
 using VALLATO.UI.Interfaces;
@@ -18,14 +17,12 @@ using VALLATO.SDKFactory.SDKS;
 using VALLATO.Entities.HR;
 using VALLATO.Entities.Terminals;
 using VALLATO.Global.Core;
-using VALLATO.Entities.HR.ExtraInfo;
 using VALLATO.Language;
 using VALLATO.ZKControl;
 using System.Drawing;
 using System.Collections;
 using System.IO;
 using VALLATO.DataSync;
-using VALLATO.BLL.Staffs;
 namespace VALLATO.UI.HR
 {
     /// <summary>
@@ -487,6 +484,29 @@ namespace VALLATO.UI.HR
             txtEmpCardNo1.Focus();
         }
         #endregion
+
+        // Presses needed for one enrollment (terminal and USB sensor).
+        private const int EmEnrollCount = 3;
+
+        // Restarts the press count and its progress bar.
+        private void InitRegister()
+        {
+            position_step = 0;
+            FPPositionStep(0);
+        }
+
+        private void FPPositionStep(int pos)
+        {
+            progressBarControl1.Position = pos;
+        }
+
+        // Terminal (EnrollMode 1) or USB sensor (EnrollMode 2); the sensor is set up when chosen.
+        private void rdgEquipmentType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            EnrollMode = rdgEquipmentType.SelectedIndex + 1;
+            if (EnrollMode == 2)
+                InitSensor();
+        }
 
         #region private void SetControlPosition(int pos)
         private void SetControlPosition(int pos)

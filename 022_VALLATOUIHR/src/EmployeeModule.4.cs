@@ -60,10 +60,10 @@ namespace VALLATO.UI.HR
                         employee = _employee,
                         action_group = 1
                     };
-                    // ErrorCode.Unknown is the value checked for success here and throughout this
+                    // ErrorCode.SUCCESS (what the BLLs return) means success here and throughout this
                     // file. The template is queued for the terminals only after the database
                     // insert succeeds.
-                    if (tempBLL.CreateNewTemplate(card2, true) == ErrorCode.Unknown)
+                    if (tempBLL.CreateNewTemplate(card2, true) == ErrorCode.SUCCESS)
                     {
                         SyncQueue.ITemp(card2, _employee.zoneList);
                         txtEmpCardNo2.Text = card2.template_str;
@@ -84,7 +84,7 @@ namespace VALLATO.UI.HR
                     // if the database update fails.
                     string oldName = card2.template_str;
                     card2.template_str = mv.GetInputStr();
-                    if (tempBLL.UpdateTemplate(card2, true) == ErrorCode.Unknown)
+                    if (tempBLL.UpdateTemplate(card2, true) == ErrorCode.SUCCESS)
                     {
                         // An update is not sent directly like a create; the queue operations are
                         // built and then persisted in bulk through empBLL.
@@ -107,7 +107,7 @@ namespace VALLATO.UI.HR
         {
             if (XtraMessageBoxHelper.Confirm(crm.GetString("DeletePwdInfo", "")) == DialogResult.Yes)
             {
-                if (tempBLL.DeleteTemplate(pwd1, true) == ErrorCode.Unknown)
+                if (tempBLL.DeleteTemplate(pwd1, true) == ErrorCode.SUCCESS)
                 {
                     // The template is removed from the employee's list and queued for deletion on
                     // the employee's zones only after the database delete succeeds; on failure the
@@ -128,7 +128,7 @@ namespace VALLATO.UI.HR
         {
             if (XtraMessageBoxHelper.Confirm(crm.GetString("DeletePwdInfo", "")) == DialogResult.Yes)
             {
-                if (tempBLL.DeleteTemplate(pwd2, true) == ErrorCode.Unknown)
+                if (tempBLL.DeleteTemplate(pwd2, true) == ErrorCode.SUCCESS)
                 {
                     _employee.templateList.Remove(pwd2);
                     SyncQueue.DTemp(pwd2, _employee.zoneList);
@@ -146,7 +146,7 @@ namespace VALLATO.UI.HR
         {
             if (XtraMessageBoxHelper.Confirm(crm.GetString("DeleteCardInfo", "")) == DialogResult.Yes)
             {
-                if (tempBLL.DeleteTemplate(card1, true) == ErrorCode.Unknown)
+                if (tempBLL.DeleteTemplate(card1, true) == ErrorCode.SUCCESS)
                 {
                     _employee.templateList.Remove(card1);
                     SyncQueue.DTemp(card1, _employee.zoneList);
@@ -164,7 +164,7 @@ namespace VALLATO.UI.HR
         {
             if (XtraMessageBoxHelper.Confirm(crm.GetString("DeleteCardInfo", "")) == DialogResult.Yes)
             {
-                if (tempBLL.DeleteTemplate(card2, true) == ErrorCode.Unknown)
+                if (tempBLL.DeleteTemplate(card2, true) == ErrorCode.SUCCESS)
                 {
                     _employee.templateList.Remove(card2);
                     SyncQueue.DTemp(card2, _employee.zoneList);
@@ -373,7 +373,7 @@ namespace VALLATO.UI.HR
             if (_employee.id.Equals(default(int)))
             {
                 isNew = true;
-                if (empBLL.CreateEmployee(_employee, true) == ErrorCode.Unknown)
+                if (empBLL.CreateEmployee(_employee, true) == ErrorCode.SUCCESS)
                 {
                     LogBLL.CreateLog("Employee", "Create", string.Format(crm.GetString("logAddEmployee"), _employee.emp_Name.Fullname));
                     if (this.isAndroid)
@@ -395,7 +395,7 @@ namespace VALLATO.UI.HR
             else
             {
                 ErrorCode ret = empBLL.UpdateEmployee(_employee, true);
-                if (ret == ErrorCode.Unknown)
+                if (ret == ErrorCode.SUCCESS)
                 {
                     if (deletedEmployeeList.Count > 0)
                     {

@@ -69,8 +69,6 @@ namespace VALLATO.UI.HR
         private string timePeroid;
         private VALLATO.Entities.HR.Template pwd1;
         private VALLATO.Entities.HR.Template pwd2;
-        private VALLATO.Entities.HR.Template card1;
-        private VALLATO.Entities.HR.Template card2;
 
         private XtraTabControl tabEmployee;
         private XtraTabPage tsGeneral;
@@ -343,6 +341,8 @@ namespace VALLATO.UI.HR
                 // stays null or only half set up.
                 this.aZKFPEngX = new ZKFPEngXControl.ZKFPEngX();
                 this.aZKFPEngX.SetOneToOnePara(0, 2);
+                this.aZKFPEngX.OnEnroll += aZKFPEngX_OnEnroll;
+                this.aZKFPEngX.OnFeatureInfo += aZKFPEngX_OnFeatureInfo;
             }
             catch
             {

@@ -145,7 +145,8 @@ namespace VALLATO.UI.Salary
         private static bool CompilePass(CompilerResults compileRet)
         {
             bool isPass = true;
-            if (compileRet.Errors.Count > 0)
+            // Errors also lists warnings (e.g. CS0219 for the unused variables VerifyExpression declares); only errors fail.
+            if (compileRet.Errors.HasErrors)
             {
                 isPass = false;
             }
