@@ -17,7 +17,7 @@ namespace VALLATO.UI.Report
 
         private string dispalyname;
         /// <summary>
-        /// Typed as object, so a caller has to cast it to a report type before use.
+        /// The layout object; callers use its members late-bound (dynamic), as every layout has the same contract.
         /// </summary>
         private object dispalyReport;
 
@@ -33,7 +33,7 @@ namespace VALLATO.UI.Report
             set { dispalyname = value; }
         }
 
-        public object DispalyReport
+        public dynamic DispalyReport
         {
             get { return dispalyReport; }
             set { dispalyReport = value; }

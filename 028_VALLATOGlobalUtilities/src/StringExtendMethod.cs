@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Text;
 
 namespace VALLATO.Global.Utilities
@@ -26,6 +28,18 @@ namespace VALLATO.Global.Utilities
                 sb.Append(str.Substring(i, System.Math.Min(groupLen, str.Length - i)));
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// Reads a time written by a device, e.g. "20261213163722" in a photo name, or any
+        /// ordinary date text. Throws FormatException when it is neither.
+        /// </summary>
+        public static DateTime ToDateTimeParse(this string str)
+        {
+            DateTime value;
+            if (DateTime.TryParseExact(str, "yyyyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out value))
+                return value;
+            return DateTime.Parse(str, CultureInfo.InvariantCulture);
         }
     }
 }

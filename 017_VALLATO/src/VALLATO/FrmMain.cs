@@ -30,6 +30,7 @@ namespace VALLATO
         private TreeView treeNavigation = new TreeView();
         private ListView listRecords = new ListView();
         private Panel pnlModule = new Panel();
+        private ListBox listMessages = new ListBox();
         private Menu currentMenu;
         private Control module;
 
@@ -78,6 +79,11 @@ namespace VALLATO
             listRecords.SelectedIndexChanged += (s, e) => LoadRecord();
             pnlModule.Name = "pnlModule";
             pnlModule.Dock = DockStyle.Fill;
+            listMessages.Name = "listMessages";
+            listMessages.Dock = DockStyle.Bottom;
+            listMessages.Height = 90;
+            listMessages.Visible = false;
+            pnlModule.Controls.Add(listMessages);
 
             Controls.Add(pnlModule);
             Controls.Add(listRecords);
@@ -131,8 +137,15 @@ namespace VALLATO
             }
             currentMenu = menu;
             module = (Control)created;
+            // A module that reports progress lines (its AddItem) gets them shown under it.
+            FieldInfo addItem = type.GetField("AddItem");
+            if (addItem != null)
+                addItem.SetValue(module, Delegate.CreateDelegate(addItem.FieldType, this, GetType().GetMethod("AddMessage", BindingFlags.NonPublic | BindingFlags.Instance)));
+            listMessages.Items.Clear();
+            listMessages.Visible = false;
             module.Dock = DockStyle.Fill;
             pnlModule.Controls.Add(module);
+            module.BringToFront();
             listRecords.Visible = menu.GridListVisiable;
             listRecords.CheckBoxes = menu.GLCheckBoxVisiable;
             btnNew.Enabled = Implements("IActionBase") && HasRight("Add");
@@ -226,6 +239,18 @@ namespace VALLATO
                 Act("DeleteData", false);
                 LoadRecords(null);
             }
+        }
+
+        private void AddMessage(string msg, int terminalId, bool finished)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<string, int, bool>(AddMessage), msg, terminalId, finished);
+                return;
+            }
+            listMessages.Visible = true;
+            listMessages.Items.Add(msg);
+            listMessages.TopIndex = listMessages.Items.Count - 1;
         }
 
         private bool Implements(string interfaceName)

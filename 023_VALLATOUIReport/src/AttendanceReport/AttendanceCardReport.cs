@@ -13,8 +13,6 @@ using VALLATO.BLL.Attendance;
 using VALLATO.Global.Core;
 using VALLATO.BLL.HR;
 using VALLATO.Language;
-using VALLATO.Entities.Common;
-using VALLATO.UI.Base.DataQueryFilter;
 using VALLATO.Global.Utilities;
 using VALLATO.UI.Base.PopMessage;
 
