@@ -22,7 +22,7 @@ namespace VALLATO.BLL.System
         /// First-level menus with their second-level menus. A second-level menu names the module it
         /// opens (ModelName), its actions (AllowOperator, comma-separated), one privilege each,
         /// whether the main window shows a record list (GridListVisiable, with check boxes:
-        /// GLCheckBoxVisiable) and the action toolbar (FunctionBtnVisiable), and the list's source.
+        /// GLCheckBoxVisiable), and the list's source.
         /// </summary>
         public static List<Menu> SystemMenuList
         {
@@ -62,7 +62,6 @@ namespace VALLATO.BLL.System
                         AllowOperator = second.GetAttribute("AllowOperator"),
                         GridListVisiable = second.GetAttribute("GridListVisiable") == "1",
                         GLCheckBoxVisiable = second.GetAttribute("GLCheckBoxVisiable") == "1",
-                        FunctionBtnVisiable = second.GetAttribute("FunctionBtnVisiable") == "1",
                         ParentNo = menu.MenuNo
                     };
                     child.privilegeList = new List<Privilege>();
