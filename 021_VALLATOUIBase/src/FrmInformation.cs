@@ -9,7 +9,6 @@ namespace VALLATO.UI.Base
     /// </summary>
     public class FrmInformation : FrmBase
     {
-        private readonly PictureBox picIcon = new PictureBox();
         private readonly Label lblInformation = new Label();
         private readonly SimpleButton btnOK = new SimpleButton();
 
@@ -17,27 +16,10 @@ namespace VALLATO.UI.Base
         {
             Name = "FrmInformation";
             FormCaption = title;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-
-            picIcon.Name = "picIcon";
-            picIcon.Image = (isError ? SystemIcons.Error : SystemIcons.Information).ToBitmap();
-            picIcon.SizeMode = PictureBoxSizeMode.AutoSize;
-            picIcon.Location = new Point(16, 16);
-
-            lblInformation.Name = "lblInformation";
-            lblInformation.Location = new Point(60, 16);
-
             btnOK.Name = "btnOK";
             btnOK.Text = crm.GetString("btnOK.Text", "OK");
-            btnOK.Size = new Size(88, 25);
             btnOK.DialogResult = DialogResult.OK;
-
-            Controls.Add(picIcon);
-            Controls.Add(lblInformation);
-            Controls.Add(btnOK);
+            MessageLayout.Build(this, isError ? SystemIcons.Error : SystemIcons.Information, lblInformation, btnOK);
             AcceptButton = btnOK;
             CancelButton = btnOK;
             SetInformation(string.Empty);

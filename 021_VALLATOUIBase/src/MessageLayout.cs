@@ -11,6 +11,27 @@ namespace VALLATO.UI.Base
     {
         private const int MaxTextWidth = 380;
 
+        /// <summary>
+        /// The dialog's frame: a fixed border, the icon at the left, the text beside it and the
+        /// buttons, which the caller names and gives their text and result.
+        /// </summary>
+        public static void Build(Form form, Icon icon, Label label, params Control[] buttons)
+        {
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.ShowInTaskbar = false;
+            form.Controls.Add(new PictureBox { Name = "picIcon", Image = icon.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(16, 16) });
+            label.Name = "lblInformation";
+            label.Location = new Point(60, 16);
+            form.Controls.Add(label);
+            foreach (Control button in buttons)
+            {
+                button.Size = new Size(88, 25);
+                form.Controls.Add(button);
+            }
+        }
+
         public static void Arrange(Form form, Label label, string text, params Control[] buttons)
         {
             label.Text = text ?? string.Empty;

@@ -34,5 +34,20 @@ namespace VALLATO.Global.Utilities
         {
             return (a ?? string.Empty) == (b ?? string.Empty);
         }
+
+        /// <summary>
+        /// Missing bytes and none compare equal.
+        /// </summary>
+        public static bool CompareBytes(byte[] a, byte[] b)
+        {
+            if (a == null || a.Length == 0)
+                return b == null || b.Length == 0;
+            if (b == null || a.Length != b.Length)
+                return false;
+            for (int i = 0; i < a.Length; i++)
+                if (a[i] != b[i])
+                    return false;
+            return true;
+        }
     }
 }

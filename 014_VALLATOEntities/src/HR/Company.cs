@@ -75,7 +75,7 @@ namespace VALLATO.Entities.HR
                 && SerializationHelper.CompareString(cmp_fax, other.cmp_fax)
                 && SerializationHelper.CompareString(cmp_email, other.cmp_email)
                 && SerializationHelper.CompareString(cmp_website, other.cmp_website)
-                && SameBytes(cmp_logo, other.cmp_logo)
+                && SerializationHelper.CompareBytes(cmp_logo, other.cmp_logo)
                 && cmp_showlogoInreport == other.cmp_showlogoInreport
                 && cmp_paycycle == other.cmp_paycycle
                 && cmp_startfrom == other.cmp_startfrom;
@@ -89,18 +89,6 @@ namespace VALLATO.Entities.HR
         public override int GetHashCode()
         {
             return id.GetHashCode();
-        }
-
-        private static bool SameBytes(byte[] a, byte[] b)
-        {
-            if (a == null || a.Length == 0)
-                return b == null || b.Length == 0;
-            if (b == null || a.Length != b.Length)
-                return false;
-            for (int i = 0; i < a.Length; i++)
-                if (a[i] != b[i])
-                    return false;
-            return true;
         }
     }
 }

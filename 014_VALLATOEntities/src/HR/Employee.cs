@@ -135,7 +135,7 @@ namespace VALLATO.Entities.HR
                 && emp_active == other.emp_active
                 && emp_gender == other.emp_gender
                 && emp_operationmode == other.emp_operationmode
-                && SameBytes(emp_photo, other.emp_photo)
+                && SerializationHelper.CompareBytes(emp_photo, other.emp_photo)
                 && SerializationHelper.CompareString(emp_title, other.emp_title)
                 && SerializationHelper.CompareString(emp_ssn, other.emp_ssn)
                 && SerializationHelper.CompareString(emp_address, other.emp_address)
@@ -164,18 +164,6 @@ namespace VALLATO.Entities.HR
         public override int GetHashCode()
         {
             return id.GetHashCode();
-        }
-
-        private static bool SameBytes(byte[] a, byte[] b)
-        {
-            if (a == null || a.Length == 0)
-                return b == null || b.Length == 0;
-            if (b == null || a.Length != b.Length)
-                return false;
-            for (int i = 0; i < a.Length; i++)
-                if (a[i] != b[i])
-                    return false;
-            return true;
         }
     }
 }
