@@ -29,7 +29,7 @@ namespace VALLATO.BLL.HR
 
         public List<Employee> GetMainFields(string filter = "")
         {
-            string hql = string.Format(" select e.id,e.emp_pin,e.emp_Name,e.emp_hiredate,e.emp_ssn,e.emp_cardNumber,e.emp_privilege, e.emp_pwd,e.emp_title,e.emp_photo,e.emp_email,e.emp_phone,e.emp_address,e.emp_city,e.department.id,e.department.dept_name,e.middleware_id,e.usedTimetable,e.pin from Employee e {0}", filter);
+            string hql = string.Format(" select e.id,e.emp_pin,e.emp_Name,e.emp_hiredate,e.emp_ssn,e.emp_cardNumber,e.emp_privilege, e.emp_pwd,e.emp_title,e.emp_photo,e.emp_email,e.emp_phone,e.emp_address,e.emp_city,e.department.id,e.department.dept_name,e.middleware_id,e.usedTimetable,e.pin,e.department.dept_code from Employee e {0}", filter);
             hql += " order by e.pin ";
             List<Object[]> dataResult = new List<Object[]>(employeeDAL.GetMainFields(hql));
             List<Employee> employeeList = new List<Employee>();
@@ -52,7 +52,8 @@ namespace VALLATO.BLL.HR
                 department = emp[14] == null ? null : new Entities.HR.Department()
                 {
                     id = (int)emp[14],
-                    dept_name = (string)emp[15]
+                    dept_name = (string)emp[15],
+                    dept_code = (int)emp[19]
                 },
                 middleware_id = (long)emp[16],
                 usedTimetable = emp[17] == null ? null : (string)emp[17],

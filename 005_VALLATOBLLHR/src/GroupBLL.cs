@@ -35,5 +35,23 @@ namespace VALLATO.BLL.HR
                 return new List<Group>();
             }
         }
+
+        /// <summary>
+        /// Saves a new group and sets its id; false when it could not be saved.
+        /// </summary>
+        public bool CreateGroup(Group group)
+        {
+            return groupDAL.Create(group) != null;
+        }
+
+        public bool UpdateGroup(Group group)
+        {
+            return groupDAL.Update(group);
+        }
+
+        public bool DeleteGroup(Group group)
+        {
+            return groupDAL.Delete(group);
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace VALLATO.UI.Report
         public event PopFormEvent PopForm;
         private ReportTemplate _reportTemplate;
         private Image image = null;
-        protected ResourcesManagement crm = Language.GetLanguageRes();
+        protected ResourcesManagement crm = Language.Language.GetLanguageRes();
 
         public ReportCard(ReportTemplate reportTemplate)
         {

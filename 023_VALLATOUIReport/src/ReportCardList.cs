@@ -23,6 +23,7 @@ using VALLATO.UI.Report.EmployeeReport;
 using VALLATO.BLL.Salary;
 using VALLATO.BLL.System;
 using VALLATO.ZKControl;
+using PopMessage = VALLATO.UI.Base.PopMessage;
 
 namespace VALLATO.UI.Report
 {
@@ -117,7 +118,7 @@ namespace VALLATO.UI.Report
                     empCardList.Add(new ReportCard(reportTemplate));
                 }
                 else if (reportTemplate.ReportID.IndexOf("AttendanceReport") >= 0
-                    && MenuBLL.CurrentMenu.MenuFlag == EnumSecondMenu.EmployeeReport.ToString())
+                    && (MenuBLL.CurrentMenu.MenuFlag == EnumSecondMenu.EmployeeReport.ToString() || MenuBLL.CurrentMenu.MenuFlag == EnumSecondMenu.AttReport.ToString()))
                 {
                     attCardList.Add(new ReportCard(reportTemplate));
                 }
@@ -365,11 +366,11 @@ namespace VALLATO.UI.Report
                 }
                 if (pro == "InOutVerticalReport")
                 {
-                    reportType.DispalyReport.InitReport(new { templateValue.FormDate, templateValue.ToDate });
+                    reportType.DispalyReport.InitReport(new { fromDate = templateValue.FormDate, toDate = templateValue.ToDate });
                 }
                 else
                 {
-                    reportType.DispalyReport.InitReport(dataSource, new { templateValue.FormDate, templateValue.ToDate });
+                    reportType.DispalyReport.InitReport(dataSource, new { fromDate = templateValue.FormDate, toDate = templateValue.ToDate });
                 }
                 reportType.DispalyReport.PageTitle.Text = crm.GetString(reportTemplate.ReportID, "");
                 if (pro == "ContinuousAbnormalityReport")
@@ -423,7 +424,7 @@ namespace VALLATO.UI.Report
                         return;
                     }
                 }
-                reportType.DispalyReport.InitReport(dataSource, new { templateValue.FormDate, templateValue.ToDate });
+                reportType.DispalyReport.InitReport(dataSource, new { fromDate = templateValue.FormDate, toDate = templateValue.ToDate });
                 reportType.DispalyReport.PageTitle.Text = crm.GetString(reportTemplate.ReportID, "");
                 reportType.DispalyReport.DataSource = dataSource;
                 reportType.DispalyReport.ExportOptions.Xls.TextExportMode = TextExportMode.Text;

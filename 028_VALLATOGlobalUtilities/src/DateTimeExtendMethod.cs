@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace VALLATO.Global.Utilities
 {
@@ -10,6 +11,22 @@ namespace VALLATO.Global.Utilities
         public static int WeekOfMonth(DateTime date)
         {
             return (date.Day - 1) / 7 + 1;
+        }
+
+        /// <summary>
+        /// The pay month of the date as pay slips store it ("month/year"): 15 March 2024 gives "3/2024".
+        /// </summary>
+        public static string ToLocaleFormat(this DateTime date)
+        {
+            return date.ToString("M/yyyy", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The number of days of the date's month: 28 to 31.
+        /// </summary>
+        public static int DaysInMonth(this DateTime date)
+        {
+            return DateTime.DaysInMonth(date.Year, date.Month);
         }
     }
 }

@@ -345,7 +345,7 @@ namespace VALLATO.UI.Report.AttendanceReport
 
             this.EmployeeNum.DataBindings.Add("Text", data, "employee.emp_pin");
             this.EmployeeName.DataBindings.Add("Text", data, "employee.emp_Name.Fullname");
-            this.Department.DataBindings.Add("Text", data, "employee.department.dept_name");
+            this.Department.DataBindings.Add("Text", data, "department");
             this.attDate.DataBindings.Add("Text", data, "attDate");
             this.Week.DataBindings.Add("Text", data, "week");
             this.checkinfo.DataBindings.Add("Text", data, "checkInfo");

@@ -206,9 +206,8 @@ namespace VALLATO.UI.Report.AttendanceReport
             {
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    // The summed value must be whole-number text; int.Parse throws on anything
-                    // else.
-                    int seconds = int.Parse(e.Value.ToString());
+                    // The sum of decimal minutes, rounded to whole minutes as the other reports do.
+                    int seconds = (int)Math.Round(decimal.Parse(e.Value.ToString()));
                     e.Text = ReportDateTimeFormat.TimetoString(seconds);
                 }
             }
@@ -235,7 +234,7 @@ namespace VALLATO.UI.Report.AttendanceReport
             {
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    int seconds = int.Parse(e.Value.ToString());
+                    int seconds = (int)Math.Round(decimal.Parse(e.Value.ToString()));
                     e.Value = ReportDateTimeFormat.TimetoString(seconds);
                 }
             }

@@ -172,43 +172,43 @@ namespace VALLATO.UI.Report.AttendanceReport
             //综合统计
             //正常工时
             TotalREG.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalREG.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            TotalREG.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             TotalREG.Summary.FormatString = "{0:#0.00}";
             TotalREG.DataBindings.Add("Text", data, "pc_2");
 
             //加班1            
             TotalOT1.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalOT1.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            TotalOT1.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             TotalOT1.Summary.FormatString = "{0:#0.00}"; 
             TotalOT1.DataBindings.Add("Text", data, "pc_3");
             
             //休息时间
             TotalBREAK.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalBREAK.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            TotalBREAK.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             TotalBREAK.Summary.FormatString = "{0:#0.00}"; 
             TotalBREAK.DataBindings.Add("Text", data, "pc_9");
             
             //缺勤
             TotalABS.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalABS.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            TotalABS.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             TotalABS.Summary.FormatString = "{0:#0.00}";
             TotalABS.DataBindings.Add("Text", data, "pc_8");
 
             //总时间
             TotalTOTAL.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalTOTAL.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            TotalTOTAL.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             TotalTOTAL.Summary.FormatString = "{0:#0.00}";
             TotalTOTAL.DataBindings.Add("Text", data, "pc_1");
 
             //迟到
             TotalLATE.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalLATE.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            TotalLATE.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             TotalLATE.Summary.FormatString = "{0:#0.00}";
             TotalLATE.DataBindings.Add("Text", data, "pc_6");
 
             //早退
             TotalEARLY.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalEARLY.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            TotalEARLY.Summary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             TotalEARLY.Summary.FormatString = "{0:#0.00}";
             TotalEARLY.DataBindings.Add("Text", data, "pc_7");
 

@@ -107,7 +107,7 @@ namespace VALLATO.UI.Report.SalaryReport
         /// </summary>
         public object GetReportData(AttendanceReportTemplateEntity templateEntity)
         {
-            string subcond = UI.Report.SalaryReport.GenerateSubCriteria.GetSubin(templateEntity);
+            string subcond = UI.Report.GenerateSubCriteria.GetSubin(templateEntity);
             string yearMonth = Convert.ToDateTime(templateEntity.FormDate).ToLocaleFormat();
             DataTable data = (new PaylsipRecordsBLL()).getPaylsipRecords(subcond, yearMonth);
             // These columns are added to the table returned by getPaylsipRecords, and their names
@@ -216,77 +216,76 @@ namespace VALLATO.UI.Report.SalaryReport
             this.netPay.DataBindings.Add("Text",data,"netPay");
 
 
-            // Every total cell must bind to the same column as its detail cell. With
-            // SummaryRunning.Page the sums in GroupFooter1 cover only the rows on the current
-            // page.
+            // Every total cell must bind to the same column as its detail cell; the sums in
+            // GroupFooter1 run over the whole report.
             TotalBasic.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalBasic.Summary.Running = SummaryRunning.Page;
+            TotalBasic.Summary.Running = SummaryRunning.Report;
             TotalBasic.DataBindings.Add("Text",data, "basic");
 
 
             TotalHRA.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalHRA.Summary.Running = SummaryRunning.Page;
+            TotalHRA.Summary.Running = SummaryRunning.Report;
             TotalHRA.DataBindings.Add("Text", data, "HRA");
 
           
 
             TotalDA.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalDA.Summary.Running = SummaryRunning.Page;
+            TotalDA.Summary.Running = SummaryRunning.Report;
             TotalDA.DataBindings.Add("Text", data, "DA");
 
           
 
             TotalConveyance.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalConveyance.Summary.Running = SummaryRunning.Page;
+            TotalConveyance.Summary.Running = SummaryRunning.Report;
             TotalConveyance.DataBindings.Add("Text", data, "Conveyance");
 
 
             TotalOT.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalOT.Summary.Running = SummaryRunning.Page;
+            TotalOT.Summary.Running = SummaryRunning.Report;
             TotalOT.DataBindings.Add("Text", data, "TotalOT");
 
         
 
             TotalEarn.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalEarn.Summary.Running = SummaryRunning.Page;
+            TotalEarn.Summary.Running = SummaryRunning.Report;
             TotalEarn.DataBindings.Add("Text", data, "totalEarnings");
 
          
 
             TotalTDS.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalTDS.Summary.Running = SummaryRunning.Page;
+            TotalTDS.Summary.Running = SummaryRunning.Report;
             TotalTDS.DataBindings.Add("Text", data, "TDS");
 
 
             TotalPT.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalPT.Summary.Running = SummaryRunning.Page;
+            TotalPT.Summary.Running = SummaryRunning.Report;
             TotalPT.DataBindings.Add("Text", data, "PT");
 
 
             TotalPF.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalPF.Summary.Running = SummaryRunning.Page;
+            TotalPF.Summary.Running = SummaryRunning.Report;
             TotalPF.DataBindings.Add("Text",data, "EmpPF");
 
             TotalESIC.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalESIC.Summary.Running = SummaryRunning.Page;
+            TotalESIC.Summary.Running = SummaryRunning.Report;
             TotalESIC.DataBindings.Add("Text",data, "EmpESIC");
 
 
             TotalLOP.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalLOP.Summary.Running = SummaryRunning.Page;
+            TotalLOP.Summary.Running = SummaryRunning.Report;
             TotalLOP.DataBindings.Add("Text",data, "TotalLOP");
 
 
             TotalLoan.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalLoan.Summary.Running = SummaryRunning.Page;
+            TotalLoan.Summary.Running = SummaryRunning.Report;
             TotalLoan.DataBindings.Add("Text",data, "Loan");
 
             TotalDedu.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalDedu.Summary.Running = SummaryRunning.Page;
+            TotalDedu.Summary.Running = SummaryRunning.Report;
             TotalDedu.DataBindings.Add("Text",data, "totalDeductions");
 
             TotalNetPay.Summary.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-            TotalNetPay.Summary.Running = SummaryRunning.Page;
+            TotalNetPay.Summary.Running = SummaryRunning.Report;
             TotalNetPay.DataBindings.Add("Text",data, "netPay");
 
             // paramters must expose a fromDate property, because it is read through dynamic and a
