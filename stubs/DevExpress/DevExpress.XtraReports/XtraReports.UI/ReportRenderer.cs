@@ -170,12 +170,14 @@ namespace DevExpress.XtraReports.UI
                 }
                 List<object> group = rows.GetRange(start, end - start);
                 groupRows[level.Level] = group;
-                CurrentRow = group.Count > 0 ? group[0] : null;
                 if (level.Header != null && level.Header.PageBreak == PageBreak.BeforeBand && page.Bands.Count > 0 && (start > 0 || HasDetailOnPage()))
                 {
+                    // The page footer still shows the page's last row.
                     EndPage();
+                    CurrentRow = group.Count > 0 ? group[0] : null;
                     NewPage();
                 }
+                CurrentRow = group.Count > 0 ? group[0] : null;
                 Print(level.Header);
                 PrintLevel(index + 1, group);
                 groupRows[level.Level] = group;
