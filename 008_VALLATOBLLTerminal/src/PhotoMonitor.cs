@@ -304,8 +304,8 @@ namespace VALLATO.BLL.Terminal
                 }
                 else
                 {
-                    string subPath = ImageNumber.Substring(0, pos - 6);
-                    PathofImage = imagepath + "\\" + machinenumer.ToString() + subPath;
+                    // One folder per terminal serial number, where the photo browser reads them.
+                    PathofImage = imagepath + "\\" + machinenumer.ToString();
                     if (IsUnderFolder(imagepath, PathofImage) && !System.IO.Directory.Exists(PathofImage))
                     {
                         System.IO.Directory.CreateDirectory(PathofImage);

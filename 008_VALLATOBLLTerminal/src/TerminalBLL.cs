@@ -434,7 +434,7 @@ namespace VALLATO.BLL.Terminal
         }
         public void UpdateTerminalSNByIP(string ip, string sn)
         {
-            string sqlstr = " update att_terminal set terminal_sn=:sn where terminal_tcpip=:ip ";
+            string sqlstr = " update att_terminal set terminal_sn=:sn, terminal_sns=:sn where terminal_tcpip=:ip ";
             Hashtable ht = new Hashtable();
             ht.Add("ip", ip);
             ht.Add("sn", sn);

@@ -263,7 +263,7 @@ namespace VALLATO.Tests
             }
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -275,7 +275,7 @@ namespace VALLATO.Tests
         /// <summary>
         /// One request as a device sends it (all at once), and the reply up to the server's close.
         /// </summary>
-        private static string Send(int port, byte[] request)
+        internal static string Send(int port, byte[] request)
         {
             for (int attempt = 0; ; attempt++)
             {

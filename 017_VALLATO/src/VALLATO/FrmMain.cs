@@ -3,10 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using VALLATO.DAL.HR;
+using VALLATO.Entities.HR;
 using VALLATO.Entities.System;
+using VALLATO.Global.Core;
 using VALLATO.Language;
 using Menu = VALLATO.Entities.System.Menu;
+using Terminal = VALLATO.Entities.Terminals.Terminal;
 
 namespace VALLATO
 {
@@ -14,7 +19,8 @@ namespace VALLATO
     /// The main window: the action toolbar on top, the navigation on the left, and the module area
     /// with the record list of modules that edit records. The modules live in the UI parts above
     /// this exe, so a module is created by its menu's ModelName and reached through the members of
-    /// its interfaces (IActionBase, ICheckData, IZoneAssign, ITerminalDataSync) by name.
+    /// its interfaces (IActionBase, ICheckData, IZoneAssign, ITerminalDataSync) by name. The
+    /// terminal jobs of the terminal part (VALLATO.BLL.Terminal) are reached by name as well.
     /// </summary>
     public class FrmMain : Form
     {
@@ -27,6 +33,9 @@ namespace VALLATO
         private ToolStripButton btnAssignEmp = new ToolStripButton();
         private ToolStripButton btnAssignTerminal = new ToolStripButton();
         private ToolStripButton btnDataSync = new ToolStripButton();
+        private ToolStripButton btnSearchTerminal = new ToolStripButton();
+        private ToolStripButton btnDownloadPunches = new ToolStripButton();
+        private NotifyIcon notifyIcon = new NotifyIcon();
         private TreeView treeNavigation = new TreeView();
         private ListView listRecords = new ListView();
         private Panel pnlModule = new Panel();
@@ -49,7 +58,9 @@ namespace VALLATO
             btnAssignEmp.Text = crm.GetString("btnAssignEmp.Text", "Assign employees");
             btnAssignTerminal.Text = crm.GetString("btnAssignTerminal.Text", "Assign terminals");
             btnDataSync.Text = crm.GetString("btnDataSync.Text", "Synchronize");
-            foreach (ToolStripButton btn in new[] { btnNew, btnSave, btnDelete, btnCancel, btnAssignEmp, btnAssignTerminal, btnDataSync })
+            btnSearchTerminal.Text = crm.GetString("btnSearchTerminal.Text", "Search terminals");
+            btnDownloadPunches.Text = crm.GetString("btnDownloadPunches.Text", "Download punches");
+            foreach (ToolStripButton btn in new[] { btnNew, btnSave, btnDelete, btnCancel, btnAssignEmp, btnAssignTerminal, btnDataSync, btnSearchTerminal, btnDownloadPunches })
             {
                 btn.Name = btn.Text;
                 btn.Enabled = false;
@@ -62,6 +73,12 @@ namespace VALLATO
             btnAssignEmp.Click += (s, e) => Act("ZoneAssignEmp");
             btnAssignTerminal.Click += (s, e) => Act("ZoneAssignTerminal");
             btnDataSync.Click += (s, e) => Act("DataSync", listRecords.CheckedItems.Cast<ListViewItem>().Select(i => i.Tag).ToList());
+            btnSearchTerminal.Click += (s, e) => SearchTerminal();
+            btnDownloadPunches.Enabled = true;
+            btnDownloadPunches.Click += (s, e) => DownloadPunches();
+            notifyIcon.Icon = Icon;
+            notifyIcon.Text = Text;
+            FormClosed += (s, e) => notifyIcon.Dispose();
 
             treeNavigation.Name = "treeNavigation";
             treeNavigation.Dock = DockStyle.Left;
@@ -120,12 +137,17 @@ namespace VALLATO
                 return;
             }
             Program.SystemType("MenuBLL").GetField("CurrentMenu").SetValue(null, menu);
-            // A screen that takes a starting record opens from the menu without one.
-            ConstructorInfo ctor = type.GetConstructors().OrderBy(c => c.GetParameters().Length).First();
-            object created = ctor.Invoke(ctor.GetParameters().Select(p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
+            // A screen that works on terminals gets the active ones; a screen that takes a starting
+            // record opens from the menu without one.
+            ConstructorInfo ctor = type.GetConstructor(new[] { typeof(List<Terminal>) }) ?? type.GetConstructors().OrderBy(c => c.GetParameters().Length).First();
+            object created = ctor.Invoke(ctor.GetParameters().Select(p => p.ParameterType == typeof(List<Terminal>) ? ActiveTerminals() : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
             Form dialog = created as Form;
             if (dialog != null)
             {
+                // A dialog that reports in a balloon uses the program's notify icon.
+                PropertyInfo icon = type.GetProperty("notifyIcon");
+                if (icon != null)
+                    icon.SetValue(dialog, notifyIcon, null);
                 dialog.ShowDialog(this);
                 dialog.Dispose();
                 return;
@@ -154,6 +176,7 @@ namespace VALLATO
             btnCancel.Enabled = Implements("IActionBase");
             btnAssignEmp.Enabled = btnAssignTerminal.Enabled = Implements("IZoneAssign") && HasRight("Update");
             btnDataSync.Enabled = Implements("ITerminalDataSync") && HasRight("Update");
+            btnSearchTerminal.Enabled = type.GetMethod("SearchTerminal") != null && HasRight("Add");
             LoadRecords(null);
         }
 
@@ -239,6 +262,58 @@ namespace VALLATO
                 Act("DeleteData", false);
                 LoadRecords(null);
             }
+        }
+
+        /// <summary>
+        /// The module's terminal search, through the searcher of the terminals the program runs for
+        /// (Android terminals through their control server, else standalone ones on the network).
+        /// </summary>
+        private void SearchTerminal()
+        {
+            string searcher = GlobaVaribles.IsAndroid ? "SearchAndroidTerminal" : "SearchStandaloneTerminal";
+            Act("SearchTerminal", Activator.CreateInstance(Type.GetType("VALLATO.UI.Terminal." + searcher + ", VALLATO.UI.Terminal", true)));
+            LoadRecords(null);
+        }
+
+        /// <summary>
+        /// The active desktop terminals.
+        /// </summary>
+        private static List<Terminal> ActiveTerminals()
+        {
+            object terminalBLL = Activator.CreateInstance(Program.TerminalType("TerminalBLL"));
+            return (List<Terminal>)terminalBLL.GetType().GetMethod("GetAllActiveTerminals").Invoke(terminalBLL, new object[] { false });
+        }
+
+        /// <summary>
+        /// Downloads the active terminals' punches for the employees on a worker thread; the
+        /// progress lines show under the module.
+        /// </summary>
+        private void DownloadPunches()
+        {
+            if (GlobaVaribles.IsDownloading)
+                return;
+            GlobaVaribles.IsDownloading = true;
+            Type download = Program.TerminalType("DownloadPunch");
+            download.GetField("terminalList").SetValue(null, ActiveTerminals());
+            download.GetProperty("DBEmployeeList").SetValue(null, new List<Employee>(new EmployeeDAL().FindAll()), null);
+            string[] texts = { "notActived", "TerminalNotActived", "connect2Ter", "Connect2Ter", "beginDownload", "BeginDownloadPunches", "connectFailedStr", "ConnectTerminalFailed", "downloadedPunches", "DownloadedPunches" };
+            for (int i = 0; i < texts.Length; i += 2)
+                download.GetField(texts[i]).SetValue(null, crm.GetString(texts[i + 1]));
+            EventInfo onMessage = download.GetEvent("onMessage");
+            Delegate show = Delegate.CreateDelegate(onMessage.EventHandlerType, this, GetType().GetMethod("AddMessage", BindingFlags.NonPublic | BindingFlags.Instance));
+            onMessage.AddEventHandler(null, show);
+            new Thread(() =>
+            {
+                try
+                {
+                    download.GetMethod("DownloadPunches").Invoke(null, null);
+                }
+                finally
+                {
+                    onMessage.RemoveEventHandler(null, show);
+                    GlobaVaribles.IsDownloading = false;
+                }
+            }) { IsBackground = true }.Start();
         }
 
         private void AddMessage(string msg, int terminalId, bool finished)

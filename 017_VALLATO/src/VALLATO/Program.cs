@@ -23,7 +23,9 @@ namespace VALLATO
             if (new MenuDAL().CreateQuery("select count(m.id) from Menu m") == 0)
                 CallSystem("SystemInitialization", "InitializeSystem");
             CallSystem("LoginManagement", "Login", string.Empty, string.Empty);
+            StartPhotoMonitor();
             Application.Run(new FrmMain());
+            StopPhotoMonitor();
         }
 
         /// <summary>
@@ -38,6 +40,31 @@ namespace VALLATO
         public static object CallSystem(string type, string method, params object[] args)
         {
             return SystemType(type).GetMethod(method).Invoke(null, args);
+        }
+
+        /// <summary>
+        /// The terminal part (VALLATO.BLL.Terminal) stands above this exe as well.
+        /// </summary>
+        public static Type TerminalType(string type)
+        {
+            return Type.GetType("VALLATO.BLL.Terminal." + type + ", VALLATO.BLL.Terminal", true);
+        }
+
+        /// <summary>
+        /// The listener for the photos that terminals push (CADMSMonitor.ADMSMonitor); it listens
+        /// on PhotoMonitorAddress when the photo settings ask for HTTP.
+        /// </summary>
+        public static void StartPhotoMonitor()
+        {
+            object monitor = Activator.CreateInstance(TerminalType("PhotoMonitor"));
+            TerminalType("CADMSMonitor").GetProperty("ADMSMonitor").SetValue(null, monitor, null);
+            monitor.GetType().GetMethod("StartListen").Invoke(monitor, null);
+        }
+
+        public static void StopPhotoMonitor()
+        {
+            object monitor = TerminalType("CADMSMonitor").GetProperty("ADMSMonitor").GetValue(null, null);
+            monitor.GetType().GetMethod("StopListen").Invoke(monitor, null);
         }
 
         /// <summary>

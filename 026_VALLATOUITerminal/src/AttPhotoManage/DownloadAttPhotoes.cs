@@ -177,8 +177,9 @@ namespace VALLATO.UI.Terminal.AttPhotoManage
                         if (string.IsNullOrEmpty(terMachineSN))
                         {
                             // Falls back to the serial number read from the device when the stored
-                            // one is empty.
+                            // one is empty; the terminal keeps it, so the photo browser finds the folder.
                             terMachineSN = sdk.GetSN();
+                            tmp.terminal_sns = terMachineSN;
                         }
                         savePath = GlobaVaribles.AttPhotoDirectory + "\\" + terMachineSN + "\\";
                         // The serial number becomes a path segment, so the target folder must
