@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using NHibernate;
 using NHibernate.Cfg;
 using NHibernate.Tool.hbm2ddl;
 using VALLATO.DAL.Base;
+using VALLATO.Global.Core;
 using VALLATO.Log;
 
 namespace VALLATO.BLL.System
@@ -86,6 +89,54 @@ namespace VALLATO.BLL.System
                 LogHelper.Error(ex.Message, ex);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Gives a database without a password its first one. SQLCipher's rekey (ChangePassword)
+        /// changes only a key the database already has, so the open database is copied into a new
+        /// keyed file (sqlcipher_export) that then takes its place.
+        /// </summary>
+        public static void EncryptDatabase(SQLiteConnection conn, string password)
+        {
+            string file = conn.FileName;
+            string keyed = file + ".keyed";
+            File.Delete(keyed);
+            using (SQLiteCommand cmd = conn.CreateCommand())
+            {
+                cmd.CommandText = "ATTACH DATABASE @file AS keyed KEY @password; SELECT sqlcipher_export('keyed'); DETACH DATABASE keyed;";
+                cmd.Parameters.AddWithValue("@file", keyed);
+                cmd.Parameters.AddWithValue("@password", password);
+                cmd.ExecuteNonQuery();
+            }
+            conn.Close();
+            File.Delete(file);
+            File.Move(keyed, file);
+        }
+
+        /// <summary>
+        /// The automatic backup the Database screen sets up: when it is on and the newest backup in
+        /// its folder is older than the interval (days), a new one VALLATO_yyyyMMddHHmmss.db is
+        /// written there. Gives the file written, or null.
+        /// </summary>
+        public static string AutoBackupDatabase()
+        {
+            if (!GlobaVaribles.AutoBackup || GlobaVaribles.IsManagerDB)
+                return null;
+            DirectoryInfo folder = Directory.CreateDirectory(GlobaVaribles.DatabaseBackupDirectory);
+            DateTime last = folder.GetFiles("VALLATO_*.db").Select(f => f.LastWriteTime).DefaultIfEmpty(DateTime.MinValue).Max();
+            if (last > DateTime.Now.AddDays(-GlobaVaribles.BackupInterval))
+                return null;
+            string file = Path.Combine(folder.FullName, "VALLATO_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".db");
+            GlobaVaribles.IsManagerDB = true;
+            try
+            {
+                BackupDatabase(file);
+            }
+            finally
+            {
+                GlobaVaribles.IsManagerDB = false;
+            }
+            return file;
         }
 
         private static void Transfer(string file, bool restore)

@@ -25,14 +25,14 @@ namespace VALLATO.BLL.System
                 loginType = LoginType.NoneLogin;
             else
             {
-                User user = userBLL.GetLoginUser(userName);
-                if (user == null)
+                List<User> users = userBLL.GetPrivilegeByUser(userName, password);
+                if (users.Count == 0)
                     loginType = LoginType.AccountNotExists;
-                else if (user.user_pwd != password)
+                else if (users[0].user_pwd != password)
                     loginType = LoginType.PasswordError;
                 else
                 {
-                    loginUser.Add(user);
+                    loginUser = users;
                     loginType = LoginType.CheckPass;
                 }
             }

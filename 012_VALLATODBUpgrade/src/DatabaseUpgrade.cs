@@ -391,6 +391,9 @@ namespace VALLATO.DBUpgrade
             // Runs after users and roles exist, since it works on the role data just copied.
             TransferData.SetRoleDataFilter(ToSessionFactory, FromSessionFactory);
 
+            RefreshTransferMessage("Sys_Config");
+            TransferData.TransferConfig(ToSessionFactory, FromSessionFactory);
+
             RefreshTransferMessage("att_break");
             TransferData.TransferBreak(ToSessionFactory, FromSessionFactory);
 

@@ -521,11 +521,15 @@ namespace VALLATO.DBUpgrade
                 {
                     config = new Config();
                     config.ConfigType = item.ConfigType;
-                    // Each old config blob is deserialized, but no config type is handled yet, so
-                    // nothing is written to the new database.
+                    // Each old config blob is deserialized; the e-mail settings are written again
+                    // under the new database's Config.
                     tempobj = SerializationHelper.DeserializeFromBytes(item.Data);
                     switch (item.ConfigType)
                     {
+                        case (short)ConfigType.EmailSet:
+                            config.Data = SerializationHelper.SerializeToBytes(tempobj);
+                            DBHelper.AddEntity(_ToSessionFactory, config);
+                            break;
                     }
                 }
                 return true;

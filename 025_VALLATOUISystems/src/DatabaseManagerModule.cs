@@ -194,6 +194,7 @@ namespace VALLATO.UI.Systems
         private void DatabaseManagerModule_Load(object sender, EventArgs e)
         {
             InitPrivilege();
+            SetButtonEnable(true);
             initcmbBoxEditDays();
             this.chkEditAutoBackup.Checked = GlobaVaribles.AutoBackup;
             this.cmbBoxEditDays.SelectedIndex = GlobaVaribles.BackupInterval - 1;
@@ -289,7 +290,8 @@ namespace VALLATO.UI.Systems
                 {
                     keyStr = connectionString.Substring(index0 + 1);
                 }
-                if (connectionString.IndexOf("\\") < 0)
+                // |DataDirectory| is the provider's own name for the database's folder.
+                if (connectionString.IndexOf("\\") < 0 && connectionString.IndexOf("|DataDirectory|") < 0)
                 {
                     cfg.Properties["connection.connection_string"] = "Data Source=" + Environment.CurrentDirectory + "\\" + keyStr;
                     newConnectionString = cfg.Properties["connection.connection_string"];
@@ -303,7 +305,10 @@ namespace VALLATO.UI.Systems
             }
             System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection(newConnectionString);
             conn.Open();
-            conn.ChangePassword(txtpassword.Text.ToString());
+            if (password == null)
+                DBManager.EncryptDatabase(conn, txtpassword.Text);
+            else
+                conn.ChangePassword(txtpassword.Text.ToString());
             conn.Close();
 
             ModifyConfig("VALLATO.exe.Config");
@@ -395,6 +400,11 @@ namespace VALLATO.UI.Systems
                 {
                     pwdPart = DataSource.Substring(pwdIndex + 4);
                 }
+                else
+                {
+                    // The database's first password.
+                    return DataSource.TrimEnd(';') + ";Password=" + MD5.MD5Encrypt(txtpassword.Text, "KEY_HERE");
+                }
             }
             if (!string.IsNullOrEmpty(pwdPart))
             {
@@ -406,7 +416,7 @@ namespace VALLATO.UI.Systems
                     string oldPwd = pwdPart.Substring(0, endIndex);
                     password = txtpassword.Text.ToString();
                     string encryptedPwd = MD5.MD5Encrypt(password, "KEY_HERE");
-                    DataSource = DataSource.Replace(oldPwd, encryptedPwd);
+                    DataSource = DataSource.Substring(0, DataSource.Length - pwdPart.Length) + encryptedPwd + pwdPart.Substring(endIndex);
                 }
             }
             return DataSource;

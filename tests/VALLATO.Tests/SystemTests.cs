@@ -123,6 +123,7 @@ namespace VALLATO.Tests
                 session.Save(company);
                 session.Save(department);
                 session.Save(new Old.Employee { emp_pin = 42, emp_Name = new Old.EmployeeName { emp_firstname = "Old", emp_lastname = "Timer" }, department = department });
+                session.Save(new Old.Config { ConfigType = (short)VALLATO.Global.Core.ConfigType.EmailSet, Data = SerializationHelper.SerializeToBytes(new EmailSetEntity { smtpServer = "127.0.0.1", smtpPort = 2525, sendLate = true }) });
                 session.Flush();
             }
 
@@ -135,6 +136,8 @@ namespace VALLATO.Tests
             Assert.Equal("42", emp.emp_pin);
             Assert.Equal("Old Dept", emp.department.dept_name);
             Assert.Equal(MenuBLL.SystemMenuList.Sum(m => m.childMenuList.Count), Count("sys_menu"));
+            EmailSetEntity mail = new ConfigBLL().GetEmailSet();
+            Assert.Equal(new object[] { "127.0.0.1", 2525, true }, new object[] { mail.smtpServer, mail.smtpPort, mail.sendLate });
         }
     }
 }

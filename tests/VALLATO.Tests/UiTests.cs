@@ -25,7 +25,7 @@ namespace VALLATO.Tests
             TestDatabase.Use();
         }
 
-        private static void OnUiThread(Action action)
+        internal static void OnUiThread(Action action)
         {
             Exception failure = null;
             Thread thread = new Thread(() =>
@@ -40,7 +40,7 @@ namespace VALLATO.Tests
                 throw new Exception(failure.Message, failure);
         }
 
-        private static System.Windows.Forms.Timer Answer(string formType, string button)
+        internal static System.Windows.Forms.Timer Answer(string formType, string button)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -54,7 +54,7 @@ namespace VALLATO.Tests
             return timer;
         }
 
-        private static T Find<T>(Control parent, string name) where T : class
+        internal static T Find<T>(Control parent, string name) where T : class
         {
             return parent.Controls.Find(name, true).First() as T;
         }

@@ -1,5 +1,7 @@
+using System.Text.RegularExpressions;
 using NHibernate;
 using NHibernate.Cfg;
+using VALLATO.Global.Utilities;
 
 namespace VALLATO.DAL.Base
 {
@@ -20,7 +22,7 @@ namespace VALLATO.DAL.Base
                 lock (locker)
                 {
                     if (configuration == null)
-                        configuration = new Configuration().Configure();
+                        configuration = OpenPassword(new Configuration().Configure());
                     return configuration;
                 }
             }
@@ -37,6 +39,19 @@ namespace VALLATO.DAL.Base
                     return sessionFactory;
                 }
             }
+        }
+
+        /// <summary>
+        /// The config keeps the database password enciphered (DatabaseManagerModule writes it with
+        /// this key); the provider is given it plain.
+        /// </summary>
+        public static Configuration OpenPassword(Configuration cfg)
+        {
+            string connectionString = cfg.GetProperty(Environment.ConnectionString) ?? string.Empty;
+            Match password = Regex.Match(connectionString, "Password=([^;]+)");
+            if (password.Success)
+                cfg.SetProperty(Environment.ConnectionString, connectionString.Replace(password.Value, "Password=" + MD5.MD5Decrypt(password.Groups[1].Value, "KEY_HERE")));
+            return cfg;
         }
 
         /// <summary>
