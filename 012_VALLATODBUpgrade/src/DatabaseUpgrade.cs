@@ -261,6 +261,7 @@ namespace VALLATO.DBUpgrade
             // Reads the application's own hibernate config, so the destination is whatever
             // database this program is set up to use.
             cfgDestination.Configure();
+            VALLATO.DAL.Base.SessionManager.OpenPassword(cfgDestination);
 
             // The indexer and Add both end with "create"; the branch only avoids adding a key that
             // already exists.

@@ -311,7 +311,8 @@ namespace VALLATO.UI.Systems
                 conn.ChangePassword(txtpassword.Text.ToString());
             conn.Close();
 
-            ModifyConfig("VALLATO.exe.Config");
+            // The program's own config file, named as the runtime reads it (file names keep their case here).
+            ModifyConfig("VALLATO.exe.config");
             XtraMessageBoxHelper.Information(crm.GetString("MsgSaveSucceed"));
             Application.Restart();
         }
