@@ -87,6 +87,16 @@ namespace VALLATO.UI.HR
             }
         }
 
+        private void btnSalaryStructure_Click(object sender, EventArgs e)
+        {
+            if (_employee == null || _employee.id == 0)
+            {
+                XtraMessageBoxHelper.Error(crm.GetString("SaveEmployeeFirst"));
+                return;
+            }
+            VALLATO.UI.Salary.FrmSalaryStructureEdit.EditForEmployees(this, new List<Employee> { _employee });
+        }
+
         private void LoadAdditional()
         {
             txtEmpCity.Text = _employee.emp_city;

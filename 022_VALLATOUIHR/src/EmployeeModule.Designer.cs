@@ -14,6 +14,9 @@ namespace VALLATO.UI.HR
 {
     partial class EmployeeModule
     {
+        // Opens the employee's salary structure (FrmSalaryStructureEdit of the salary part).
+        private SimpleButton btnSalaryStructure;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1070,6 +1073,11 @@ namespace VALLATO.UI.HR
             this.groupBox1.Controls.Add(this.edtPFNumber);
             this.groupBox1.Controls.Add(this.lblPFScheme);
             this.groupBox1.Controls.Add(this.edtPFScheme);
+            this.btnSalaryStructure = new SimpleButton();
+            this.btnSalaryStructure.Text = crm.GetString("FrmSalaryStructureEdit.Text", "Salary Structure");
+            this.btnSalaryStructure.SetBounds(8, 210, 160, 26);
+            this.btnSalaryStructure.Click += new System.EventHandler(this.btnSalaryStructure_Click);
+            this.tabSalaryPage.Controls.Add(this.btnSalaryStructure);
             this.grbVacation.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabEmployeeAssign.Controls.Add(this.grbVacation);
             this.gvVacationTake.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -3,10 +3,12 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
+using VALLATO.Entities.HR;
 using VALLATO.Entities.Salary;
 using VALLATO.BLL.Salary;
 using VALLATO.UI.Base;
@@ -58,6 +60,43 @@ namespace VALLATO.UI.Salary
                 salaryStructure = value;
                 setSalaryStructure();
             }
+        }
+
+        /// <summary>
+        /// Opens the structure in force this month for the first of the employees (a new one when
+        /// it has none) and stores what is saved with OK for each of them.
+        /// </summary>
+        public static void EditForEmployees(IWin32Window owner, List<Employee> employees)
+        {
+            SalaryIncrement current = new SalaryStructureBLL().getSalaryInfoViaEmpDate(employees[0].id, DateTime.Today);
+            using (FrmSalaryStructureEdit form = current == null ? new FrmSalaryStructureEdit() : new FrmSalaryStructureEdit(current))
+            {
+                if (form.ShowDialog(owner) != DialogResult.OK)
+                    return;
+                if (StoreForEmployees(form.SalaryStructure, employees))
+                    XtraMessageBoxHelper.Information(form.crm.GetString("SaveSuccuss", ""));
+                else
+                    XtraMessageBoxHelper.Error(form.crm.GetString("SaveFailed", ""));
+            }
+        }
+
+        /// <summary>
+        /// Stores a copy of the structure for each employee, in force from its effective month; one
+        /// edited from a stored structure is stored as a new one, which takes that one's place.
+        /// </summary>
+        public static bool StoreForEmployees(SalaryIncrement structure, List<Employee> employees)
+        {
+            List<object> copies = new List<object>();
+            foreach (Employee employee in employees)
+            {
+                SalaryIncrement copy = new SalaryIncrement();
+                foreach (PropertyInfo property in typeof(SalaryIncrement).GetProperties())
+                    property.SetValue(copy, property.GetValue(structure, null), null);
+                copy.id = 0;
+                copy.employee = employee;
+                copies.Add(copy);
+            }
+            return new SalaryStructureBLL().batchAddSalaryIncrement(copies);
         }
 
         /// <summary>

@@ -182,6 +182,22 @@ namespace VALLATO.BLL.Salary
         }
 
         /// <summary>
+        /// Stores the slips again that PaySlipCalculator recalculated in place of earlier ones.
+        /// </summary>
+        public bool BatchUpdateEntity(List<PaylsipRecords> list)
+        {
+            try
+            {
+                return paylsipRecordsDAL.BatchUpdateEntity(list.Cast<object>().ToList());
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex.Message, ex);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// The spellings a stored month may have ("3/2024", "03/2024"), plus the text itself;
         /// empty for an empty text.
         /// </summary>
