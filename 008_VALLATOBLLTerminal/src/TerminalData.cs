@@ -147,7 +147,9 @@ namespace VALLATO.BLL.Terminal
 
                 Template temp = new Template();
                 Employee emp = new Employee();
-                emp.emp_pin = template.Pin.ToString();
+                // The disk names the owner by the terminal's user number, kept in emp_pin2 as
+                // ConvertToEmployee keeps it; its user file gives the owner's emp_pin.
+                emp.emp_pin2 = template.Pin.ToString();
                 temp.employee = emp;
                 temp.template_len = template.Size;
                 temp.template_index = template.fingerID;
@@ -177,7 +179,7 @@ namespace VALLATO.BLL.Terminal
 
                 Template temp = new Template();
                 Employee emp = new Employee();
-                emp.emp_pin = template.Pin.ToString();
+                emp.emp_pin2 = template.Pin.ToString();
                 temp.employee = emp;
                 temp.template_len = template.Size;
                 // Face templates have no finger ID, so they all share index 50, which also keeps

@@ -71,7 +71,7 @@ namespace VALLATO.UI.Terminal
         private void RefreshUDisk()
         {
             bool exists = false;
-            string[] drives = System.Environment.GetLogicalDrives();
+            string[] drives = DeviceStandIns.UDisk.GetLogicalDrives();
             cmbUDiskList.Properties.Items.Clear();
             // Walks the drives backwards, so the highest drive letter is first in the list and
             // gets preselected.
@@ -119,8 +119,12 @@ namespace VALLATO.UI.Terminal
             RAMDisk=6 
         }
 
-        [DllImport("kernel32.dll ", CharSet = CharSet.Auto)]
-        static extern int GetDriveType(string driveinfo);
+        // kernel32 is not there under Mono: the USB-disk stand-in (stubs/UDisk) lists the drives and
+        // tells their type, a folder in the devices' folder standing for a USB disk.
+        static int GetDriveType(string driveinfo)
+        {
+            return DeviceStandIns.UDisk.GetDriveType(driveinfo);
+        }
         /// <summary>
         /// 检测驱动器是否为USB设备
         /// </summary>

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using VALLATO.BLL.Access;
 using VALLATO.BLL.System;
 using VALLATO.BLL.Terminal;
 using VALLATO.Entities.Access;
@@ -217,6 +219,18 @@ namespace VALLATO.UI.Terminal
             {
                 cmbTerminalZone.Properties.Items.Add(zone);
             }
+            // The door's normal-open and normal-closed time zones: index = the access time zone's
+            // number on the device (0 none, 1 to 50).
+            List<ACTimezone> timezones = new ACTimezoneBLL().GetAllACTimezone();
+            foreach (ComboBoxEdit cmb in new[] { cmbNOTZ, cmbNCTZ })
+            {
+                cmb.Properties.Items.Add(crm.GetString("HintNone", "None"));
+                for (int i = 1; i <= 50; i++)
+                {
+                    ACTimezone tz = timezones.Find(t => t.timezone_id == i);
+                    cmb.Properties.Items.Add(tz == null ? i.ToString() : i + " " + tz.timezone_name);
+                }
+            }
             ReloadLanguage();
             if (_terminal == null)
             {
@@ -406,10 +420,13 @@ namespace VALLATO.UI.Terminal
             _terminal.connection_model = tcpip ? (int)CommunicationType.TCPIP : (int)CommunicationType.ATTNETMODE;
             _terminal.terminal_category = categories[Math.Max(cmbTerminalCategory.SelectedIndex, 0)];
             Zone zone = cmbTerminalZone.SelectedItem as Zone;
-            // A terminal belongs to one zone here; a pick replaces the stored link.
-            if (zone != null && (_terminal.zoneList.Count != 1 || _terminal.zoneList[0].id != zone.id))
+            // The combo shows the terminal's first zone; a pick of another replaces that one, and
+            // the links made on the Zones screen stay.
+            if (zone != null && !_terminal.zoneList.Any(z => z.id == zone.id))
             {
-                _terminal.zoneList = new List<Zone>() { zone };
+                List<Zone> zones = new List<Zone>(_terminal.zoneList);
+                if (zones.Count > 0) zones[0] = zone; else zones.Add(zone);
+                _terminal.zoneList = zones;
             }
             return true;
         }

@@ -159,9 +159,7 @@ namespace VALLATO.UI.Terminal
             // blocks would leave it as the wait cursor.
             Cursor = Cursors.WaitCursor;
             // Communication options use a connection made with different Connect flags from the
-            // other option groups. Afterwards the second connection below is still attempted for
-            // every button. For the Communication button none of its branches match, but a failed
-            // connect still shows the cannot-connect error.
+            // other option groups; either way a failed connect shows the cannot-connect error.
             if (name.IndexOf("Communication") >= 0)
             {
                 //设备连接
@@ -178,8 +176,12 @@ namespace VALLATO.UI.Terminal
                         XtraMessageBoxHelper.Error(crm.GetString("GetOptionFailed"));
                     }
                 }
+                else
+                {
+                    XtraMessageBoxHelper.Error(string.Format(crm.GetString("CanNotConnect2Terminal"), _terminal.terminal_name));
+                }
             }
-            if (mSdk.Connect(false, true) == ConnectState.CONNECT_SUCCESS)
+            else if (mSdk.Connect(false, true) == ConnectState.CONNECT_SUCCESS)
             {
                 try
                 {
@@ -214,6 +216,7 @@ namespace VALLATO.UI.Terminal
             {
                 XtraMessageBoxHelper.Error(string.Format(crm.GetString("CanNotConnect2Terminal"),_terminal.terminal_name));
             }
+            mSdk.Disconnect();
 
             Cursor = Cursors.Arrow;
         }
@@ -410,6 +413,12 @@ namespace VALLATO.UI.Terminal
                             XtraMessageBoxHelper.Error(crm.GetString("SetOptionFailed"));
                         }
                     }
+                    else
+                    {
+                        XtraMessageBoxHelper.Error(string.Format(crm.GetString("CanNotConnect2Terminal"), _terminal.terminal_name));
+                    }
+                    mSdk.Disconnect();
+                    return;
                 }
 
                 // The wait cursor is set only after the communication step, so that step and its
@@ -448,6 +457,7 @@ namespace VALLATO.UI.Terminal
                 {
                     XtraMessageBoxHelper.Error(string.Format(crm.GetString("CanNotConnect2Terminal"), _terminal.terminal_name));
                 }
+                mSdk.Disconnect();
                 
                 Cursor = Cursors.Arrow;
             }
@@ -468,6 +478,7 @@ namespace VALLATO.UI.Terminal
                 if (mSdk.SetDeviceIP(txtCommTerminalIP.Text.Trim()))
                 {
                     _terminal.terminal_tcpip = txtCommTerminalIP.Text.Trim();  //更新TCPIP          
+                    txtTerminalIP.Text = _terminal.terminal_tcpip;
                 }
             }
 
@@ -493,6 +504,8 @@ namespace VALLATO.UI.Terminal
                 if (mSdk.SetCommPassword(txtPassword.Text.Trim()))
                 {
                     _terminal.terminal_connectpwd = txtPassword.Text.Trim();       //更新通讯密码
+                    // The General tab shows it too, so leaving the record does not write the old one back.
+                    txtTerminalPassword.Text = _terminal.terminal_connectpwd;
                     if (XtraMessageBoxHelper.Confirm(crm.GetString("RebootDevice")) == DialogResult.Yes)
                     {
                         mSdk.Reboot();

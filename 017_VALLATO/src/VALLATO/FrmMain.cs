@@ -221,8 +221,8 @@ namespace VALLATO
         }
 
         /// <summary>
-        /// The module says whether its record may go (CCurrentRecord.AllowDelete); the record is
-        /// deleted through the menu's DAL.
+        /// The module says whether its record may go (CCurrentRecord.AllowDelete); a module whose
+        /// DeleteData deletes it (true) does the work, else the record is deleted through the menu's DAL.
         /// </summary>
         private void DeleteRecord()
         {
@@ -234,9 +234,8 @@ namespace VALLATO
             if (MessageBox.Show(this, crm.GetString("MsgBeSureToDelete", "Delete this record?"), Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
             object dal = Activator.CreateInstance(Type.GetType(para.menu_dal_name, true));
-            if ((bool)dal.GetType().GetMethod("Delete").Invoke(dal, new[] { listRecords.SelectedItems[0].Tag }))
+            if ((bool)CallModule("DeleteData", new object[] { false }) || (bool)dal.GetType().GetMethod("Delete").Invoke(dal, new[] { listRecords.SelectedItems[0].Tag }))
             {
-                Act("DeleteData", false);
                 LoadRecords(null);
             }
         }
