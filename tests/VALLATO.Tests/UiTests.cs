@@ -25,7 +25,7 @@ namespace VALLATO.Tests
             TestDatabase.Use();
         }
 
-        private static void OnUiThread(Action action)
+        internal static void OnUiThread(Action action)
         {
             Exception failure = null;
             Thread thread = new Thread(() =>
@@ -54,7 +54,7 @@ namespace VALLATO.Tests
             return timer;
         }
 
-        private static T Find<T>(Control parent, string name) where T : class
+        internal static T Find<T>(Control parent, string name) where T : class
         {
             return parent.Controls.Find(name, true).First() as T;
         }
