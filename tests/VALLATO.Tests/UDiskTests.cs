@@ -136,9 +136,11 @@ namespace VALLATO.Tests
             {
                 dialogs.Disk = import;
                 Click(main, "btnImport");
+                // One more, as the employee screen saves it without a card.
+                new EmployeeBLL().CreateEmployee(new Employee { emp_pin = "2004", emp_Name = new EmployeeName { emp_firstname = "Dee" }, emp_cardNumber = string.Empty });
                 dialogs.Disk = export;
                 Click(main, "btnExport");
-                Assert.Equal(new[] { "Saved new employees (3)", "Saved new templates (3)", "Wrote 3 users and 2 templates to " + export }, Messages(main).Skip(2));
+                Assert.Equal(new[] { "Saved new employees (3)", "Saved new templates (3)", "Wrote 4 users and 2 templates to " + export }, Messages(main).Skip(2));
             });
 
             Employee ann = new EmployeeBLL().GetAllEmployee().Single(e => e.emp_pin == "2001");
@@ -146,7 +148,7 @@ namespace VALLATO.Tests
             // Each template belongs to the user the disk numbers it for: 2 is Bob (2002), 3 is Cid (2003).
             Assert.Equal(new[] { "2001 50 99", "2002 0 10", "2003 6 10" },
                 new TemplateBLL().GetAllTemplate().Select(t => t.employee.emp_pin + " " + t.template_index + " " + t.template_type).OrderBy(t => t));
-            Assert.Equal(users, File.ReadAllLines(Path.Combine(export, "user.dat")).Where(l => !l.StartsWith("#")));
+            Assert.Equal(users.Concat(new[] { "4\t0\t\tDee\t0\t0\t0\t2004" }), File.ReadAllLines(Path.Combine(export, "user.dat")).Where(l => !l.StartsWith("#")));
             Assert.Equal(fingers, File.ReadAllLines(Path.Combine(export, "template.fp10.1")).Where(l => !l.StartsWith("#")));
         }
 
