@@ -54,7 +54,7 @@ namespace VALLATO.Tests
             return timer;
         }
 
-        private static T Find<T>(Control parent, string name) where T : class
+        internal static T Find<T>(Control parent, string name) where T : class
         {
             return parent.Controls.Find(name, true).First() as T;
         }
