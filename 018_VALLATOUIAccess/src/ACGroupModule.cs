@@ -164,7 +164,7 @@ namespace VALLATO.UI.Access
 
         private void AddNewRow()
         {
-            bindingSource1.AddNew();
+            bindingSource1.Position = bindingSource1.IndexOf(bindingSource1.AddNew());
             // New rows take the selected terminal only when at least one active terminal was
             // loaded.
             if (terminalList.Count > 0)

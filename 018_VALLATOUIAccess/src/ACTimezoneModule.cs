@@ -138,7 +138,7 @@ namespace VALLATO.UI.Access
             // a new row always gets a free ID.
             if (bindingSource1.Count < 50)
             {
-                bindingSource1.AddNew();
+                bindingSource1.Position = bindingSource1.IndexOf(bindingSource1.AddNew());
                 (bindingSource1.Current as ACTimezone).timezone_id = GetMaxTimezoneID();
 
                 bandedGridView1.ClearSelection();

@@ -27,6 +27,8 @@ namespace VALLATO
         private ToolStripButton btnAssignEmp = new ToolStripButton();
         private ToolStripButton btnAssignTerminal = new ToolStripButton();
         private ToolStripButton btnDataSync = new ToolStripButton();
+        private ToolStripButton btnBatchUpdate = new ToolStripButton();
+        private ToolStripDropDownButton btnClearEmpInfo = new ToolStripDropDownButton();
         private TreeView treeNavigation = new TreeView();
         private ListView listRecords = new ListView();
         private Panel pnlModule = new Panel();
@@ -49,7 +51,8 @@ namespace VALLATO
             btnAssignEmp.Text = crm.GetString("btnAssignEmp.Text", "Assign employees");
             btnAssignTerminal.Text = crm.GetString("btnAssignTerminal.Text", "Assign terminals");
             btnDataSync.Text = crm.GetString("btnDataSync.Text", "Synchronize");
-            foreach (ToolStripButton btn in new[] { btnNew, btnSave, btnDelete, btnCancel, btnAssignEmp, btnAssignTerminal, btnDataSync })
+            btnBatchUpdate.Text = crm.GetString("btnBatchUpdate.Text", "Batch update");
+            foreach (ToolStripButton btn in new[] { btnNew, btnSave, btnDelete, btnCancel, btnAssignEmp, btnAssignTerminal, btnDataSync, btnBatchUpdate })
             {
                 btn.Name = btn.Text;
                 btn.Enabled = false;
@@ -62,6 +65,16 @@ namespace VALLATO
             btnAssignEmp.Click += (s, e) => Act("ZoneAssignEmp");
             btnAssignTerminal.Click += (s, e) => Act("ZoneAssignTerminal");
             btnDataSync.Click += (s, e) => Act("DataSync", listRecords.CheckedItems.Cast<ListViewItem>().Select(i => i.Tag).ToList());
+            btnBatchUpdate.Click += (s, e) => BatchUpdate();
+            // Clearing offers the kinds of IDeleteEmpExtInfo in its order (iType 1 to 4).
+            btnClearEmpInfo.Text = btnClearEmpInfo.Name = crm.GetString("btnClearEmpInfo.Text", "Clear");
+            btnClearEmpInfo.Enabled = false;
+            foreach (string kind in new[] { "Fingerprints", "Cards", "Passwords", "Faces" })
+            {
+                int iType = btnClearEmpInfo.DropDownItems.Count + 1;
+                btnClearEmpInfo.DropDownItems.Add(crm.GetString(kind, kind), null, (s, e) => ClearEmpInfo(iType)).Name = kind;
+            }
+            toolActions.Items.Add(btnClearEmpInfo);
 
             treeNavigation.Name = "treeNavigation";
             treeNavigation.Dock = DockStyle.Left;
@@ -126,6 +139,13 @@ namespace VALLATO
             Form dialog = created as Form;
             if (dialog != null)
             {
+                // A dialog that keeps the company's records (SetCompany) gets the default company.
+                MethodInfo setCompany = type.GetMethod("SetCompany");
+                if (setCompany != null)
+                {
+                    object companyBLL = Activator.CreateInstance(Type.GetType("VALLATO.BLL.HR.CompanyBLL, VALLATO.BLL.HR", true));
+                    setCompany.Invoke(dialog, new[] { companyBLL.GetType().GetMethod("GetDefaultCompany").Invoke(companyBLL, null) });
+                }
                 dialog.ShowDialog(this);
                 dialog.Dispose();
                 return;
@@ -154,6 +174,8 @@ namespace VALLATO
             btnCancel.Enabled = Implements("IActionBase");
             btnAssignEmp.Enabled = btnAssignTerminal.Enabled = Implements("IZoneAssign") && HasRight("Update");
             btnDataSync.Enabled = Implements("ITerminalDataSync") && HasRight("Update");
+            btnBatchUpdate.Enabled = Implements("IBatchUpdata") && HasRight("Update");
+            btnClearEmpInfo.Enabled = Implements("IDeleteEmpExtInfo") && HasRight("Delete");
             LoadRecords(null);
         }
 
@@ -239,6 +261,34 @@ namespace VALLATO
                 Act("DeleteData", false);
                 LoadRecords(null);
             }
+        }
+
+        /// <summary>
+        /// The checked records, for the jobs on several employees. The module acts on the record it
+        /// shows as well, so the first checked one is shown when none is.
+        /// </summary>
+        private List<object> CheckedRecords()
+        {
+            List<ListViewItem> items = listRecords.CheckedItems.Cast<ListViewItem>().ToList();
+            if (items.Count > 0 && listRecords.SelectedItems.Count == 0)
+                items[0].Selected = true;
+            return items.Select(i => i.Tag).ToList();
+        }
+
+        private void BatchUpdate()
+        {
+            List<object> records = CheckedRecords();
+            object[] args = { records, null };
+            // The record shown is read again, as the batch may have changed it.
+            if (records.Count > 0 && (bool)CallModule("BatchUpdate", args))
+                Act("LoadData", listRecords.SelectedItems[0].Tag);
+        }
+
+        private void ClearEmpInfo(int iType)
+        {
+            List<object> records = CheckedRecords();
+            if (records.Count > 0 && MessageBox.Show(this, crm.GetString("MsgBeSureToDelete", "Delete this record?"), Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                Act("DeleteEmpExtendInfo", records, iType);
         }
 
         private void AddMessage(string msg, int terminalId, bool finished)

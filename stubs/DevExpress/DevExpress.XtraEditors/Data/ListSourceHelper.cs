@@ -22,12 +22,17 @@ namespace DevExpress.Data
             return null;
         }
 
-        /// <summary>The value of a field (property or column) of a row; the row itself for an empty name.</summary>
+        /// <summary>
+        /// The value of a field (property or column) of a row; the row itself for an empty name. A
+        /// dotted name ("Paycode.pc_desc") follows the properties one after the other.
+        /// </summary>
         public static object GetValue(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
             if (row is DataRow dr) return dr.Table.Columns.Contains(member) ? dr[member] : null;
             PropertyDescriptor pd = TypeDescriptor.GetProperties(row).Find(member, true);
+            int dot = member.IndexOf('.');
+            if (pd == null && dot > 0) return GetValue(GetValue(row, member.Substring(0, dot)), member.Substring(dot + 1));
             return pd?.GetValue(row);
         }
     }
