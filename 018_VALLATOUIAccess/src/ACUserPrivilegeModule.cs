@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using VALLATO.BLL.Access;
+using VALLATO.BLL.System;
 using VALLATO.Entities.Access;
 using VALLATO.Entities.Terminals;
 using VALLATO.Global.Core;
@@ -59,7 +60,11 @@ namespace VALLATO.UI.Access
             Controls.Add(gridUnlockComb);
             Controls.Add(pnlFunction);
             Controls.Add(terminalTreeList1);
-            Load += (s, e) => terminalTreeList1.generateTreeList();
+            Load += (s, e) =>
+            {
+                pnlFunction.Enabled = CheckAction.GetRightWithActionButton(LoginManagement.loginUser, EnumSecondMenu.UserACPrivilege.ToString(), "Update");
+                terminalTreeList1.generateTreeList();
+            };
         }
 
         private void AddButton(string name, Action click)
