@@ -130,6 +130,7 @@ namespace VALLATO.BLL.System
             tableList.Add("hr_groupItem", null);
             tableList.Add("hr_group", null);
             tableList.Add("hr_holiday_details", null);
+            tableList.Add("hr_employee_holiday", null);
             tableList.Add("hr_payclass", null);
             tableList.Add("hr_paycode", null);
             tableList.Add("hr_attendanceRule", null);

@@ -58,7 +58,8 @@ namespace VALLATO.Tests
 
             public Site()
             {
-                if (new ZoneDAL().FindAll().Count == 0)
+                // Another class may have left records in a database never given its defaults.
+                if (new CompanyBLL().GetDefaultCompany() == null)
                     SystemInitialization.InitializeSystem();
                 LoginManagement.Login(string.Empty, string.Empty);
                 Terminal = new Terminal { terminal_name = "Staff gate", terminal_tcpip = "127.0.0.1", terminal_port = 5021, terminal_no = 1, terminal_connectpwd = CommKey, terminal_category = 1, terminal_status = 1 };
