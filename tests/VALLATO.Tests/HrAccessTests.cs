@@ -88,25 +88,15 @@ namespace VALLATO.Tests
         private static void OnMainWindow(Action<FrmMain> job)
         {
             unexpected.Clear();
-            Exception failure = null;
-            Thread thread = new Thread(() =>
+            UiTests.OnUiThread(() =>
             {
-                try
+                using (FrmMain main = new FrmMain())
+                using (When(f => f is FrmInformation, f => { unexpected.Add(string.Join(" ", Descendants(f).OfType<Label>().Select(l => l.Text))); f.Close(); }))
                 {
-                    using (FrmMain main = new FrmMain())
-                    using (When(f => f is FrmInformation, f => { unexpected.Add(string.Join(" ", Descendants(f).OfType<Label>().Select(l => l.Text))); f.Close(); }))
-                    {
-                        main.Show();
-                        job(main);
-                    }
+                    main.Show();
+                    job(main);
                 }
-                catch (Exception ex) { failure = ex; }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (failure != null)
-                throw new Exception(failure.Message, failure);
             Assert.Empty(unexpected);
         }
 
