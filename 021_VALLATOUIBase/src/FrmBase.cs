@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using VALLATO.Language;
@@ -14,6 +15,16 @@ namespace VALLATO.UI.Base
         public FrmBase()
         {
             StartPosition = FormStartPosition.CenterParent;
+        }
+
+        /// <summary>
+        /// Once the dialog's own Load has run, its controls take their texts from the language table
+        /// by name, where the table has them.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Language.Language.SetFormLanguage(this);
         }
 
         /// <summary>

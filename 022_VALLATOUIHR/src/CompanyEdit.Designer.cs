@@ -640,6 +640,7 @@ namespace VALLATO.UI.HR
             this.splitContainerControl1.Panel2.Controls.Add(this.btnSave);
             this.splitContainerControl1.Panel2.Controls.Add(this.FrmCmpTabControl);
             this.splitContainerControl1.Panel2.Text = "Panel2";
+            this.splitContainerControl1.Panel2.AutoScroll = true;
             this.splitContainerControl1.Size = new System.Drawing.Size(980, 560);
             this.splitContainerControl1.SplitterPosition = 201;
             this.splitContainerControl1.TabIndex = 45;

@@ -182,6 +182,9 @@ namespace VALLATO.UI.HR
             this.SuspendLayout();
             this.tsGeneral.Text = "General";
             this.tsGeneral.AutoScroll = true;
+            this.tabPersonalPage.AutoScroll = true;
+            this.tabEnrollPage.AutoScroll = true;
+            this.tabSalaryPage.AutoScroll = true;
             this.tabPersonalPage.Text = "Personal";
             this.tabEnrollPage.Text = "Enroll";
             this.tabSalaryPage.Text = "Salary";
@@ -364,7 +367,7 @@ namespace VALLATO.UI.HR
             this.panel5.Size = new System.Drawing.Size(150, 40);
             this.lblEmpPhotoSize.Location = new System.Drawing.Point(8, 228);
             this.lblEmpPhotoSize.Size = new System.Drawing.Size(120, 20);
-            this.panelControl1.Location = new System.Drawing.Point(440, 28);
+            this.panelControl1.Location = new System.Drawing.Point(344, 28);
             this.panelControl1.Size = new System.Drawing.Size(168, 258);
             this.lblEmpFirstName.Location = new System.Drawing.Point(8, 56);
             this.lblEmpFirstName.Size = new System.Drawing.Size(120, 20);
@@ -1074,6 +1077,13 @@ namespace VALLATO.UI.HR
             this.tabEmployeeAssign.Controls.Add(this.grbVacation);
             this.gvVacationTake.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grbVacation.Controls.Add(this.gvVacationTake);
+            // As a designer names each control after its field: the language table's keys are "<Name>.Text".
+            foreach (System.Reflection.FieldInfo field in typeof(EmployeeModule).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+            {
+                Control control = field.GetValue(this) as Control;
+                if (control != null)
+                    control.Name = field.Name;
+            }
             this.Name = "EmployeeModule";
             this.ResumeLayout(false);
         }

@@ -671,6 +671,7 @@ namespace VALLATO.UI.Salary
             this.Controls.Add(this.FrmSSGBDedection);
             this.Controls.Add(this.FrmSSGBEarning);
             this.Controls.Add(this.FrmSSBtnSave);
+            this.AutoScroll = true;
             this.Name = "FrmSalarySettings";
             this.Size = new System.Drawing.Size(986, 581);
             this.Load += new System.EventHandler(this.FrmSalarySettings_Load);

@@ -315,7 +315,7 @@ namespace VALLATO.UI.Terminal
             foreach (TreeNode node in checkedNodesList)
             {
                 //remove empNode from UnAssignEmpTreeList
-                UnAssignEmpTreeList.treeView1.Nodes.Remove(node);
+                node.Remove();
                 //find Emp in DB
                 var emp = node.Tag as Employee;
                 UpdateEmpList("add", emp);//update add(delete) list
@@ -367,7 +367,7 @@ namespace VALLATO.UI.Terminal
             foreach (TreeNode node in checkedNodesList)
             {
                 //remove empNode from AssignEmpTreeList
-                AssignEmpTreeList.treeView1.Nodes.Remove(node);
+                node.Remove();
                 //find Emp in DB
                 var emp = node.Tag as Employee;
                 // Same flow as adding, with the trees swapped and the "delete" operation recorded.

@@ -145,6 +145,7 @@ namespace VALLATO
             listMessages.Visible = false;
             module.Dock = DockStyle.Fill;
             pnlModule.Controls.Add(module);
+            Language.Language.SetFormLanguage(this);
             module.BringToFront();
             listRecords.Visible = menu.GridListVisiable;
             listRecords.CheckBoxes = menu.GLCheckBoxVisiable;

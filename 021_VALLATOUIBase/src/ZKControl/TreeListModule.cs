@@ -99,6 +99,9 @@ namespace VALLATO.ZKControl
             btnDeleteDepartment.Name = "btnDeleteDepartment";
             btnDeleteDepartment.Text = crm.GetString("barbtnDelete.Caption", "Delete");
             btnDeleteDepartment.Click += btnDeleteDepartment_Click;
+            // Three buttons of the standard width (75) do not fit in the tree's 200 pixels: the last would wrap out of sight.
+            foreach (Button button in new[] { btnAddDepartment, btnEditDepartment, btnDeleteDepartment })
+                button.Width = 60;
             pnlDepartmentEdit.Controls.Add(btnAddDepartment);
             pnlDepartmentEdit.Controls.Add(btnEditDepartment);
             pnlDepartmentEdit.Controls.Add(btnDeleteDepartment);

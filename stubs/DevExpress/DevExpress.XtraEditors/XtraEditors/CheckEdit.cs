@@ -80,6 +80,9 @@ namespace DevExpress.XtraEditors
         {
             RepositoryItemCheckEdit p = Properties;
             Box.Text = p.Caption;
+            // Mono's font is wider than the one the designers measured: the box grows to its whole caption rather than wrap it out of sight.
+            int width = TextRenderer.MeasureText(p.Caption, Box.Font).Width + 20; // 20: the check glyph and its gap
+            if (p.Caption.Length > 0 && width > Width) Width = width;
             Box.ThreeState = p.AllowGrayed;
             Box.AutoCheck = !p.ReadOnly;
             switch (p.GlyphAlignment)

@@ -142,6 +142,8 @@ namespace DevExpress.XtraEditors
         {
             Image img = CurrentImage;
             if (img == null) { base.OnPaint(e); return; }
+            // An image-only label is a flat button: its frame shows where it is, as its image may be a blank placeholder.
+            if (Text.Length == 0) ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Raised);
             Rectangle r = new Rectangle(Padding.Left, Padding.Top, ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
             Rectangle textRect;
             if (IsVertical)
