@@ -405,6 +405,8 @@ namespace VALLATO.UI.Attendance
             // The record shown before is kept so that cancelling the new entry can show it again.
             historyBreak = _break;
             _break = new Break();
+            // A new break has no stored name yet, so its name is checked against every break.
+            oldName = string.Empty;
             txtBreakName.Focus();
 
             // In new mode the Delete button acts as Cancel. Image 3 is the cancel icon; LoadData

@@ -1,6 +1,7 @@
 // Stand-in for the UI suite's DevExpress.XtraEditors.SplitContainerControl, built on System.Windows.Forms.
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -80,6 +81,21 @@ namespace DevExpress.XtraEditors
         }
 
         public void BeginInit() { }
-        public void EndInit() { }
+
+        /// <summary>
+        /// Mono takes an anchored child's distances from its panel's size when the child is added, before the
+        /// designer has sized this control: the panels get their designed sizes and the distances are taken again.
+        /// </summary>
+        public void EndInit()
+        {
+            SplitGroupPanel fixedP = FixedPanelControl, fillP = FillPanelControl;
+            fixedP.SuspendLayout();
+            fillP.SuspendLayout();
+            Size size = ClientSize;
+            fixedP.Size = horizontal ? new Size(splitterPosition, size.Height) : new Size(size.Width, splitterPosition);
+            fillP.Size = horizontal ? new Size(size.Width - splitterPosition - splitter.Width, size.Height) : new Size(size.Width, size.Height - splitterPosition - splitter.Height);
+            fixedP.ResumeLayout(false);
+            fillP.ResumeLayout(false);
+        }
     }
 }
