@@ -326,6 +326,7 @@ namespace VALLATO.UI.Terminal
             this.Controls.Add(this.pnlDeletePunches);
             this.Controls.Add(this.grpZoneData);
             this.Controls.Add(this.grpZoneInfo);
+            this.AutoScroll = true;
             this.DoubleBuffered = true;
             this.Name = "ZoneModule";
             this.Size = new System.Drawing.Size(706, 559);
