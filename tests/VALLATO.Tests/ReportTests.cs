@@ -96,7 +96,7 @@ namespace VALLATO.Tests
         /// What the report page does with a layout: data, InitReport with the range, data source;
         /// the filled report's lines of text.
         /// </summary>
-        private string[] Fill(dynamic layout)
+        internal string[] Fill(dynamic layout)
         {
             layout.setMaxValue = new VALLATO.UI.Base.PopMessage.SetProgressBarMaxValue(max => { });
             layout.increment = new VALLATO.UI.Base.PopMessage.ProgressBarIncrement(() => { });
