@@ -77,6 +77,7 @@ namespace VALLATO.UI.Report
             spnContinuousDays.Size = new Size(150, 22);
             spnContinuousDays.Properties.MinValue = 1;
             spnContinuousDays.Properties.MaxValue = 31;
+            spnContinuousDays.Properties.IsFloatValue = false;
             spnContinuousDays.Value = 2;
             btnOK.Name = "btnOK";
             btnOK.DialogResult = DialogResult.OK;
