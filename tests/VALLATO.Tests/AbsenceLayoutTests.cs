@@ -34,10 +34,10 @@ namespace VALLATO.Tests
             Assert.Contains("1 | 8201 | Rep.A | Department | 11/04/2027 | Thursday | Default(09:00-18:00) | 09:00", absence);
             Assert.Contains("Total Days | 1 | Hours | 09:00", absence);
             string[] exceptions = report.Fill(new ExceptionReport());
-            Assert.Contains("2 | 8202 | Rep.B | Department | 11/05/2027 | Friday | sick | 09:00 | 13:00 | 0.5", exceptions);
+            Assert.Contains("2 | 8202 | Rep.B | Department | 11/05/2027 | Friday | Sick Leave | 09:00 | 13:00 | 0.5", exceptions);
             Assert.Contains("Times | 2 | Days | 1.5", exceptions);
             string[] summary = report.Fill(new ExceptionSummaryReport());
-            Assert.Contains("1 | 8202 | Rep.B | Department | sick | 2 | 1.5", summary);
+            Assert.Contains("1 | 8202 | Rep.B | Department | Sick Leave | 2 | 1.5", summary);
         }
     }
 }
