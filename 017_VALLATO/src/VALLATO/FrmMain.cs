@@ -52,6 +52,8 @@ namespace VALLATO
             Width = 1024;
             Height = 700;
             StartPosition = FormStartPosition.CenterScreen;
+            // The modules are laid out for a module area about 1000 pixels wide.
+            WindowState = FormWindowState.Maximized;
 
             btnNew.Text = crm.GetString("btnNew.Text", "New");
             btnSave.Text = crm.GetString("btnSave.Text", "Save");
