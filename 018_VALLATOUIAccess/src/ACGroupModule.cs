@@ -380,7 +380,7 @@ namespace VALLATO.UI.Access
             barbtnAdd.Enabled = false;
             barbtnSave.Enabled = true;
             barbtnDelete.Enabled = true;
-            barbtnDelete.Tag = 1;
+            btnDelete.Tag = 1;
             AddNewRow();
         }
 
@@ -401,7 +401,7 @@ namespace VALLATO.UI.Access
                 {
                     barbtnAdd.Enabled = false;
                 }
-                barbtnDelete.Tag = 0;
+                btnDelete.Tag = 0;
             }
         }
 
@@ -448,7 +448,7 @@ namespace VALLATO.UI.Access
                 if (acGroup != null && acGroup.id > 0)
                 {
                     barbtnAdd.Enabled = true;
-                    barbtnDelete.Tag = 0;
+                    btnDelete.Tag = 0;
                 }
                 // This snapshot is the baseline ChangedData compares the row against when leaving
                 // it.
