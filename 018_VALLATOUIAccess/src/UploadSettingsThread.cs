@@ -24,7 +24,7 @@ namespace VALLATO.UI.Access
     /// </summary>
     public class UploadSettingsThread
     {
-        static ResourcesManagement crm = new ResourcesManagement();
+        static ResourcesManagement crm = Language.Language.GetLanguageRes();
         public static bool ShowPopForm = true;
         /// <summary>
         /// Format template with {0} as the count sent, {1} as the item label (empInfo, empTemplate
