@@ -375,6 +375,9 @@ namespace VALLATO
                 BeginInvoke(new Action<string, int, bool>(AddMessage), msg, terminalId, finished);
                 return;
             }
+            // A worker ends with an empty message that only says it has finished.
+            if (string.IsNullOrEmpty(msg))
+                return;
             listMessages.Visible = true;
             listMessages.Items.Add(msg);
             listMessages.TopIndex = listMessages.Items.Count - 1;
