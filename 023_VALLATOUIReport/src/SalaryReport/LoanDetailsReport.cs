@@ -15,7 +15,7 @@ namespace VALLATO.UI.Report.SalaryReport
     /// date's month, with its amount (the sum of its installments) and the installment due in that
     /// month, as the month's pay slip deducts it.
     /// </summary>
-    public class LoanDetailsReport : SalaryStatementReport
+    public class LoanDetailsReport : PaySlipTableReport
     {
         public LoanDetailsReport()
             : base(new[,] { { "TipDate", "loanDate" } }, new[,] { { "TipLoan", "amount" }, { "TipInstallment", "installment" } })

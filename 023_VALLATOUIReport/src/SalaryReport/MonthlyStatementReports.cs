@@ -7,7 +7,7 @@ namespace VALLATO.UI.Report.SalaryReport
     /// <summary>
     /// PT statement: each slip's total earnings and professional tax.
     /// </summary>
-    public class MonthlyPTStatementReport : SalaryStatementReport
+    public class MonthlyPTStatementReport : PaySlipTableReport
     {
         public MonthlyPTStatementReport()
             : base(new string[0, 2], new[,] { { "TipTotalEarnings", "totalEarnings" }, { "colPT", "PT" } })
@@ -18,7 +18,7 @@ namespace VALLATO.UI.Report.SalaryReport
     /// <summary>
     /// ESIC statement: each slip's total earnings, the employee's and the employer's ESIC and their total.
     /// </summary>
-    public class MonthlyESICStatementReport : SalaryStatementReport
+    public class MonthlyESICStatementReport : PaySlipTableReport
     {
         public MonthlyESICStatementReport()
             : base(new string[0, 2], new[,] { { "TipTotalEarnings", "totalEarnings" }, { "TipEmployeeShare", "EmpESIC" }, { "TipEmployerShare", "ESIC" } }, "EmpESIC", "ESIC")
@@ -29,7 +29,7 @@ namespace VALLATO.UI.Report.SalaryReport
     /// <summary>
     /// PF statement: each slip's basic and DA (the PF wage), the employee's and the employer's PF and their total.
     /// </summary>
-    public class MonthlyPFStatementReport : SalaryStatementReport
+    public class MonthlyPFStatementReport : PaySlipTableReport
     {
         public MonthlyPFStatementReport()
             : base(new string[0, 2], new[,] { { "colBasic", "basic" }, { "colDA", "DA" }, { "TipEmployeeShare", "EmpPF" }, { "TipEmployerShare", "PF" } }, "EmpPF", "PF")
@@ -40,7 +40,7 @@ namespace VALLATO.UI.Report.SalaryReport
     /// <summary>
     /// TDS statement: each slip's total earnings and the tax deducted at source.
     /// </summary>
-    public class MonthlyTDSStatementReport : SalaryStatementReport
+    public class MonthlyTDSStatementReport : PaySlipTableReport
     {
         public MonthlyTDSStatementReport()
             : base(new string[0, 2], new[,] { { "TipTotalEarnings", "totalEarnings" }, { "colTDS", "TDS" } })

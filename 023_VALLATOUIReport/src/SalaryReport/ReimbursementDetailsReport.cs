@@ -13,7 +13,7 @@ namespace VALLATO.UI.Report.SalaryReport
     /// Reimbursements (SalaryReport_12): the approved claims of the chosen employees dated in the
     /// From-To range, the ones a pay slip of that period pays back.
     /// </summary>
-    public class ReimbursementDetailsReport : SalaryStatementReport
+    public class ReimbursementDetailsReport : PaySlipTableReport
     {
         public ReimbursementDetailsReport()
             : base(new[,] { { "TipDate", "date" }, { "TipInvoice", "inovice" }, { "TipRemarks", "remarks" } }, new[,] { { "TipReimburseAmount", "amount" } })

@@ -47,9 +47,9 @@ namespace VALLATO.UI.Report.SalaryReport
             return years.DefaultView.ToTable();
         }
 
-        protected override string PeriodText(DateTime from)
+        protected override string Period(dynamic paramters)
         {
-            return string.Format("{0} {1}", crm.GetString("TipForYear", "For Year"), from.Year);
+            return string.Format("{0} {1}", crm.GetString("TipForYear", "For Year"), Convert.ToDateTime(paramters.fromDate).Year);
         }
     }
 }
