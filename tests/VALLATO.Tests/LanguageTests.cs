@@ -112,14 +112,14 @@ namespace VALLATO.Tests
             if (new ZoneDAL().FindAll().Count == 0)
                 SystemInitialization.InitializeSystem();
             Department department = new DepartmentDAL().FindAll().First(d => d.dept_parentcode == 0);
-            Employee emp = new Employee { emp_pin = "5401", emp_Name = new EmployeeName { emp_firstname = "Mover" }, department = department };
+            Employee emp = new Employee { emp_pin = "5417", emp_Name = new EmployeeName { emp_firstname = "Mover" }, department = department };
             new EmployeeBLL().CreateEmployee(emp);
             using (AssignEmployee dialog = new AssignEmployee(new ZoneDAL().FindAll().First()))
             {
                 dialog.generateTreeView();
                 TreeView left = Field<TreeListModule>(dialog, "UnAssignEmpTreeList").treeView1;
                 TreeView right = Field<TreeListModule>(dialog, "AssignEmpTreeList").treeView1;
-                Func<TreeView, TreeNode> mover = tree => tree.Nodes.Find("5401", true).SingleOrDefault();
+                Func<TreeView, TreeNode> mover = tree => tree.Nodes.Find("5417", true).SingleOrDefault();
                 mover(left).Checked = true;
                 Call(dialog, "btnAddEmp_Click", null, EventArgs.Empty);
                 Assert.Null(mover(left));
