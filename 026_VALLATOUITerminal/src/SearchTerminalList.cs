@@ -17,6 +17,7 @@ namespace VALLATO.UI.Terminal
 
         public SearchTerminalList(List<object> devices)
         {
+            Text = crm.GetString("btnSearchTerminal.Text", "Search terminals");
             Width = 360;
             Height = 420;
             lstDevices.Dock = DockStyle.Fill;

@@ -28,7 +28,7 @@ namespace VALLATO.UI.Terminal
         public AddItemsToPopWindow AddItem;
 
         private readonly LorriNo.SimpleButton btnImport = new LorriNo.SimpleButton { Name = "btnImport" };
-        private readonly LorriNo.SimpleButton btnExport = new LorriNo.SimpleButton { Name = "btnExport" };
+        private readonly LorriNo.SimpleButton btnExport = new LorriNo.SimpleButton { Name = "btnExportUsers" };
 
         public UDiskModule()
         {

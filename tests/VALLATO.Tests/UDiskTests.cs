@@ -139,7 +139,7 @@ namespace VALLATO.Tests
                 // One more, as the employee screen saves it without a card.
                 new EmployeeBLL().CreateEmployee(new Employee { emp_pin = "2004", emp_Name = new EmployeeName { emp_firstname = "Dee" }, emp_cardNumber = string.Empty });
                 dialogs.Disk = export;
-                Click(main, "btnExport");
+                Click(main, "btnExportUsers");
                 Assert.Equal(new[] { "Saved new employees (3)", "Saved new templates (3)", "Wrote 4 users and 2 templates to " + export }, Messages(main).Skip(2));
             });
 
