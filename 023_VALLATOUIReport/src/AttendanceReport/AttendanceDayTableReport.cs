@@ -272,7 +272,7 @@ namespace VALLATO.UI.Report.AttendanceReport
             cell.DataBindings.Add("Text", data, column.Member, format);
             if (column.Kind == Kind.Minutes)
             {
-                cell.EvaluateBinding += Minutes_EvaluateBinding;
+                cell.EvaluateBinding += AttendanceTableLayout.Minutes_EvaluateBinding;
             }
             return cell;
         }
@@ -292,30 +292,9 @@ namespace VALLATO.UI.Report.AttendanceReport
             cell.Summary = new XRSummary { Func = SummaryFunc.Sum, Running = running, FormatString = "{0:#0}" };
             if (column.Kind == Kind.Minutes)
             {
-                cell.SummaryCalculated += Minutes_SummaryCalculated;
+                cell.SummaryCalculated += AttendanceTableLayout.Minutes_SummaryCalculated;
             }
             return cell;
-        }
-
-        private static string MinutesText(object value)
-        {
-            return ReportDateTimeFormat.TimetoString((int)Math.Floor(Math.Round(Convert.ToDecimal(value))));
-        }
-
-        private void Minutes_EvaluateBinding(object sender, BindingEventArgs e)
-        {
-            if (e.Value != null && !string.IsNullOrEmpty(e.Value.ToString()))
-            {
-                e.Value = MinutesText(e.Value);
-            }
-        }
-
-        private void Minutes_SummaryCalculated(object sender, TextFormatEventArgs e)
-        {
-            if (e.Value != null && !string.IsNullOrEmpty(e.Value.ToString()))
-            {
-                e.Text = MinutesText(e.Value);
-            }
         }
     }
 }

@@ -248,14 +248,15 @@ namespace VALLATO.UI.Report.AttendanceReport
         }
 
         /// <summary>
-        /// Decimal minutes, rounded to whole minutes, as the time text of the other reports.
+        /// Decimal minutes, rounded to whole minutes, as the time text of the other reports (also the
+        /// day table layouts' minute cells and sums).
         /// </summary>
         private static string MinutesText(object value)
         {
-            return ReportDateTimeFormat.TimetoString((int)Math.Round(decimal.Parse(value.ToString())));
+            return ReportDateTimeFormat.TimetoString((int)Math.Round(Convert.ToDecimal(value)));
         }
 
-        private void Minutes_EvaluateBinding(object sender, BindingEventArgs e)
+        internal static void Minutes_EvaluateBinding(object sender, BindingEventArgs e)
         {
             if (e.Value != null && !string.IsNullOrEmpty(e.Value.ToString()))
             {
@@ -263,7 +264,7 @@ namespace VALLATO.UI.Report.AttendanceReport
             }
         }
 
-        private void Minutes_SummaryCalculated(object sender, TextFormatEventArgs e)
+        internal static void Minutes_SummaryCalculated(object sender, TextFormatEventArgs e)
         {
             if (e.Value != null && !string.IsNullOrEmpty(e.Value.ToString()))
             {
