@@ -57,30 +57,36 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>
-    /// Child controls of a control; adding one sets its Parent.
+    /// Child controls of a control (its controls, a table's rows, a row's cells); adding one sets
+    /// its Parent.
     /// </summary>
-    public class XRControlCollection : List<XRControl>
+    public class XRChildCollection<T> : List<T> where T : XRControl
     {
         private readonly XRControl owner;
 
-        public XRControlCollection(XRControl owner)
+        public XRChildCollection(XRControl owner)
         {
             this.owner = owner;
         }
 
-        public new void Add(XRControl control)
+        public new void Add(T control)
         {
             control.Parent = owner;
             base.Add(control);
         }
 
-        public new void AddRange(IEnumerable<XRControl> controls)
+        public new void AddRange(IEnumerable<T> controls)
         {
-            foreach (XRControl control in controls)
+            foreach (T control in controls)
             {
                 Add(control);
             }
         }
+    }
+
+    public class XRControlCollection : XRChildCollection<XRControl>
+    {
+        public XRControlCollection(XRControl owner) : base(owner) { }
     }
 
     /// <summary>
@@ -225,52 +231,14 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRTableRowCollection : List<XRTableRow>
+    public class XRTableRowCollection : XRChildCollection<XRTableRow>
     {
-        private readonly XRTable owner;
-
-        public XRTableRowCollection(XRTable owner)
-        {
-            this.owner = owner;
-        }
-
-        public new void Add(XRTableRow row)
-        {
-            row.Parent = owner;
-            base.Add(row);
-        }
-
-        public new void AddRange(IEnumerable<XRTableRow> rows)
-        {
-            foreach (XRTableRow row in rows)
-            {
-                Add(row);
-            }
-        }
+        public XRTableRowCollection(XRTable owner) : base(owner) { }
     }
 
-    public class XRTableCellCollection : List<XRTableCell>
+    public class XRTableCellCollection : XRChildCollection<XRTableCell>
     {
-        private readonly XRTableRow owner;
-
-        public XRTableCellCollection(XRTableRow owner)
-        {
-            this.owner = owner;
-        }
-
-        public new void Add(XRTableCell cell)
-        {
-            cell.Parent = owner;
-            base.Add(cell);
-        }
-
-        public new void AddRange(IEnumerable<XRTableCell> cells)
-        {
-            foreach (XRTableCell cell in cells)
-            {
-                Add(cell);
-            }
-        }
+        public XRTableCellCollection(XRTableRow owner) : base(owner) { }
     }
 
     public class XRTable : XRControl, ISupportInitialize
