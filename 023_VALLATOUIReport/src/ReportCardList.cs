@@ -245,11 +245,11 @@ namespace VALLATO.UI.Report
                 int value = int.Parse(e.Value.ToString());
                 if (value == 0)
                 {
-                    e.Value = crm.GetString("GenderGirl", "");
+                    e.Value = crm.GetString("GenderBoy", "");
                 }
                 else if (value == 1)
                 {
-                    e.Value = crm.GetString("GenderBoy", "");
+                    e.Value = crm.GetString("GenderGirl", "");
                 }
                 else
                 {

@@ -372,6 +372,11 @@ namespace VALLATO.UI.Terminal
             edtTerminalAdmins.Text = string.Empty;
             edtTerminalFirmware.Text = string.Empty;
             edtTerminalZEM.Text = string.Empty;
+            // Set Communication writes the Communication tab to this terminal, so it shows this terminal's values.
+            txtCommTerminalIP.Text = txtTerminalIP.Text;
+            txtDeviceNum.Text = txtTerminalNumber.Text;
+            txtPassword.Text = txtTerminalPassword.Text;
+            txtSubnetMask.Text = txtGateway.Text = string.Empty;
         }
 
         private static string DateFormatName(string fmt)
@@ -628,7 +633,9 @@ namespace VALLATO.UI.Terminal
         /// </summary>
         private void cmbTerminalCategory_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool standalone = categories[Math.Max(cmbTerminalCategory.SelectedIndex, 0)] == 1;
+            int category = categories[Math.Max(cmbTerminalCategory.SelectedIndex, 0)];
+            bool standalone = category == 1;
+            pnlPT100ConnectInfo.Visible = category == (int)TerminalCategory.MT100;
             tsCommunication.PageVisible = standalone;
             tsDoor.PageVisible = standalone;
             tsWiegand.PageVisible = standalone;

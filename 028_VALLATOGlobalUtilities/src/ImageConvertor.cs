@@ -12,7 +12,8 @@ namespace VALLATO.Global.Utilities
                 return null;
             using (MemoryStream ms = new MemoryStream(data))
             {
-                return new Bitmap(Image.FromStream(ms));
+                // The image keeps the bytes it was read from, so writing it back unchanged gives the same bytes.
+                return new Bitmap(Image.FromStream(ms)) { Tag = data };
             }
         }
 
@@ -20,6 +21,8 @@ namespace VALLATO.Global.Utilities
         {
             if (image == null)
                 return null;
+            if (image.Tag is byte[] original)
+                return original;
             using (MemoryStream ms = new MemoryStream())
             {
                 image.Save(ms, ImageFormat.Png);

@@ -411,6 +411,15 @@ namespace zkemkeeper
             return r != null;
         }
 
+        public bool DeleteFace(int machineNumber, string pin, int index)
+        {
+            return Change(d =>
+            {
+                if (d.Remove("face", pin, index.ToString()) == 0)
+                    throw new KeyNotFoundException(pin);
+            });
+        }
+
         public bool SetFace(int machineNumber, string pin, int index, string data)
         {
             if (string.IsNullOrEmpty(data))

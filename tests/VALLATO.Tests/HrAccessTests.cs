@@ -245,6 +245,88 @@ namespace VALLATO.Tests
         }
 
         [Fact]
+        public void DeletingTheLastHolidaysOfTheListKeepsTheDialogOpenAndTakesTheirRowsAway()
+        {
+            Site s = site.Value;
+            List<string> left = null;
+            OnMainWindow(main =>
+            {
+                using (When(f => f is HolidayTypeEdit, form =>
+                {
+                    string[] names = { "Spring day", "Summer day", "Autumn day" };
+                    for (int i = 0; i < names.Length; i++)
+                    {
+                        Click(Find<LabelControl>(form, "barbtnAdd"));
+                        Find<TextEdit>(form, "edtHolidayName").Text = names[i];
+                        Find<DateEdit>(form, "edtHolidayDate").DateTime = new DateTime(2029, 3, 1 + i);
+                        Click(Find<LabelControl>(form, "barbtnSave"));
+                    }
+                    GridView view = (GridView)Find<GridControl>(form, "gridControlHoliday").MainView;
+                    using (When(f => f is FrmConfirm, f => f.DialogResult = DialogResult.Yes))
+                    {
+                        for (int i = 0; i < 2; i++)
+                        {
+                            view.FocusedRowHandle = view.RowCount - 1;
+                            Click(Find<LabelControl>(form, "barbtnDelete"));
+                        }
+                    }
+                    left = Enumerable.Range(0, view.RowCount).Select(h => (string)view.GetRowCellValue(h, "hor_name")).ToList();
+                    form.Close();
+                }))
+                {
+                    Open(main, "Holidays");
+                }
+            });
+            Assert.Contains("Spring day", left);
+            Assert.DoesNotContain("Summer day", left);
+            Assert.DoesNotContain("Autumn day", left);
+        }
+
+        [Fact]
+        public void ClearingFacesOfTheCheckedEmployeesRemovesThemOnTheTerminal()
+        {
+            Site s = site.Value;
+            WriteDevice(Terminal, "option\tCOMKey\t" + CommKey, "user\t8801\tEve\t\t0\t1\t\t1\t\t0", "user\t8802\tMax\t\t0\t1\t\t1\t\t0",
+                "face\t8801\t50\tEVEFACE", "face\t8802\t50\tMAXFACE");
+            OnMainWindow(main =>
+            {
+                Open(main, "Employees");
+                foreach (ListViewItem item in Find<ListView>(main, "listRecords").Items)
+                    item.Checked = ((Employee)item.Tag).id == s.Eve.id;
+                ToolStripDropDownButton clear = (ToolStripDropDownButton)main.Controls.OfType<ToolStrip>().Single().Items["Clear"];
+                using (When(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.Yes))
+                    clear.DropDownItems["Faces"].PerformClick();
+                Until(() => Records(Terminal, "face").Count == 1);
+            });
+            Assert.Equal("8802", Records(Terminal, "face").Single()[1]);
+        }
+
+        [Fact]
+        public void AnEmployeeWhosePhotoWasLoadedFromAJpegIsUnchangedWhenShownAgain()
+        {
+            Site s = site.Value;
+            Bitmap drawn = new Bitmap(40, 50);
+            using (Graphics g = Graphics.FromImage(drawn))
+                g.Clear(Color.SteelBlue);
+            MemoryStream jpeg = new MemoryStream();
+            drawn.Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            OnMainWindow(main =>
+            {
+                ModuleBase module = Open(main, "Employees");
+                Select(main, s.Eve);
+                Find<DateEdit>(main, "dateHireDate").DateTime = new DateTime(2029, 1, 1);
+                Find<ComboBoxEdit>(main, "cmbEmpDepartment").SelectedIndex = 0;
+                Find<PictureEdit>(main, "picEmpPhoto").Image = Image.FromStream(jpeg);
+                bool valid;
+                // What the screen's save stores: the record as its editors give it.
+                Assert.True(((VALLATO.UI.Interfaces.ICheckData)module).ChangedData(out valid));
+                Assert.Equal(ErrorCode.SUCCESS, new EmployeeBLL().UpdateEmployee(Field<Employee>(module, "_employee"), true));
+                ((VALLATO.UI.Interfaces.IActionBase)module).LoadData(s.Eve);
+                Assert.False(((VALLATO.UI.Interfaces.ICheckData)module).ChangedData(out valid));
+            });
+        }
+
+        [Fact]
         public void ClearingCardsOfTheCheckedEmployeesEmptiesThemInTheDatabaseAndOnTheTerminal()
         {
             Site s = site.Value;

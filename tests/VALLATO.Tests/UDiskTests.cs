@@ -173,6 +173,7 @@ namespace VALLATO.Tests
         /// </summary>
         private static Terminal NewTerminal(int port, string password, params string[] records)
         {
+            Directory.CreateDirectory(Devices);
             File.WriteAllLines(Path.Combine(Devices, "127.0.0.1_" + port + ".txt"), records);
             Zone other = new Zone { zoneName = "Other zone", clientID = ZKProtoCommon.Getlong(1, long.MaxValue) };
             new ZoneDAL().Create(other);
@@ -232,6 +233,30 @@ namespace VALLATO.Tests
             });
             Assert.Equal("246802", new TerminalBLL().GetAllTerminal().Single().terminal_connectpwd);
             Assert.Contains("option\tCOMKey\t246802", File.ReadAllLines(Path.Combine(Devices, "127.0.0.1_5102.txt")));
+        }
+
+        [Fact]
+        public void AnotherTerminalChosenShowsItsOwnCommunicationAndAStandaloneOneItsDataPolicy()
+        {
+            NewTerminal(5104, "111", "option\tCOMKey\t111");
+            NewTerminal(5105, "222", "option\tCOMKey\t222");
+
+            OnMainWindow("DeviceManagement", (main, dialogs) =>
+            {
+                OpenTerminal(main, "tsCommunication");
+                Click(main, "btnGetCommunication");
+                Assert.Equal("111", UiTests.Find<TextEdit>(main, "txtPassword").Text);
+                ListView list = UiTests.Find<ListView>(main, "listRecords");
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                Assert.Equal("222", UiTests.Find<TextEdit>(main, "txtPassword").Text);
+                Click(main, "btnSetCommunication");
+
+                UiTests.Find<XtraTabControl>(main, "tabControl1").SelectedTabPage = UiTests.Find<XtraTabPage>(main, "tsGeneral");
+                Assert.True(UiTests.Find<RadioGroup>(main, "rdgTerminalPolicy").Visible);
+                Assert.False(UiTests.Find<Control>(main, "pnlPT100ConnectInfo").Visible);
+            });
+            Assert.Equal(new[] { "111", "222" }, new TerminalBLL().GetAllTerminal().OrderBy(t => t.terminal_port).Select(t => t.terminal_connectpwd));
         }
 
         [Fact]

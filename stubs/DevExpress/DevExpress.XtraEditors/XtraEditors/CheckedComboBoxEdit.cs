@@ -101,6 +101,7 @@ namespace DevExpress.XtraEditors
             FillList();
             int rowHeight = Math.Max(list.ItemHeight, list.Font.Height) + 4;
             popup.Owner = FindForm();
+            SeparateFromModalLoop(popup);
             popup.Bounds = new Rectangle(PointToScreen(new Point(0, Height)), new Size(Math.Max(Width, 120), Math.Min(Properties.Items.Count, 10) * rowHeight + 6));
             popup.Show();
             list.Focus();

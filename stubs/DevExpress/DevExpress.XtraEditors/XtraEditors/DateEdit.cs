@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     /// <summary>
-    /// A date picker. EditValue is a DateTime or null (shown blank); DateTime reads
+    /// A date picker. EditValue is a DateTime or null (shown blank, as is DateTime.MinValue, the null date); DateTime reads
     /// DateTime.MinValue for null. The pattern comes from DisplayFormat or the mask; Delete clears.
     /// </summary>
     public class DateEdit : PopupBaseEdit
@@ -19,10 +19,12 @@ namespace DevExpress.XtraEditors
             picker.ValueChanged += (s, e) =>
             {
                 if (IsShowing || Properties.ReadOnly) { if (!IsShowing) ShowEditValue(); return; }
-                bool wasNull = EditValue == null;
+                bool wasNull = IsNullDate;
                 SetEditValue(picker.Value, true);
                 if (wasNull) ShowEditValue();
             };
+            // A blank date takes the day the calendar opens on, so that day can be kept as well as another picked.
+            picker.DropDown += (s, e) => { if (IsNullDate && !Properties.ReadOnly) { SetEditValue(picker.Value, true); ShowEditValue(); } };
             picker.KeyDown += (s, e) =>
             {
                 if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && !Properties.ReadOnly
@@ -43,11 +45,13 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get => EditValue == null ? string.Empty : GetDisplayText();
+            get => IsNullDate ? string.Empty : GetDisplayText();
             set => EditValue = value;
         }
 
         public override bool IsPopupOpen => false;
+
+        private bool IsNullDate => !(EditValue is DateTime d) || d == DateTime.MinValue;
 
         protected override object NormalizeEditValue(object value)
         {
@@ -71,13 +75,16 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInner()
         {
             DateTimePicker p = Picker;
-            if (EditValue is DateTime d)
+            string format = IsNullDate ? " " : Properties.GetDatePattern();
+            if (p.CustomFormat != format)
             {
-                p.CustomFormat = Properties.GetDatePattern();
-                p.Value = d < p.MinDate ? p.MinDate : d > p.MaxDate ? p.MaxDate : d;
+                p.CustomFormat = format;
+                // Mono lays a changed custom format out only when Format changes too.
+                p.Format = DateTimePickerFormat.Short;
+                p.Format = DateTimePickerFormat.Custom;
             }
-            else
-                p.CustomFormat = " ";
+            if (EditValue is DateTime d && !IsNullDate)
+                p.Value = d < p.MinDate ? p.MinDate : d > p.MaxDate ? p.MaxDate : d;
         }
     }
 }

@@ -120,6 +120,16 @@ namespace DevExpress.XtraEditors
         public virtual bool IsPopupOpen => false;
         public virtual void ShowPopup() { }
         public virtual void ClosePopup() { }
+
+        /// <summary>
+        /// Call before showing a drop-down form. Mono hands the activation back to a running modal dialog when a
+        /// form of the dialog's application context becomes active, and a message box leaves both contexts null,
+        /// so the drop-down would close as it opens; a context of its own keeps it apart (the field is Mono's).
+        /// </summary>
+        protected static void SeparateFromModalLoop(Form popup)
+        {
+            typeof(Form).GetField("context", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(popup, new ApplicationContext());
+        }
     }
 
     /// <summary>A text box for longer text: multi-line, one line high as designed.</summary>

@@ -77,6 +77,7 @@ namespace DevExpress.XtraEditors
             object current = GetSelectedDataRow();
             int index = current == null ? -1 : rows.IndexOf(current);
             if (index >= 0) view.FocusedRowHandle = view.GetRowHandle(index);
+            SeparateFromModalLoop(popup);
             popup.Show(FindForm());
             popup.Activate();
             popup.Bounds = new Rectangle(PointToScreen(new Point(0, Height)), size);

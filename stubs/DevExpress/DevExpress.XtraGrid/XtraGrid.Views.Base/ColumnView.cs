@@ -242,6 +242,8 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int i = 0; i < count; i++) rows.Add(i);
             ApplySort();
             selected.RemoveWhere(i => i >= count);
+            // A list that shrank without telling leaves the currency past its end: bring it back inside.
+            if (currency != null && currency.Position >= currency.Count) currency.Refresh();
             int target;
             if (count == 0) target = GridControl.InvalidRowHandle;
             else if (currency != null && currency.Position >= 0 && currency.Position < count) target = GetRowHandle(currency.Position);

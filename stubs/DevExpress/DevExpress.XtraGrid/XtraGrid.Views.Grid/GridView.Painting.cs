@@ -62,6 +62,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             object value = GetRowCellValue(h, col);
             var args = new RowCellCustomDrawEventArgs(g, bounds, look, h, col, value, GetDisplayText(col, value, GetDataSourceRowIndex(h)));
             CustomDrawCell?.Invoke(this, args);
+            // A column drawn by its handler with no caption shows images only; as its image may be a blank placeholder, a frame shows where it is.
+            if (args.Handled && col.GetCaption().Length == 0) ControlPaint.DrawBorder3D(g, Rectangle.Inflate(bounds, -1, -1), Border3DStyle.Raised);
             if (!args.Handled)
             {
                 if (look.BackColor != back)
@@ -127,6 +129,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 if (SortColumn == col) inner = DrawSortGlyph(g, inner, SortDescending);
                 DrawText(g, info.Caption, look, inner);
+                if (col.ImageIndex >= 0 && info.Caption.Length == 0) ControlPaint.DrawBorder3D(g, Rectangle.Inflate(info.Bounds, -2, -2), Border3DStyle.Raised);
             }
             e.Handled = true;
         }

@@ -414,7 +414,8 @@ namespace VALLATO.SDKFactory.SDKS
             int count = 0;
             foreach (Template tmp in tmps)
             {
-                if (tmp.template_type != FaceTemplateType && Ok(z => z.DeleteTemplate(machineNumber, tmp.employee.emp_pin, tmp.template_index)))
+                bool face = tmp.template_type == FaceTemplateType;
+                if (Ok(z => face ? z.DeleteFace(machineNumber, tmp.employee.emp_pin, FaceIndex) : z.DeleteTemplate(machineNumber, tmp.employee.emp_pin, tmp.template_index)))
                     count++;
             }
             return count;
