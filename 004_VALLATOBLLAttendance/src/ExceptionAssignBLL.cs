@@ -69,14 +69,7 @@ namespace VALLATO.BLL.Attendance
             ht.Add("emp_id", emp_id);
             ht.Add("start", start);
             ht.Add("end", end);
-            try
-            {
-                return new List<ExceptionAssign>(exceptionAssignDal.GetEntities(hql, ht));
-            }
-            catch
-            {
-                return new List<ExceptionAssign>();
-            }
+            return new List<ExceptionAssign>(exceptionAssignDal.GetEntities(hql, ht));
         }
 
         /// <summary>
