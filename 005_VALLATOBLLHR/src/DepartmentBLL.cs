@@ -236,9 +236,9 @@ namespace VALLATO.BLL.HR
             departmentIDs = ToIdList(departmentIDs);
             string sql = string.Empty;
             // Staff are moved before the departments are deleted. With a default department they
-            // move to it; without one their department_id is cleared to null.
+            // move to it unless it is being deleted too; otherwise their department_id is cleared to null.
             Department defaultDepartment = GetDefaultDepartment();
-            if (defaultDepartment == null)
+            if (defaultDepartment == null || departmentIDs.Split(',').Contains(defaultDepartment.id.ToString()))
             {
                 sql = string.Format(" update hr_employee set department_id = null where department_id in({0}) ", departmentIDs);
             }
