@@ -529,8 +529,18 @@ namespace VALLATO.BLL.HR
         {
             try
             {
-                string hql = " select Max(e.emp_pin) from hr_employee e";
-                return employeeDAL.CreateResultSQLQuery(hql);
+                string hql = " select e.id,e.emp_pin from Employee e";
+                List<Object[]> dataResult = new List<Object[]>(employeeDAL.GetMainFields(hql));
+                int maxPin = 0;
+                foreach (Object[] emp in dataResult)
+                {
+                    int pinValue;
+                    if (int.TryParse((string)emp[1], out pinValue) && pinValue > maxPin)
+                    {
+                        maxPin = pinValue;
+                    }
+                }
+                return maxPin;
             }
             catch
             {
