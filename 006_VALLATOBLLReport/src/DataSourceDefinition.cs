@@ -183,8 +183,9 @@ namespace VALLATO.BLL.Report
                 c2.Font = new Font("Tahoma", 9.75f);
                 c2.Padding = new PaddingInfo(2, 2, 0, 0, 100f);
 
-                c1.Weight = 1;
-                c2.Weight = 1;
+                double chosenWidth;
+                c1.Weight = double.TryParse(dsd[i].ColumnWidth, out chosenWidth) && chosenWidth > 0 ? chosenWidth : dsd[i].Factor * eachFactorWidth;
+                c2.Weight = c1.Weight;
                 // Only the first column draws a left border; later cells reuse the previous cell's
                 // right border so lines are not doubled.
                 if (i == 0)
