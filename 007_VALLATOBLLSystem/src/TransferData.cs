@@ -702,15 +702,14 @@ namespace VALLATO.BLL.System
                     }
                     else
                     {
-                        // If no copied company has this cmp_code, Find returns null and the next
-                        // line's h.company.id throws. The exception makes the whole method return
-                        // false.
+                        // If no copied company has this cmp_code, Find returns null and the
+                        // holiday keeps no company.
+                        companyid = h.company.id;
                         company = companyList.Find(delegate(VALLATO.Entities.HR.Company cmp)
                         {
                             return cmp.cmp_code == h.company.cmp_code;
                         });
                         h.company = company;
-                        companyid = h.company.id;
                     }
                     list.Add(h);
                 }
@@ -1124,14 +1123,13 @@ namespace VALLATO.BLL.System
                         else
                         {
                             // Departments are matched by dept_code. With no match, Find returns
-                            // null and reading its id throws, which ends the whole step with
-                            // false.
+                            // null and the employee keeps no department.
+                            deptid = e.department.id;
                             dept = departmentList.Find(delegate(Department d)
                             {
                                 return d.dept_code == e.department.dept_code;
                             });
                             e.department = dept;
-                            deptid = e.department.id;
                         }
                     }
                     e.id = 0;
@@ -1194,12 +1192,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = e.employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == e.employee.emp_pin;
                             });
                             e.employee = emp;
-                            empid = e.employee.id;
                         }
                     }
                     if (e.shift != null)
@@ -1210,12 +1208,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            shiftid = e.shift.id;
                             shift = shiftList.Find(delegate(Shift ashift)
                             {
                                 return ashift.shift_name == e.shift.shift_name;
                             });
                             e.shift = shift;
-                            shiftid = e.shift.id;
                         }
                     }
                     list.Add(e);
@@ -1271,12 +1269,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = e.employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == e.employee.emp_pin;
                             });
                             e.employee = emp;
-                            empid = e.employee.id;
                         }
                     }
                     if (e.timetable != null)
@@ -1287,12 +1285,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            tid = e.timetable.id;
                             timetable = timetableList.Find(delegate(Timetable ashift)
                             {
                                 return ashift.timetable_info.timetable_name == e.timetable.timetable_info.timetable_name;
                             });
                             e.timetable = timetable;
-                            tid = e.timetable.id;
                         }
                     }
                     if (e.paycode != null)
@@ -1303,12 +1301,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            paycodeid = e.paycode.id;
                             paycode = paycodeList.Find(delegate(Paycode pc)
                             {
                                 return pc.pc_desc == e.paycode.pc_desc;
                             });
                             e.paycode = paycode;
-                            paycodeid = e.paycode.id;
                         }
                     }
                    list.Add(e);
@@ -1366,12 +1364,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = e.Employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == e.Employee.emp_pin;
                             });
                             e.Employee = emp;
-                            empid = e.Employee.id;
                         }
                     }
                     if (e.Paycode != null)
@@ -1382,12 +1380,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            paycodeid = e.Paycode.id;
                             paycode = paycodeList.Find(delegate(Paycode pc)
                             {
                                 return pc.pc_desc == e.Paycode.pc_desc;
                             });
                             e.Paycode = paycode;
-                            paycodeid = e.Paycode.id;
                         }
                     }
                     list.Add(e);
@@ -1489,13 +1487,13 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            terminalid = te.terminal.id;
                             ter = terminalList.Find(delegate(Terminal t)
                             {
                                 return t.terminal_tcpip == te.terminal.terminal_tcpip && t.terminal_sn == te.terminal.terminal_sn &&
                                     t.terminal_sns == te.terminal.terminal_sns;
                             });
                             te.terminal = ter;
-                            terminalid = te.terminal.id;
                         }
                     }
 
@@ -1550,12 +1548,12 @@ namespace VALLATO.BLL.System
                     }
                     else
                     {
+                        empid = t.employee.id;
                         emp = employeeList.Find(delegate(Employee emp1)
                         {
                             return emp1.emp_pin == t.employee.emp_pin;
                         });
                         t.employee = emp;
-                        empid = t.employee.id;
                     }
                     list.Add(t);
                 }
@@ -1651,12 +1649,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = t.employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == t.employee.emp_pin;
                             });
                             t.employee = emp;
-                            empid = t.employee.id;
                         }
                     }
                     if (t.terminal != null)
@@ -1667,13 +1665,13 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            terminalid = t.terminal.id;
                             ter = terminalList.Find(delegate(Terminal t1)
                             {
                                 return t1.terminal_tcpip == t.terminal.terminal_tcpip && t1.terminal_sn == t.terminal.terminal_sn &&
                                     t1.terminal_sns == t.terminal.terminal_sns;
                             });
                             t.terminal = ter;
-                            terminalid = t.terminal.id;
                         }
                     }
                     list.Add(t);
@@ -1740,12 +1738,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = d.employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == d.employee.emp_pin;
                             });
                             d.employee = emp;
-                            empid = d.employee.id;
                         }
                     }
                     if (d.timetable != null)
@@ -1756,12 +1754,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            tid = d.timetable.id;
                             timetable = timetableList.Find(delegate(Timetable atimetable)
                             {
                                 return atimetable.timetable_info.timetable_name == d.timetable.timetable_info.timetable_name;
                             });
                             d.timetable = timetable;
-                            tid = d.timetable.id;
                         }
                     }
                     if (d.workcode != null)
@@ -1772,12 +1770,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            wcid = d.workcode.id;
                             worcode = workcodeList.Find(delegate(Workcode worcode1)
                             {
                                 return worcode1.wc_code == d.workcode.wc_code;
                             });
                             d.workcode = worcode;
-                            wcid = d.workcode.id;
                         }
                     }
                     list.Add(d);
@@ -1836,12 +1834,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = d.employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == d.employee.emp_pin;
                             });
                             d.employee = emp;
-                            empid = d.employee.id;
                         }
                     }
                     if (d.timetable != null)
@@ -1852,12 +1850,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            tid = d.timetable.id;
                             timetable = timetableList.Find(delegate(Timetable atimetable)
                             {
                                 return atimetable.timetable_info.timetable_name == d.timetable.timetable_info.timetable_name;
                             });
                             d.timetable = timetable;
-                            tid = d.timetable.id;
                         }
                     }
                     if (d.paycode != null)
@@ -1868,12 +1866,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            pcid = d.paycode.id;
                             paycode = paycodeList.Find(delegate(Paycode apaycode)
                             {
                                 return apaycode.pc_code == d.paycode.pc_code;
                             });
                             d.paycode = paycode;
-                            pcid = d.paycode.id;
                         }
                     }
                     list.Add(d);
@@ -1929,12 +1927,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = a.employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == a.employee.emp_pin;
                             });
                             a.employee = emp;
-                            empid = a.employee.id;
                         }
                     }
                     if (a.paycode != null)
@@ -1945,12 +1943,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            pcid = a.paycode.id;
                             paycode = paycodeList.Find(delegate(Paycode apaycode)
                             {
                                 return apaycode.pc_code == a.paycode.pc_code;
                             });
                             a.paycode = paycode;
-                            pcid = a.paycode.id;
                         }
                     }
                   list.Add(a);
@@ -2214,12 +2212,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            terid = w.terminal.id;
                             ter = terminalList.Find(delegate(Terminal t)
                             {
                                 return t.terminal_tcpip == w.terminal.terminal_tcpip && t.terminal_sns == w.terminal.terminal_sns;
                             });
                             w.terminal = ter;
-                            terid = w.terminal.id;
                         }
                     }
                     // The three time-zone slots each keep their own stored id and match, so a hit
@@ -2338,12 +2336,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            terid = w.terminal.id;
                             ter = terminalList.Find(delegate(Terminal t)
                             {
                                 return t.terminal_tcpip == w.terminal.terminal_tcpip && t.terminal_sns == w.terminal.terminal_sns;
                             });
                             w.terminal = ter;
-                            terid = w.terminal.id;
                         }
                     }
                     if (w.unlockComb_group1 != null)
@@ -2486,12 +2484,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            terid = w.terminal.id;
                             ter = terminalList.Find(delegate(Terminal t)
                             {
                                 return t.terminal_tcpip == w.terminal.terminal_tcpip && t.terminal_sns == w.terminal.terminal_sns;
                             });
                             w.terminal = ter;
-                            terid = w.terminal.id;
                         }
                     }
                     if (w.employee != null)
@@ -2502,30 +2500,30 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = w.employee.id;
                             emp = employeeList.Find(delegate(Employee e)
                             {
                                 return e.emp_pin == w.employee.emp_pin;
                             });
                             w.employee = emp;
-                            empid = w.employee.id;
                         }
                     }
                     if (w.acGroup != null)
                     {
-                        // This shortcut compares the group's id, but the value stored below is
-                        // also the copied group's id, while the lookup itself uses acgroup_id.
+                        // This shortcut compares the source group's id with the source id stored
+                        // below, while the lookup itself uses acgroup_id.
                         if (w.acGroup.id == acgroupid)
                         {
                             w.acGroup = acgroup;
                         }
                         else
                         {
+                            acgroupid = w.acGroup.id;
                             acgroup = acGroupList.Find(delegate(ACGroup group)
                             {
                                 return group.acgroup_id == w.acGroup.acgroup_id;
                             });
                             w.acGroup = acgroup;
-                            acgroupid = w.acGroup.id;
                         }
                     }
                     if (w.acTimezone1 != null)
@@ -2629,12 +2627,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = m.employee.id;
                             emp = employeeList.Find(delegate(Employee e)
                             {
                                 return e.emp_pin == m.employee.emp_pin;
                             });
                             m.employee = emp;
-                            empid = m.employee.id;
                         }
                     }
                     if (m.zone != null)
@@ -2645,12 +2643,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            zoneid = m.zone.id;
                             zone = zoneList.Find(delegate(Zone azone)
                             {
                                 return azone.zone_code == m.zone.zone_code;
                             });
                             m.zone = zone;
-                            zoneid = m.zone.id;
                         }
                     }
                     m.id = 0;
@@ -2709,12 +2707,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = m.employee.id;
                             emp = employeeList.Find(delegate(Employee e)
                             {
                                 return e.emp_pin == m.employee.emp_pin;
                             });
                             m.employee = emp;
-                            empid = m.employee.id;
                         }
                     }
                     if (m.message != null)
@@ -2725,12 +2723,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            messageid = m.message.id;
                             message = messageList.Find(delegate(VALLATO.Entities.Terminals.Message amessage)
                             {
                                 return amessage.code == m.message.code;
                             });
                             m.message = message;
-                            messageid = m.message.id;
                         }
                     }
                     m.id = 0;
@@ -2821,12 +2819,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = e.employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == e.employee.emp_pin;
                             });
                             e.employee = emp;
-                            empid = e.employee.id;
                         }
                     }
                     list.Add(e);
@@ -2919,12 +2917,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = e.employee.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == e.employee.emp_pin;
                             });
                             e.employee = emp;
-                            empid = e.employee.id;
                         }
                     }
                     list.Add(e);
@@ -2977,12 +2975,12 @@ namespace VALLATO.BLL.System
                         }
                         else
                         {
+                            empid = e.empId.id;
                             emp = employeeList.Find(delegate(Employee emp1)
                             {
                                 return emp1.emp_pin == e.empId.emp_pin;
                             });
                             e.empId = emp;
-                            empid = e.empId.id;
                         }
                     }
                     list.Add(e);
@@ -3035,12 +3033,12 @@ namespace VALLATO.BLL.System
                     }
                     else
                     {
+                        empid = e.empId.id;
                         emp = employeeList.Find(delegate(Employee emp1)
                         {
                             return emp1.emp_pin == e.empId.emp_pin;
                         });
                         e.empId = emp;
-                        empid = e.empId.id;
                     }
                     list.Add(e);
                 }
@@ -3096,12 +3094,12 @@ namespace VALLATO.BLL.System
                     }
                     else
                     {
+                        loanid = e.loanId.id;
                         loan = loanList.Find(delegate(VALLATO.Entities.Salary.LoanDetails l)
                         {
-                            return l.loanDate == e.loanId.loanDate;
+                            return l.loanDate == e.loanId.loanDate && l.empId != null && e.loanId.empId != null && l.empId.emp_pin == e.loanId.empId.emp_pin;
                         });
                         e.loanId = loan;
-                        loanid = e.loanId.id;
                     }
                     list.Add(e);
                 }
@@ -3152,12 +3150,12 @@ namespace VALLATO.BLL.System
                     }
                     else
                     {
+                        empid = e.empId.id;
                         emp = employeeList.Find(delegate(Employee emp1)
                         {
                             return emp1.emp_pin == e.empId.emp_pin;
                         });
                         e.empId = emp;
-                        empid = e.empId.id;
                     }
                     list.Add(e);
                 }
