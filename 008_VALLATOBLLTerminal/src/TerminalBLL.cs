@@ -214,6 +214,14 @@ namespace VALLATO.BLL.Terminal
 
             sqlstr = " delete from ac_userPrivilege where terminal_id in(select id from att_terminal a where a.terminal_category=:type)";
             terminalDAL.CreateSQLQuery(sqlstr, ht);
+            sqlstr = " delete from ac_unlockComb where terminal_id in(select id from att_terminal a where a.terminal_category=:type)";
+            terminalDAL.CreateSQLQuery(sqlstr, ht);
+            sqlstr = " delete from ac_group where terminal_id in(select id from att_terminal a where a.terminal_category=:type)";
+            terminalDAL.CreateSQLQuery(sqlstr, ht);
+            sqlstr = " delete from att_terminal_events where terminal_id in(select id from att_terminal a where a.terminal_category=:type)";
+            terminalDAL.CreateSQLQuery(sqlstr, ht);
+            sqlstr = " delete from att_terminal_zone where terminal_id in(select id from att_terminal a where a.terminal_category=:type)";
+            terminalDAL.CreateSQLQuery(sqlstr, ht);
             sqlstr = " delete from att_terminal where terminal_category=" + type;
 
             TerminalPushqueue pushTerminalBll = new TerminalPushqueue();
