@@ -202,7 +202,7 @@ namespace VALLATO.DBUpgrade
                             DBUsername = temp[2];
                             DBPassword = temp[3];
                         }
-                        else if (cfgSource.Properties["connection.driver_class"] == @"NHibernate.Driver.MySqlDataDriver")
+                        else if (cfgSource.Properties["connection.driver_class"] == @"NHibernate.Driver.MySqlDataDriver" && temp.Length >= 5)
                         {
                             // MySQL strings are read in the order database, server, port, user,
                             // password, and need at least five parts.
