@@ -48,8 +48,8 @@ namespace VALLATO.DBUpgrade
         private static List<Timetable> timetableList = new List<Timetable>();
         private static List<Shift> shiftList = new List<Shift>();
         /// <summary>
-        /// Searched by TransferShiftDetails for schedules that are not public; nothing in this
-        /// class adds to it.
+        /// Searched by TransferShiftDetails for schedules that are not public; TransferShiftDetails
+        /// adds an unsaved shift per private schedule name when it first meets one.
         /// </summary>
         private static List<Shift> tempShiftList = new List<Shift>();
         /// <summary>
@@ -836,7 +836,12 @@ namespace VALLATO.DBUpgrade
                     {
                         if (sch.detailtype == 0) continue;//过滤非临时班次的排班
                         newShift = tempShiftList.Find(s => s.shift_name == sch.schedule.schedule_name);
-                        if (newShift == null) continue;
+                        if (newShift == null)
+                        {
+                            newShift = new Shift();
+                            newShift.shift_name = sch.schedule.schedule_name;
+                            tempShiftList.Add(newShift);
+                        }
                         // Two temporary rows with the same schedule name and date would collide.
                         // Only the first is kept, so a later one cannot overwrite it.
                         if (tempShiftDetailsList.Find(t => t.shift.shift_name == newShift.shift_name && t.shift_date == sch.schedule_date) != null) continue;//防止两个完成相同的临时班次排班，前一个覆盖后一个
@@ -991,7 +996,7 @@ namespace VALLATO.DBUpgrade
             try
             {
                 // Old holiday-to-company rows are merged into one HolidayDetails per holiday type
-                // code. Each extra row adds a day, so three rows with the same code give hor_days
+                // code and company. Each extra row adds a day, so three rows with the same code give hor_days
                 // 3, dated from the first row met.
                 IList<DomainModelEntity.Holiday2Company> oldList = DBHelper.GetEntityAll<DomainModelEntity.Holiday2Company>(_FromSessionFactory);
                 if (oldList.Count == 0) return true;
@@ -999,26 +1004,32 @@ namespace VALLATO.DBUpgrade
                 Company company;
                 List<object> list = new List<object>();
                 List<HolidayDetails> holidayList = new List<HolidayDetails>();
+                Dictionary<string, HolidayDetails> merged = new Dictionary<string, HolidayDetails>();
+                // hor_code is unique over all holidays, so another company's entry of a type
+                // already taken gets the next code above every old one.
+                int nextCode = oldList.Max(o => o.holiday_details.holiday_type.hor_code);
                 foreach (DomainModelEntity.Holiday2Company hc in oldList)
                 {
                     company = companyList.Find(c => c.cmp_code == hc.company.cmp_code);
                     if (company == null) continue;
-                    // The merge is keyed on the holiday type code alone, not on company. Rows of
-                    // the same type for another company add to the first company's entry.
-                    holidayDetail = holidayList.Find(h => h.hor_code == hc.holiday_details.holiday_type.hor_code);
-                    if (holidayDetail == null)
+                    // The merge is keyed on the holiday type code and the company, so each
+                    // company gets its own entry.
+                    int typeCode = hc.holiday_details.holiday_type.hor_code;
+                    string key = typeCode + "|" + company.cmp_code;
+                    if (!merged.TryGetValue(key, out holidayDetail))
                     {
                         holidayDetail = new HolidayDetails();
                         holidayDetail.company = company;
                         holidayDetail.hod_count = hc.holiday_details.hod_count;
                         holidayDetail.hod_count_type = hc.holiday_details.hod_count_type;
-                        holidayDetail.hor_code = hc.holiday_details.holiday_type.hor_code;
+                        holidayDetail.hor_code = holidayList.Exists(h => h.hor_code == typeCode) ? ++nextCode : typeCode;
                         holidayDetail.hor_name = hc.holiday_details.holiday_type.hor_name;
                         holidayDetail.hor_date = hc.holiday_details.hod_startdate;
                         holidayDetail.hor_cycleType = 0;
                         holidayDetail.hor_days = 1;
                         list.Add(holidayDetail);
                         holidayList.Add(holidayDetail);
+                        merged.Add(key, holidayDetail);
                     }
                     else
                     {
