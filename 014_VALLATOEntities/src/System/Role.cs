@@ -61,12 +61,11 @@ namespace VALLATO.Entities.System
         #region 扩于方法
         /// <summary>
         /// Compares role_name, remark and defaultRole; id, role_type and the lists are ignored.
-        /// Only this side's null remark becomes empty: null here equals "" there, but "" here does
-        /// not equal null there. A null entity throws.
+        /// A null remark and an empty one compare equal. A null entity throws.
         /// </summary>
         public bool Equals(Role entity)
         {
-            if (this.role_name != entity.role_name || ((remark == null ? string.Empty : remark) != entity.remark) || this.defaultRole != entity.defaultRole)
+            if (this.role_name != entity.role_name || ((remark ?? string.Empty) != (entity.remark ?? string.Empty)) || this.defaultRole != entity.defaultRole)
             {
                 return false;
             }

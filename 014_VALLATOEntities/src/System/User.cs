@@ -45,13 +45,12 @@ namespace VALLATO.Entities.System
         }
         /// <summary>
         /// Compares username, user_pwd, user_email and remark; id and roleList are ignored. A null
-        /// on this side counts as empty but a null on the other side does not, so the result can
-        /// depend on which object is called. A null entity throws.
+        /// counts as empty on either side. A null entity throws.
         /// </summary>
         public bool Equals(User entity)
         {
-            if (((username == null ? string.Empty : username) != entity.username) || ((user_pwd == null ? string.Empty : user_pwd) != entity.user_pwd) || ((user_email == null ? string.Empty : user_email) != entity.user_email)
-                || ((remark == null ? string.Empty : remark) != entity.remark))
+            if (((username ?? string.Empty) != (entity.username ?? string.Empty)) || ((user_pwd ?? string.Empty) != (entity.user_pwd ?? string.Empty)) || ((user_email ?? string.Empty) != (entity.user_email ?? string.Empty))
+                || ((remark ?? string.Empty) != (entity.remark ?? string.Empty)))
             {
                 return false;
             }
