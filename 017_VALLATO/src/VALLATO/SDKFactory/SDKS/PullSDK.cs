@@ -12,10 +12,10 @@ namespace VALLATO.SDKFactory.SDKS
     public class PullSDK : BaseSDK
     {
         /// <summary>
-        /// Static, so every PullSDK instance shares one handle. A connect or disconnect on any
-        /// instance affects all of them.
+        /// Each PullSDK instance holds its own handle. A connect or disconnect affects only that
+        /// instance.
         /// </summary>
-        static int CONNECT_DEVICE_HANDLE = -1;//< 0 failed
+        int CONNECT_DEVICE_HANDLE = -1;//< 0 failed
         #region constructor
         public PullSDK(Entities.Terminals.Terminal ter)
         {
@@ -74,7 +74,7 @@ namespace VALLATO.SDKFactory.SDKS
               
                     return CONNECT_DEVICE_HANDLE;
                 }
-                // On a serial mismatch, both the flag and the shared handle report failure.
+                // On a serial mismatch, both the flag and the handle report failure.
                 IsConnected = false;
                 return CONNECT_DEVICE_HANDLE = -1;
             }
@@ -172,10 +172,11 @@ namespace VALLATO.SDKFactory.SDKS
             {
                  // A null emp_Name throws here; it is caught and the method returns -1.
                  data = emps.Aggregate(data, (current, emp) => current + string.Format(format, emp.emp_pin, emp.emp_Name.Fullname, emp.emp_cardNumber, emp.emp_pin));
-                 // On success this returns before the refresh below. The refresh runs only after a
-                 // failed write, and in that case the method returns 0.
-                 if (VALLATO.PullSDK.PullSDK.SetDeviceData(CONNECT_DEVICE_HANDLE, "user", data, EmpData) >= 0)
-                     return emps.Count;
+                 // The refresh below runs after every write. Success returns the employee count,
+                 // failure returns the SDK error code.
+                 ret = VALLATO.PullSDK.PullSDK.SetDeviceData(CONNECT_DEVICE_HANDLE, "user", data, EmpData);
+                 if (ret >= 0)
+                     ret = emps.Count;
                   
             }
             catch (Exception)
@@ -223,7 +224,7 @@ namespace VALLATO.SDKFactory.SDKS
                 }
             }
 
-            // The same device operation SetEmps runs after a failed write. Here it runs after
+            // The same device operation SetEmps runs after its write. Here it runs after
             // every batch. uploadFaces always stays 0.
             ControlDevice(39, 2, 0, 0, 0, "");
             return ret;
@@ -295,7 +296,7 @@ namespace VALLATO.SDKFactory.SDKS
             return VALLATO.PullSDK.PullSDK.SetDeviceParam(CONNECT_DEVICE_HANDLE, para);
         }
         /// <summary>
-        /// Passes the shared handle even when it is not positive, unlike SetDeviceParam.
+        /// Passes the handle even when it is not positive, unlike SetDeviceParam.
         /// </summary>
         public int ControlDevice(int opeartionId, long para1, long para2, long para3, long para4, string para)
         {
