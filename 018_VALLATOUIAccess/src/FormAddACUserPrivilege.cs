@@ -120,7 +120,7 @@ namespace VALLATO.UI.Access
                 // Terminals with no zone are never treated as zone mates.
                 if (otherZone == null) continue;
 
-                if (otherZone.id == zone.id)
+                if (zone != null && otherZone.id == zone.id)
                 {
                     zoneOtherTerminalList.Add(terminal);
                     // Ids are prepended and each one is followed by a comma. For other terminals 5
@@ -435,6 +435,11 @@ namespace VALLATO.UI.Access
                         allDBACPrivilege.Add(ac as UserACPrivilege);
                     });
                 }
+                else
+                {
+                    XtraMessageBoxHelper.Error(crm.GetString("SaveFailed", "Saving failed."));
+                    return false;
+                }
 
                 // For several rows the log names only the terminal of the first entry. For a
                 // single row it also names the employee.
@@ -451,7 +456,11 @@ namespace VALLATO.UI.Access
 
             if (updateACPrivilegeList.Count > 0)
             {
-                uacpriBLL.BatchUpdateUserACPrivilege(updateACPrivilegeList);
+                if (!uacpriBLL.BatchUpdateUserACPrivilege(updateACPrivilegeList))
+                {
+                    XtraMessageBoxHelper.Error(crm.GetString("SaveFailed", "Saving failed."));
+                    return false;
+                }
 
                 if (updateACPrivilegeList.Count > 1)
                 {
