@@ -1546,8 +1546,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
                 roundTime = startTime;
                 tempTime = startTime;
 
-                // Each rule's times are moved onto the punch's own date. A window that crosses
-                // midnight therefore never matches.
+                // Each rule's times are moved onto the punch's own date.
                 DateTime roundTimeTemp = roundRule.roundtime;
                 roundTimeTemp = startTime.AddHours(roundTimeTemp.Hour);
                 startTime = roundTimeTemp.AddMinutes(roundRule.roundtime.Minute);
@@ -1557,6 +1556,23 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
                 roundTimeTemp = roundRule.timeto;
                 roundTimeTemp = tempTime.AddHours(roundTimeTemp.Hour);
                 tempTime = roundTimeTemp.AddMinutes(roundRule.timeto.Minute);
+                // A window whose end is before its start runs over midnight: a time up to the end
+                // takes the window that began the day before, and a round time before the start
+                // falls on the day after the window began.
+                if (tempTime < roundTime)
+                {
+                    if (check <= tempTime)
+                    {
+                        roundTime = roundTime.AddDays(-1);
+                        startTime = startTime.AddDays(-1);
+                    }
+                    else
+                    {
+                        tempTime = tempTime.AddDays(1);
+                    }
+                    if (startTime < roundTime)
+                        startTime = startTime.AddDays(1);
+                }
                 if (check >= roundTime && check <= tempTime)
                 {
                     roundValue_ret = startTime;

@@ -34,6 +34,13 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
             // roundTime before the start, move to the next day.
             if (end < start)
             {
+                if (RoundDT <= de)
+                {
+                    ds = ds.AddDays(-1);
+                    de = de.AddDays(-1);
+                    roundTimeDt = roundTimeDt.AddDays(-1);
+                }
+
                 de = de.AddDays(1);
 
                 if (roundTime < start)
