@@ -100,7 +100,13 @@ namespace VALLATO.UI.AttAlgorithm.EmailNotify
             try
             {
                 // Only the event types switched on in the mail settings are included.
-                List<NotificationBody> msgs=ComposeNotification(ese.sendLate,ese.sendEarlyOut,ese.sendAbsent);    
+                List<NotificationBody> msgs;
+                List<NotificationBody> queued;
+                lock (NotifyBody)
+                {
+                    msgs=ComposeNotification(ese.sendLate,ese.sendEarlyOut,ese.sendAbsent);
+                    queued = new List<NotificationBody>(NotifyBody);
+                }
 
                 List<NotificationInfo> list_notification = ConvertToNotificationInfo(msgs, NotificationFileName);
 
@@ -108,8 +114,14 @@ namespace VALLATO.UI.AttAlgorithm.EmailNotify
 
                 DoSendSummary(DEPT_MSG, VALLATONOTIFY);
 
-                // Clears the whole queue, leave events included, after sending.
-                NotifyBody.Clear();
+                // Removes every event that was queued when composing, leave events included, after sending.
+                lock (NotifyBody)
+                {
+                    NotifyBody.RemoveAll(delegate(NotificationBody nb)
+                    {
+                        return queued.Contains(nb);
+                    });
+                }
                 msgs.Clear();
                 list_notification.Clear();
             }
@@ -166,21 +178,27 @@ namespace VALLATO.UI.AttAlgorithm.EmailNotify
                                    , minutes = minutes.ToString("f0")
             };
 
-            if (EventType==0)
+            lock (NotifyBody)
             {
-                NotifyBody.Add(new NotificationBody{Info=Info,EventType=LateEvent});
-            }else if (EventType == 1)
-            {
-                NotifyBody.Add(new NotificationBody { Info = Info, EventType = EarlyOutEvent });
-            }else if (EventType == 2)
-            {
-                NotifyBody.Add(new NotificationBody { Info = Info, EventType = AbsenceEvent});
+                if (EventType==0)
+                {
+                    NotifyBody.Add(new NotificationBody{Info=Info,EventType=LateEvent});
+                }else if (EventType == 1)
+                {
+                    NotifyBody.Add(new NotificationBody { Info = Info, EventType = EarlyOutEvent });
+                }else if (EventType == 2)
+                {
+                    NotifyBody.Add(new NotificationBody { Info = Info, EventType = AbsenceEvent});
+                }
             }
         }
 
         public static void RemoveAllEvent()
         {
-            NotifyBody.Clear();
+            lock (NotifyBody)
+            {
+                NotifyBody.Clear();
+            }
         }
 
         private static void DoSend(List<NotificationInfo> list_notification, string subject,bool leaveEmail=false)
@@ -394,7 +412,10 @@ namespace VALLATO.UI.AttAlgorithm.EmailNotify
                                    , minutes = remainDays.ToString()
             };
 
-            NotifyBody.Add(new NotificationBody { Info = Info, EventType = LeaveEvent });
+            lock (NotifyBody)
+            {
+                NotifyBody.Add(new NotificationBody { Info = Info, EventType = LeaveEvent });
+            }
         }
 
         private static List<NotificationInfo> ConvertToLeaveNotificationInfo(List<NotificationBody> msgs)
@@ -435,17 +456,27 @@ namespace VALLATO.UI.AttAlgorithm.EmailNotify
 
             try
             {
-                List<NotificationBody> msgs = NotifyBody.FindAll(delegate(NotificationBody nb)
+                List<NotificationBody> msgs;
+                lock (NotifyBody)
                 {
-                    return nb.EventType == LeaveEvent;
-                });
+                    msgs = NotifyBody.FindAll(delegate(NotificationBody nb)
+                    {
+                        return nb.EventType == LeaveEvent;
+                    });
+                }
 
                 List<NotificationInfo> list_notification = ConvertToLeaveNotificationInfo(msgs);
 
                 DoSend(list_notification, VALLATONOTIFY,true);
 
-                // This also clears late, early-out and absence events still waiting in the queue.
-                NotifyBody.Clear();
+                // Removes only the leave events that were sent; other queued events stay.
+                lock (NotifyBody)
+                {
+                    NotifyBody.RemoveAll(delegate(NotificationBody nb)
+                    {
+                        return msgs.Contains(nb);
+                    });
+                }
                 msgs.Clear();
                 list_notification.Clear();
             }
