@@ -69,6 +69,8 @@ namespace VALLATO.UI.Attendance
             //加载左边的列表 班次
             LoadBreakList();
 
+            InitBtnPrivilege();
+
             Relanguage();
 
         }
@@ -138,7 +140,7 @@ namespace VALLATO.UI.Attendance
             // This undoes the new-mode state that AppendNewData set on the buttons.
             barbtnDelete.Text = barbtnDelete.ToolTip = crm.GetString("barbtnDelete.Caption");
             barbtnDelete.Appearance.ImageIndex = 1;
-            barbtnAdd.Enabled = true;
+            InitBtnPrivilege();
             errorProvider.Clear();
             if (model == null)
             {
@@ -162,6 +164,8 @@ namespace VALLATO.UI.Attendance
                 this.ckbBreakExceed.Checked = _break.break_overcount;
                 this.spinBackEarlyMins.Value = _break.break_earlyminutes;
                 this.spinBreakExceedMins.Value = _break.break_overminutes;
+                cmbBackEarlyOT.SelectedIndex = -1;
+                cmbBreakExceed.SelectedIndex = -1;
                
 
                 for (int i =0; i < cmbBackEarlyOT.Properties.Items.Count; i ++)
@@ -415,6 +419,8 @@ namespace VALLATO.UI.Attendance
             barbtnDelete.Appearance.ImageIndex = 3;
 
             barbtnAdd.Enabled = false;
+            // Cancel needs no delete right.
+            barbtnDelete.Enabled = true;
 
         }
         #endregion
@@ -497,7 +503,7 @@ namespace VALLATO.UI.Attendance
                         if (breakBLL.DeleteBreak(_break) == ErrorCode.SUCCESS)
                         {
                             // The focused row handle is used directly as the index into breakList.
-                            breakList.RemoveAt(gridView1.FocusedRowHandle);
+                            breakList.RemoveAt(gridView1.GetFocusedDataSourceRowIndex());
                             this.gridControl1.RefreshDataSource();
                             _break = null;
                             ResetData();
@@ -549,7 +555,8 @@ namespace VALLATO.UI.Attendance
 
             // The snapshot is taken before save() copies the screen into _break, so comparing the
             // two shows whether anything on screen differs from the record as it was.
-            Break copy = SerializationHelper.DeepClone(_break) as Break;
+            Break copy = _break;
+            _break = SerializationHelper.DeepClone(copy) as Break;
             // save() writes the screen values into _break even when this is only a change check.
             // If validation fails, valid becomes false and the method still reports a change, so
             // the caller asks the user.
