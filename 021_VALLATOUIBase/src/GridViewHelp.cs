@@ -393,7 +393,8 @@ namespace VALLATO.UI.Base
                     }
                     for (int i = 0; i < gridView.RowCount; i++)
                     {
-                        dynamic obj = _List[i];
+                        int iDataIndex = gridView.GetDataSourceRowIndex(i);
+                        dynamic obj = _List[iDataIndex];
                         if (nStatus == 1)
                         {
                             obj.IsSelect = 1;
