@@ -173,19 +173,22 @@ namespace VALLATO.UI.HR
                                     // that id.
                                     aZKFPEngX.AddRegTemplateStrToFPCacheDB(fpcHandle, tmp.id, TemplateStr);
                                 }
-                            }
-                            // The template is added to the in-memory list even when
-                            // CreateNewTemplate fails, so the list can hold a template with no
-                            // stored row.
-                            if (_employee.templateList == null)
-                                _employee.templateList = new List<Template>();
-                            _employee.templateList.Add(tmp);
+                                // The template is added to the in-memory list only once
+                                // CreateNewTemplate has stored it.
+                                if (_employee.templateList == null)
+                                    _employee.templateList = new List<Template>();
+                                _employee.templateList.Add(tmp);
 
-                            FingersStatus[curFinger] = 2;
-                            ChangeFingerPic(curFinger, 2);
-                            position_step = 0;
-                            SetControlPosition(0);
-                            SetlblFPMessageStr(crm.GetString("MsgEnrollSucceed"));
+                                FingersStatus[curFinger] = 2;
+                                ChangeFingerPic(curFinger, 2);
+                                position_step = 0;
+                                SetControlPosition(0);
+                                SetlblFPMessageStr(crm.GetString("MsgEnrollSucceed"));
+                            }
+                            else
+                            {
+                                suc = false;
+                            }
                         }
                         else
                         {
@@ -347,6 +350,7 @@ namespace VALLATO.UI.HR
             catch
             {
                 SDK = null;
+                return false;
             }
 
             // Only a positive return from Connect counts as a live link; zero and negative codes
@@ -565,11 +569,11 @@ namespace VALLATO.UI.HR
                         {
                             SyncQueue.ITemp(tmp, _employee.zoneList);
                         }
+                        if (_employee.templateList == null)
+                            _employee.templateList = new List<Template>();
+                        _employee.templateList.Add(tmp);
+                        Suc = true;
                     }
-                    if (_employee.templateList == null)
-                        _employee.templateList = new List<Template>();
-                    _employee.templateList.Add(tmp);
-                    Suc = true;
                 }
             }
             return Suc;
