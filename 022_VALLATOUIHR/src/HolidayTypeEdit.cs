@@ -198,9 +198,11 @@ namespace VALLATO.UI.HR
                     curHoliday = new HolidayDetails();
                 }
 
-                // This runs on every save, updates included, so an edited holiday also takes its
-                // code from GetMaxCode.
-                curHoliday.hor_code = holidayBll.GetMaxCode();
+                // Only a new holiday takes its code from GetMaxCode; an edited holiday keeps its code.
+                if (curHoliday.id.Equals(0))
+                {
+                    curHoliday.hor_code = holidayBll.GetMaxCode();
+                }
                 curHoliday.company = company;
                 curHoliday.hor_name = edtHolidayName.Text;
                 curHoliday.hod_count = chkCountWork.Checked ? 1 : 0;
@@ -263,7 +265,7 @@ namespace VALLATO.UI.HR
                 {
                     LogHelper.Error("holiday type's code repeat");
                 }
-                else
+                else if (ret == ErrorCode.OK)
                 {                                      
                     HolidayTypeList.Insert(HolidayTypeList.Count, curHoliday);
                     gvHoliday.ClearSelection();
