@@ -168,15 +168,15 @@ namespace VALLATO.UI.Report.AttendanceReport
                         if (tempTimetable.timetable_flexible)
                         {
                             //flexibleTimetableList 是所有弹性班次的列表，tempTimetable.id是传过来的班次Id值
-                            tempTimetable = flexibleTimetableList.Find(t => t.id == tempTimetable.id);
-                            if (tempTimetable != null)
+                            Timetable flexibleTimetable = flexibleTimetableList.Find(t => t.id == tempTimetable.id);
+                            if (flexibleTimetable != null)
                             {
                                 // A flexible shift has no fixed end, so the row shows a 24-hour
                                 // window from the first entry's daychanged, ending one second
                                 // before the next day's start. For example, 06:00 gives 06:00 to
                                 // 05:59:59, if the time format includes seconds.
-                                dr["timetable_start"] = tempTimetable.flexibleTimetableList[0].daychanged.ToString(GlobaVaribles.TimeFormatStr);
-                                dr["timetable_end"] = tempTimetable.flexibleTimetableList[0].daychanged.AddHours(24).AddSeconds(-1).ToString(GlobaVaribles.TimeFormatStr);
+                                dr["timetable_start"] = flexibleTimetable.flexibleTimetableList[0].daychanged.ToString(GlobaVaribles.TimeFormatStr);
+                                dr["timetable_end"] = flexibleTimetable.flexibleTimetableList[0].daychanged.AddHours(24).AddSeconds(-1).ToString(GlobaVaribles.TimeFormatStr);
                             }
 
                         }
