@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 using System.Collections;
+using System.Text.RegularExpressions;
 
 namespace VALLATO.UI.Salary
 {
@@ -364,7 +365,7 @@ namespace VALLATO.UI.Salary
 
             foreach (Variable item in List)
             {
-                if (item.defaultValue.IndexOf("if") >= 0)
+                if (Regex.IsMatch(item.defaultValue, @"\bif\s*\("))
                 {
                     code += string.Format("{0} {1} = {2};\r\n", item.type, item.name, "0;");
                     code += item.defaultValue;
