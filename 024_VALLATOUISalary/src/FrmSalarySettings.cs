@@ -268,7 +268,7 @@ namespace VALLATO.UI.Salary
         /// Builds one entry per item code, 1 to 11, straight from the controls. Text is copied
         /// whatever the mode. Code 6 is never shown on screen and is always added with
         /// calculateType 1 and the fixed formula "AnnualCTC/12 - Conveyance". With that entry the
-        /// list has 11 items, and CompareList first compares that count with PayItems.
+        /// list has 11 items.
         /// </summary>
         private List<PayrollItems> GetControlsEntity()
         {
@@ -475,6 +475,10 @@ namespace VALLATO.UI.Salary
             else
             {
                 b = SSBLL.batchCreateItems(list_obj);
+                if (b)
+                {
+                    PayItems = GetDataFromDB();
+                }
             }
             if (b)
             {
@@ -489,23 +493,21 @@ namespace VALLATO.UI.Salary
             return null;
         }
         /// <summary>
-        /// Returns true as soon as one item in a has a different counterpart in b. Lists of
-        /// different length return false. Every itemCode in a is looked up in b.
+        /// Returns true as soon as one item in a has a different or no counterpart in b. Every
+        /// itemCode in a is looked up in b, except code 6, which is never on screen and which
+        /// SaveData never stores.
         /// </summary>
         bool CompareList(List<PayrollItems> a,List<PayrollItems> b)
         {
             bool result=false;
-            if(a.Count!=b.Count)
-                {result=false;}
-            else
+            PayrollItems pitem=new PayrollItems();
+            foreach(PayrollItems item in a)
             {
-                PayrollItems pitem=new PayrollItems();
-                foreach(PayrollItems item in a)
-                {
-                    pitem = b.Find(index => index.itemCode == item.itemCode);
-                    if(!pitem.Equals(item))
-                        {result=true;break;}
-                }
+                if (item.itemCode == 6)
+                    continue;
+                pitem = b.Find(index => index.itemCode == item.itemCode);
+                if(pitem == null || !pitem.Equals(item))
+                    {result=true;break;}
             }
             return result;
         }
