@@ -177,7 +177,11 @@ namespace VALLATO.UI.Systems
                 {
                     // Reuses the loaded record and replaces only its Data.
                     currentEmailSet.Data = data;
-                    ConfigBLLProxy.UpdateConfig(currentEmailSet);
+                    if (!ConfigBLLProxy.UpdateConfig(currentEmailSet))
+                    {
+                        XtraMessageBoxHelper.Error(crm.GetString("SaveFailed", "Saving failed."));
+                        return;
+                    }
                 }
                 else
                 {
@@ -189,6 +193,11 @@ namespace VALLATO.UI.Systems
                         // The record is cached only when creation succeeds, so later saves update
                         // it instead of creating another.
                         currentEmailSet = config;
+                    }
+                    else
+                    {
+                        XtraMessageBoxHelper.Error(crm.GetString("SaveFailed", "Saving failed."));
+                        return;
                     }
                 }
                 errorProvider1.Clear();
