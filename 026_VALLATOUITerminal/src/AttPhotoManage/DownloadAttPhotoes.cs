@@ -205,8 +205,10 @@ namespace VALLATO.UI.Terminal.AttPhotoManage
                                 photoSaveName = GetFileNames(photoNames);
                                 if (photoSaveName.Count > 0)
                                 {
+                                    bool allSaved = true;
                                     foreach (string photo in photoSaveName)
                                     {
+                                        allSaved = allSaved && result;
                                         photoName = photo + FileExtendName;
                                         try
                                         {
@@ -235,10 +237,9 @@ namespace VALLATO.UI.Terminal.AttPhotoManage
                                             result = false;
                                         }
                                     }
-                                    // The device is cleared only if the last photo attempt
-                                    // succeeded. An earlier failure followed by a later success
-                                    // still clears the device.
-                                    if (result && deletePhoto)
+                                    // The device is cleared only if every photo attempt
+                                    // succeeded.
+                                    if (result && allSaved && deletePhoto)
                                     {
                                         sdk.ClearAttPhotoByTime(start, end, iFlag);
                                     }
@@ -249,8 +250,10 @@ namespace VALLATO.UI.Terminal.AttPhotoManage
                     sdk.Disconnect();
 
                     // A second connect is made only to detect the -111 return. The resulting
-                    // connection is not closed here.
-                    if (sdk.Connect(false, true) == -111)
+                    // connection is closed straight away.
+                    int reconnectResult = sdk.Connect(false, true);
+                    sdk.Disconnect();
+                    if (reconnectResult == -111)
                     {
                         Base.XtraMessageBoxHelper.Information(crm.GetString("LowPassWord", ""));
                     }
