@@ -368,9 +368,9 @@ namespace VALLATO.UI.Terminal
             {
                 ErrorCode error = messageBLL.CreateMessage(message);
                 success = (error == ErrorCode.Success);
-                // On Android the sync entry is queued even when the create call did not return
+                // On Android the sync entry is queued only when the create call returns
                 // Success.
-                if (isAndroid)
+                if (isAndroid && success)
                 {
                     SyncQueue.IMsg(message, new List<Zone>() { message.zone });
                 }
@@ -389,7 +389,7 @@ namespace VALLATO.UI.Terminal
             {
                 ErrorCode error = messageBLL.UpdateMessage(message);
                 success = (error == ErrorCode.Success);
-                if (isAndroid)
+                if (isAndroid && success)
                 {
                     SyncQueue.UMsg(message, new List<Zone>() { message.zone });
                 }
@@ -596,8 +596,8 @@ namespace VALLATO.UI.Terminal
             }
             else
             {
-                // The dialog starts from currentEmpList, but this method never updates that list,
-                // so after load it keeps the loaded recipients.
+                // The dialog starts from currentEmpList, which holds the last confirmed
+                // selection.
                 FormEmployeeSelect frmSelectEmployee = new FormEmployeeSelect(currentEmpList, tmpZone);
                 frmSelectEmployee.FormCaption = crm.GetString("MessageSetReceiverBox");
                 frmSelectEmployee.StartPosition = FormStartPosition.CenterScreen;
@@ -652,6 +652,7 @@ namespace VALLATO.UI.Terminal
                     // change since load. For example, adding an employee and then removing him
                     // again leaves both lists without him.
                     oldEmpList = empList;
+                    currentEmpList = new List<Employee>(empList);
                 }
             }
         }
