@@ -168,7 +168,7 @@ namespace VALLATO.UI.Terminal
                     try
                     {                      
                         GetCommOption();
-                        LogBLL.CreateLog(String.Empty, string.Empty, string.Format(crm.GetString(""), _terminal.terminal_name));
+                        LogBLL.CreateLog(String.Empty, string.Empty, string.Format(crm.GetString("logReadCommOption"), _terminal.terminal_name));
                       
                     }
                     catch (Exception)
@@ -405,7 +405,7 @@ namespace VALLATO.UI.Terminal
 
                             SetCommOption();
 
-                            LogBLL.CreateLog(string.Empty, string.Empty, string.Format(crm.GetString(""), _terminal.terminal_name));
+                            LogBLL.CreateLog(string.Empty, string.Empty, string.Format(crm.GetString("logSetDoorOption"), _terminal.terminal_name));
                             XtraMessageBoxHelper.Information(crm.GetString("SuccessfullyString"));
                         }
                         catch (Exception)
@@ -432,18 +432,18 @@ namespace VALLATO.UI.Terminal
                         if (name.IndexOf("Door") >= 0)
                         {
                             //设置门控制的选项
-                            SetDoorOption();
+                            if (!SetDoorOption()) throw new InvalidOperationException();
                             LogBLL.CreateLog(string.Empty, string.Empty,  string.Format(crm.GetString("logSetDoorOption"), _terminal.terminal_name));
 
                         }
                         else if (name.IndexOf("Wiegand") >= 0)
                         {
-                            SetWiegandOption();
+                            if (!SetWiegandOption()) throw new InvalidOperationException();
                             LogBLL.CreateLog(string.Empty, string.Empty,  string.Format(crm.GetString("logSetDoorOption"), _terminal.terminal_name));
                         }
                         else if (name.IndexOf("Duress") >= 0)
                         {
-                            SetDuressOption();
+                            if (!SetDuressOption()) throw new InvalidOperationException();
                             LogBLL.CreateLog(string.Empty, string.Empty, string.Format(crm.GetString("logSetDoorOption"), _terminal.terminal_name));
                         }
                         XtraMessageBoxHelper.Information(crm.GetString("SuccessfullyString"));
