@@ -44,6 +44,8 @@ namespace VALLATO.UI.Terminal
         private void ZoneModule_Load(object sender, EventArgs e)
         {
             pnlDeletePunches.Visible = isAndroid;
+            // The counts use _zone.id, so they wait until a zone is shown.
+            btnCalculate.Enabled = _zone != null;
             ReloadLanguage();
         }
         public void ReloadLanguage()
@@ -102,6 +104,8 @@ namespace VALLATO.UI.Terminal
             }
             else
             {
+                btnCalculate.Enabled = false;
+                pnlDeletePunches.Enabled = false;
                 XtraMessageBoxHelper.Error("this zone is not exist already");
                 return false;
             }
