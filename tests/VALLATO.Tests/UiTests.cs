@@ -76,6 +76,8 @@ namespace VALLATO.Tests
                     ToolStrip toolbar = main.Controls.OfType<ToolStrip>().Single();
                     ListView records = Find<ListView>(main, "listRecords");
                     int before = records.Items.Count;
+                    // The counts need a zone shown; Calculate with none used to end the program.
+                    Assert.False(Find<Control>(main, "btnCalculate").Enabled);
 
                     toolbar.Items["New"].PerformClick();
                     Find<TextEdit>(main, "txtZoneName").Text = "Dock";
@@ -83,6 +85,7 @@ namespace VALLATO.Tests
                     Assert.Equal(before + 1, records.Items.Count);
                     Assert.Equal("Dock", records.SelectedItems[0].SubItems[1].Text);
                     Assert.Contains(new ZoneDAL().FindAll(), z => z.zoneName == "Dock");
+                    Assert.True(Find<Control>(main, "btnCalculate").Enabled);
 
                     toolbar.Items["New"].PerformClick();
                     Assert.Equal(string.Empty, Find<TextEdit>(main, "txtZoneName").Text);
