@@ -86,6 +86,40 @@ namespace VALLATO.Tests
         }
 
         [Fact]
+        public void DeletingTheDefaultDepartmentTogetherWithAnotherLeavesTheirEmployeesWithoutADepartment()
+        {
+            DepartmentBLL bll = new DepartmentBLL();
+            // The stored default steps aside for one made here, and takes its place again at the end.
+            Department stored = bll.GetDefaultDepartment();
+            if (stored != null)
+            {
+                stored.defaultDepartment = 0;
+                Assert.Equal(ErrorCode.Success, bll.UpdateDepartment(stored));
+            }
+            try
+            {
+                Department head = new Department { dept_code = bll.GetMaxCode(), dept_name = "Head office", defaultDepartment = 1 };
+                Assert.Equal(ErrorCode.Success, bll.CreateDepartment(head));
+                Department branch = new Department { dept_code = bll.GetMaxCode(), dept_name = "Branch" };
+                Assert.Equal(ErrorCode.Success, bll.CreateDepartment(branch));
+                Employee emp = new Employee { emp_pin = "5102", emp_Name = new EmployeeName { emp_firstname = "Branch" }, department = branch };
+                Assert.Equal(ErrorCode.SUCCESS, new EmployeeBLL().CreateEmployee(emp));
+
+                // Both go: the branch's employee cannot be handed to the head office, which goes too.
+                Assert.Equal(2, bll.DeleteMulitDepartment(branch.id + "," + head.id));
+                Assert.Equal(1, Count("select count(*) from hr_employee where id=:id and department_id is null", emp.id));
+            }
+            finally
+            {
+                if (stored != null)
+                {
+                    stored.defaultDepartment = 1;
+                    bll.UpdateDepartment(stored);
+                }
+            }
+        }
+
+        [Fact]
         public void MonthlyPayPeriodWithAStartDayMissingInSomeMonths()
         {
             CompanyBLL bll = new CompanyBLL();

@@ -77,6 +77,17 @@ namespace VALLATO.Tests
             byPeriod.timetable_RoundRuleList.Add(new TimetableRoundRule { timetable = byPeriod, timefrom = Time(8, 30), timeto = Time(9, 10), roundtime = Time(9, 0) });
             byPeriod.timetable_RoundRuleList.Add(new TimetableRoundRule { timetable = byPeriod, timefrom = Time(17, 50), timeto = Time(18, 30), roundtime = Time(18, 0) });
             timetables.UpdateTimetabel(byPeriod);
+            // A night shift 16:00-00:00 rounded by period, its check-out window 22:00-02:00 running over midnight to 00:00.
+            Timetable night = NewTimetable(standard, t =>
+            {
+                t.timetable_roundtype = 1;
+                t.timetable_info.timetable_start = Time(16, 0); t.timetable_info.timetable_end = Time(0, 0);
+                t.timetable_info.timetable_checkin_begin = Time(14, 0); t.timetable_info.timetable_checkin_end = Time(18, 0);
+                t.timetable_info.timetable_checkout_begin = Time(22, 0); t.timetable_info.timetable_checkout_end = Time(2, 0);
+            });
+            night.timetable_RoundRuleList.Add(new TimetableRoundRule { timetable = night, timefrom = Time(15, 30), timeto = Time(16, 10), roundtime = Time(16, 0) });
+            night.timetable_RoundRuleList.Add(new TimetableRoundRule { timetable = night, timefrom = Time(22, 0), timeto = Time(2, 0), roundtime = Time(0, 0) });
+            timetables.UpdateTimetabel(night);
             // A break that must be punched; back more than 10 minutes late books the excess to lateCome (6), stored by its id.
             Timetable punchedBreak = NewTimetable(standard, t => { }, NewBreak(b =>
             {
@@ -88,6 +99,7 @@ namespace VALLATO.Tests
             new EmployeeTempShiftDAL().BatchAddEntity(new List<object>
             {
                 new EmployeeTempShift { employee = S, schDate = Day(11), isTemp = true, timetable = flexible },
+                new EmployeeTempShift { employee = S, schDate = Day(13), isTemp = true, timetable = night },
                 new EmployeeTempShift { employee = S, schDate = Day(14), isTemp = true, timetable = regular },
                 new EmployeeTempShift { employee = S, schDate = Day(15), isTemp = true, timetable = byPeriod },
                 new EmployeeTempShift { employee = S, schDate = Day(16), isTemp = true, timetable = punchedBreak },
@@ -107,6 +119,7 @@ namespace VALLATO.Tests
             Punch(punches, S, 9, "09:04", "17:57");
             Punch(punches, S, 10, "09:00", "18:00");
             Punch(punches, S, 11, "20:00", "28:00");
+            Punch(punches, S, 13, "15:56", "24:20");
             Punch(punches, S, 14, "08:53", "18:07");
             Punch(punches, S, 15, "09:08", "17:55");
             Punch(punches, S, 16, "09:00", "12:00", "13:20", "18:00");
@@ -256,6 +269,15 @@ namespace VALLATO.Tests
             Assert.Equal(TimeSpan.FromMinutes(rawMinutes), detail.worked.Value.TimeOfDay);
             Dictionary<int, decimal> s = week.Summary(week.S, day);
             Assert.Equal(new decimal[] { 540, 480, late, early, 60 }, new[] { 1, 2, 6, 7, 9 }.Select(c => s[c]));
+        }
+
+        // By period over midnight: the night shift's 15:56 in and Monday 00:20 out are rounded to 16:00 and 00:00.
+        [Fact]
+        public void NightShiftCheckOutPastMidnightIsRoundedByAWindowOverMidnight()
+        {
+            DayDetails detail = week.Result.list_daydetails.Single(d => d.employee.id == week.S.id && d.att_date == CalculationWeek.Day(13));
+            Assert.Equal(CalculationWeek.Day(14).AddMinutes(20), detail.checkout);
+            Assert.Equal(new DateTime?[] { CalculationWeek.Day(13).AddHours(16), CalculationWeek.Day(14) }, new[] { detail.roundedin, detail.roundedout });
         }
 
         // Flexible timetable, day changing at 06:00: Friday 20:00 to Saturday 04:00 is one 480-minute Friday; Saturday keeps nothing.

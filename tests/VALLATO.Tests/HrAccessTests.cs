@@ -245,6 +245,32 @@ namespace VALLATO.Tests
         }
 
         [Fact]
+        public void HolidayChosenInTheListAndRenamedKeepsItsCode()
+        {
+            Site s = site.Value;
+            HolidayDetailBLL holidays = new HolidayDetailBLL();
+            HolidayDetails founders = new HolidayDetails { company = new CompanyBLL().GetDefaultCompany(), hor_code = holidays.GetMaxCode(), hor_name = "Founders day", hor_date = new DateTime(2029, 5, 2), hor_days = 1, hod_count_type = 2 };
+            Assert.Equal(ErrorCode.OK, holidays.CreateHolidayDetail(founders));
+            OnMainWindow(main =>
+            {
+                using (When(f => f is HolidayTypeEdit, form =>
+                {
+                    GridView view = (GridView)Find<GridControl>(form, "gridControlHoliday").MainView;
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(h => ((HolidayDetails)view.GetRow(h)).id == founders.id);
+                    Find<TextEdit>(form, "edtHolidayName").Text = "Founders' day";
+                    Click(Find<LabelControl>(form, "barbtnSave"));
+                    form.Close();
+                }))
+                {
+                    Open(main, "Holidays");
+                }
+            });
+            HolidayDetails saved = holidays.GetAll().Single(h => h.id == founders.id);
+            Assert.Equal("Founders' day", saved.hor_name);
+            Assert.Equal(founders.hor_code, saved.hor_code);
+        }
+
+        [Fact]
         public void DeletingTheLastHolidaysOfTheListKeepsTheDialogOpenAndTakesTheirRowsAway()
         {
             Site s = site.Value;

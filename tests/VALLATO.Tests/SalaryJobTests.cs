@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using VALLATO.BLL.Attendance;
 using VALLATO.BLL.HR;
 using VALLATO.BLL.Salary;
 using VALLATO.BLL.System;
+using VALLATO.DAL.Base;
 using VALLATO.Entities.Attendance;
 using VALLATO.Entities.HR;
 using VALLATO.Entities.Salary;
@@ -49,6 +52,34 @@ namespace VALLATO.Tests
             Assert.True(FrmSalaryStructureEdit.StoreForEmployees(inForce, new List<Employee> { a }));
             Assert.Equal(new[] { 6000m, 5500m }, new[] { a, b }.Select(e => bll.getSalaryInfoViaEmpDate(e.id, March).basic));
             Assert.Equal(3, bll.getAll().Count);
+        }
+
+        [Fact]
+        public void PayrollItemsSavedTwiceFromAnEmptyTableAreStoredOnceAndAnEditIsSeen()
+        {
+            new BaseDAL<PayrollItems>().CreateSQLQuery("delete from salary_payrollItems");
+            UiTests.OnUiThread(() =>
+            {
+                using (Form host = new Form())
+                using (FrmSalarySettings settings = new FrmSalarySettings { Dock = DockStyle.Fill })
+                using (UiTests.Answer("FrmInformation", "btnOK"))
+                {
+                    host.Controls.Add(settings);
+                    host.Show();
+                    Button save = UiTests.Find<Button>(settings, "FrmSSBtnSave");
+                    save.PerformClick();
+                    save.PerformClick();
+                    // Codes 1 to 5 and 7 to 11: the screen has no code 6.
+                    Assert.Equal(10, new SalarySettingsBLL().GetAllItems().Count);
+
+                    // LOP switched to a formula on screen is a change the screen reports.
+                    bool valid;
+                    Assert.False(settings.ChangedData(out valid));
+                    UiTests.Find<ComboBoxEdit>(settings, "FrmSSCBLOP").SelectedIndex = 1;
+                    UiTests.Find<TextEdit>(settings, "FrmSSTELOP").Text = "AnnualCTC/365";
+                    Assert.True(settings.ChangedData(out valid));
+                }
+            });
         }
 
         [Fact]

@@ -153,6 +153,24 @@ namespace VALLATO.Tests
         }
 
         [Fact]
+        public void FingerprintOfAnEmployeeWithUserNumberZeroIsWrittenUnderTheNumberItsUserGets()
+        {
+            Employee eve = new Employee { emp_pin = "2005", emp_pin2 = "0", emp_Name = new EmployeeName { emp_firstname = "Eve" }, emp_cardNumber = string.Empty };
+            Assert.Equal(ErrorCode.SUCCESS, new EmployeeBLL().CreateEmployee(eve));
+            Assert.Equal(ErrorCode.SUCCESS, new TemplateBLL().CreateNewTemplate(new Template { employee = eve, template_index = 6, template_type = 10, template_len = 9, effective = 1, template_str = "QUJDREVGR0hJ" }));
+            string export = Disk("usb-zero");
+
+            OnMainWindow("ImportExport", (main, dialogs) =>
+            {
+                dialogs.Disk = export;
+                Click(main, "btnExportUsers");
+            });
+            // The user is numbered by its database id, and so is its template.
+            Assert.Equal(new[] { eve.id + "\t0\t\tEve\t0\t0\t0\t2005" }, File.ReadAllLines(Path.Combine(export, "user.dat")).Where(l => !l.StartsWith("#")));
+            Assert.Equal(new[] { "9\t" + eve.id + "\t6\t1\tQUJDREVGR0hJ" }, File.ReadAllLines(Path.Combine(export, "template.fp10.1")).Where(l => !l.StartsWith("#")));
+        }
+
+        [Fact]
         public void DiskWithMoreUsersThanTheLicenceAllowsSavesNothing()
         {
             string disk = Disk("usb-many", new[] { "user.dat" }.Concat(Enumerable.Range(1, 6).Select(i => i + "\t0\t\tUser" + i + "\t0\t1\t0\t" + (3000 + i))).ToArray(),
