@@ -6,7 +6,8 @@ using Xunit;
 namespace VALLATO.Tests
 {
     /// <summary>
-    /// The layouts of issue 12 on the calculated week of ReportTests (ReportWeek).
+    /// The attendance-by-pay-code report layouts (MonthlySummary03Report, DailyTotalsReport) on the
+    /// calculated week of ReportTests (ReportWeek).
     /// </summary>
     public class AttendanceLayoutTests : IClassFixture<ReportWeek>
     {

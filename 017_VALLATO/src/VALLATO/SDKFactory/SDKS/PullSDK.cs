@@ -567,7 +567,7 @@ namespace VALLATO.SDKFactory.SDKS
                     template_index = int.Parse(emp[2]),
                     template_len = int.Parse(emp[0]),
                     template_type = emp[4].Substring(0, 3) == "oco" ? 9 : 10,
-                    template_str = emp[4].Trim(),// Bugfix#25248  Duplicate finger error
+                    template_str = emp[4].Trim(),// trimmed to fix a duplicate finger error
                     flag = Convert.ToInt32(TemplateType.ResidentedInDevice),
                     effective = 1,
 
