@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using VALLATO.DAL;
 using VALLATO.Entities.Terminals;
+using VALLATO.Entities.Constants;
 using VALLATO.SDKFactory;
 using VALLATO.Log;
 using VALLATO.Global.Utilities;
@@ -112,7 +113,7 @@ namespace VALLATO.BLL.Terminal
                     {
                         SendMessage(string.Format(connect2Ter, ter.ToString()));
                         int retVal = iSDK.Connect(false, true);
-                        if (retVal == -111)
+                        if (retVal == ConnectState.LOW_PASSWORD_COMPLEXITY)
                             SendMessage("Low password complexity");
                         // Only a positive Connect result counts as connected; -111 produces an
                         // extra message and then still takes the failure branch.

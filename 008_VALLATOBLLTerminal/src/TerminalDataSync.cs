@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 using VALLATO.SDKFactory;
 using VALLATO.Entities.Terminals;
+using VALLATO.Entities.Constants;
 using VALLATO.BLL.Terminal;
 using VALLATO.BLL.HR;
 using VALLATO.Entities.HR;
@@ -402,7 +403,7 @@ namespace VALLATO.BLL.Terminal
                     int nRet = baseSdk.Connect(false,true);
                     // -111 is reported separately, but like any non-positive result the terminal
                     // is then skipped.
-                    if (nRet == -111)
+                    if (nRet == ConnectState.LOW_PASSWORD_COMPLEXITY)
                     {
                         SendMessage("Low password complexity");
                     }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using VALLATO.Entities.Access;
+using VALLATO.Entities.Constants;
 using VALLATO.Global.Core;
 using VALLATO.Language;
 using VALLATO.UI.Base;
@@ -139,7 +140,7 @@ namespace VALLATO.UI.Access
                 // A positive return counts as connected. Zero or a negative value goes to the
                 // failure branch, including -111, which also shows the LowPassWord notice first.
                 recordCount = sdk.Connect(false, true);
-                if (recordCount == -111)
+                if (recordCount == ConnectState.LOW_PASSWORD_COMPLEXITY)
                 {
                     XtraMessageBoxHelper.Information(crm.GetString("LowPassWord", ""));
                 }

@@ -16,6 +16,7 @@ using VALLATO.SDKFactory;
 using VALLATO.SDKFactory.SDKS;
 using VALLATO.Entities.HR;
 using VALLATO.Entities.Terminals;
+using VALLATO.Entities.Constants;
 using VALLATO.Global.Core;
 using VALLATO.Language;
 using VALLATO.ZKControl;
@@ -358,7 +359,7 @@ namespace VALLATO.UI.HR
             bool ret = SDK.Connect(true, true) > 0;
             // A second Connect call is made here just to test for -111, which shows the
             // low-password notice; the result of the first call is not reused.
-            if (SDK.Connect(true, true) == -111)
+            if (SDK.Connect(true, true) == ConnectState.LOW_PASSWORD_COMPLEXITY)
             {
                 XtraMessageBoxHelper.Information(crm.GetString("LowPassWord"));
             };

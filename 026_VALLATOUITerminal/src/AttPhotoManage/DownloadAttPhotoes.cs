@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using VALLATO.Entities.Terminals;
+using VALLATO.Entities.Constants;
 using VALLATO.SDKFactory.SDKS;
 using System.IO;
 using VALLATO.Global.Utilities;
@@ -253,7 +254,7 @@ namespace VALLATO.UI.Terminal.AttPhotoManage
                     // connection is closed straight away.
                     int reconnectResult = sdk.Connect(false, true);
                     sdk.Disconnect();
-                    if (reconnectResult == -111)
+                    if (reconnectResult == ConnectState.LOW_PASSWORD_COMPLEXITY)
                     {
                         Base.XtraMessageBoxHelper.Information(crm.GetString("LowPassWord", ""));
                     }
