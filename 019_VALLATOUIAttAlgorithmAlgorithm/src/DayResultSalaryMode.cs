@@ -1308,8 +1308,8 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
                     breakShortMins = breakHash[shortPayCode].ToString().ToInt();
                     breakHash[overPayCode] = breakOvertimeMins + tempoverTime;
                     breakHash[shortPayCode] = breakShortMins + tempReductTime;
-                    // Key 9 is PCBreaksID. It holds the running total rather than one gap.
-                    breakHash[9] = totalBreaksMins;
+                    // The breaks key holds the running total rather than one gap.
+                    breakHash[PCBreaksID] = totalBreaksMins;
                 }
             }
             return breakHash;
