@@ -1720,7 +1720,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
         /// <summary>
         /// Returns the timetable given when there is one. Otherwise it picks the first of the
         /// employee's comma-separated timetable IDs whose check-in window holds the first punch
-        /// with workstate 0.
+        /// with workstate CheckIn.
         /// </summary>
         private Timetable FindTimetableThroughPunches(List<Punches> punches, Timetable originalTimetable, string employeeUsedTimetable, DateTime currentDate)
         {
@@ -1735,7 +1735,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
                 Punches checkIn = null;
                 foreach (Punches punch in punches)
                 {
-                    if (punch.workstate == 0)
+                    if (punch.workstate == (int)PunchStatus.CheckIn)
                     {
                         checkIn = punch;
                         break;
