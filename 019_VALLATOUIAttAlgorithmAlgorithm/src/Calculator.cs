@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using VALLATO.Entities.HR;
 using VALLATO.Entities.Attendance;
+using VALLATO.Global.Core;
 
 namespace VALLATO.UI.AttAlgorithm.Algorithm
 {
@@ -10,10 +11,10 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
         public static DayResult Calculate(List<Employee> emps, DateTime dtStart, DateTime dtEnd)
         {
             DayResult ret = new DayResult();
-            // Only modes 0 and 1 are picked up; an employee with any other operation mode is left
-            // out of the result entirely.
-            List<Employee> empsSalaryMode = emps.FindAll(emp => emp.emp_operationmode == 0);
-            List<Employee> empsHoursMode = emps.FindAll(emp => emp.emp_operationmode == 1);
+            // Only the salary and hours modes are picked up; an employee with any other operation
+            // mode is left out of the result entirely.
+            List<Employee> empsSalaryMode = emps.FindAll(emp => emp.emp_operationmode == (int)OperationMode.Salary);
+            List<Employee> empsHoursMode = emps.FindAll(emp => emp.emp_operationmode == (int)OperationMode.Hours);
 
             IOperationMode huorModel = new OperationModeHour();
             IOperationMode salaryModel = new OperationModeSalary();
