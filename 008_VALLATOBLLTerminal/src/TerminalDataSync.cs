@@ -572,9 +572,9 @@ namespace VALLATO.BLL.Terminal
                         o.zoneEmployeeList.AddRange(list_DBEmployees.FindAll(e => e.id == employee_id));   //To correspond to a record in the database employee, note that in the field allowModify Employee
                     }
 
-                    // Only templates with flag 2 belonging to zone members form the upload set;
+                    // Only FingerPrinter templates belonging to zone members form the upload set;
                     // GetNewEnrolledTemplate also adds new terminal templates to it.
-                    List<Template> updateTemplate = list_DBTemplates.FindAll(temp => o.zoneEmployeeList.Any(e => e.emp_pin == temp.employee.emp_pin && temp.flag == 2));
+                    List<Template> updateTemplate = list_DBTemplates.FindAll(temp => o.zoneEmployeeList.Any(e => e.emp_pin == temp.employee.emp_pin && temp.flag == (int)TemplateType.FingerPrinter));
 
                     // Only terminals with status 1 that are not category 11 and not from WDMS take
                     // part.

@@ -56,7 +56,7 @@ namespace VALLATO.UI.HR
                     {
                         template_str = mv.GetInputStr(),
                         template_index = 1,
-                        flag = 3,
+                        flag = (int)TemplateType.Card,
                         employee = _employee,
                         action_group = 1
                     };

@@ -28,8 +28,8 @@ namespace VALLATO.UI.HR
     public partial class EmployeeModule : VALLATO.UI.Base.ModuleBase,IActionBase, IBatchUpdata,IDeleteEmpExtInfo,ICheckData
     {
         /// <summary>
-        /// Only templates with flag 2 are counted. Template type 99 counts as a face and any other
-        /// type counts as a fingerprint.
+        /// Only templates flagged FingerPrinter are counted. Template type 99 counts as a face and any
+        /// other type counts as a fingerprint.
         /// </summary>
         private void LoadEnrollFP()
         {
@@ -39,7 +39,7 @@ namespace VALLATO.UI.HR
             {
                 for (int i = 0, j = _employee.templateList.Count; i < j; i++)
                 {
-                    if (_employee.templateList[i].flag == 2)
+                    if (_employee.templateList[i].flag == (int)TemplateType.FingerPrinter)
                     {
                         if (_employee.templateList[i].template_type == 99)
                         {

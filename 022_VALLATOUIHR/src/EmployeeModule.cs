@@ -610,13 +610,13 @@ namespace VALLATO.UI.HR
             {
                 this.pnlFaceNum.Visible = false;
                 // On Android, passwords and cards live in the template list rather than on the
-                // employee: flag 1 marks a password and flag 3 a card, and template_index 0 or 1
+                // employee: the flag tells a password from a card, and template_index 0 or 1
                 // picks the first or second slot. A slot with no matching template stays null, and
                 // that null is what leaves its box empty and its delete button hidden.
-                pwd1 = this._employee.templateList.ToList<VALLATO.Entities.HR.Template>().Find(a => a.flag == 1 && a.template_index == 0);
-                pwd2 = this._employee.templateList.ToList<VALLATO.Entities.HR.Template>().Find(a => a.flag == 1 && a.template_index == 1);
-                card1 = this._employee.templateList.ToList<VALLATO.Entities.HR.Template>().Find(a => a.flag == 3 && a.template_index == 0);
-                card2 = this._employee.templateList.ToList<VALLATO.Entities.HR.Template>().Find(a => a.flag == 3 && a.template_index == 1);
+                pwd1 = this._employee.templateList.ToList<VALLATO.Entities.HR.Template>().Find(a => a.flag == (int)TemplateType.Password && a.template_index == 0);
+                pwd2 = this._employee.templateList.ToList<VALLATO.Entities.HR.Template>().Find(a => a.flag == (int)TemplateType.Password && a.template_index == 1);
+                card1 = this._employee.templateList.ToList<VALLATO.Entities.HR.Template>().Find(a => a.flag == (int)TemplateType.Card && a.template_index == 0);
+                card2 = this._employee.templateList.ToList<VALLATO.Entities.HR.Template>().Find(a => a.flag == (int)TemplateType.Card && a.template_index == 1);
 
                 if (pwd1 != null)
                 {

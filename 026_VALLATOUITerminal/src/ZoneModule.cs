@@ -284,10 +284,10 @@ namespace VALLATO.UI.Terminal
         {
             Cursor = Cursors.WaitCursor;
             txtZoneUsers.Text = empBLL.GetEmpNumberByZone(_zone.id).ToString();
-            // The first argument selects the count: 3 fills cards, 2 fingerprints and 1 passwords.
-            txtZoneCards.Text = terminalBLL.GetTempNumberByZone(3,_zone.id).ToString();
-            txtZoneFingerprints.Text = terminalBLL.GetTempNumberByZone(2,_zone.id).ToString();
-            txtZonePasswords.Text = terminalBLL.GetTempNumberByZone(1,_zone.id).ToString();
+            // The first argument, a template type, selects what is counted.
+            txtZoneCards.Text = terminalBLL.GetTempNumberByZone((int)TemplateType.Card,_zone.id).ToString();
+            txtZoneFingerprints.Text = terminalBLL.GetTempNumberByZone((int)TemplateType.FingerPrinter,_zone.id).ToString();
+            txtZonePasswords.Text = terminalBLL.GetTempNumberByZone((int)TemplateType.Password,_zone.id).ToString();
             txtZonePunches.Text = punchesBLL.GetPunchesNumberByZone(_zone.id).ToString();
             BLL.System.LogBLL.CreateLog(string.Empty,string.Empty, string.Format(crm.GetString("logCalculateZoneData"), _zone.zoneName));
             Cursor = Cursors.Arrow;
