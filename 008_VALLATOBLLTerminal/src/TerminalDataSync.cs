@@ -576,9 +576,9 @@ namespace VALLATO.BLL.Terminal
                     // GetNewEnrolledTemplate also adds new terminal templates to it.
                     List<Template> updateTemplate = list_DBTemplates.FindAll(temp => o.zoneEmployeeList.Any(e => e.emp_pin == temp.employee.emp_pin && temp.flag == (int)TemplateType.FingerPrinter));
 
-                    // Only terminals with status 1 that are not category 11 and not from WDMS take
+                    // Only terminals with status 1 that are not ZPads and not from WDMS take
                     // part.
-                    List<Terminal> list_active_terminal = new List<Terminal>(zone.terminalList).FindAll(ter => ter.terminal_status == 1 && ter.terminal_category != 11 && ter.isfromWDMS!=1);
+                    List<Terminal> list_active_terminal = new List<Terminal>(zone.terminalList).FindAll(ter => ter.terminal_status == 1 && ter.terminal_category != (int)TerminalCategory.ZPad && ter.isfromWDMS!=1);
                     if (list_active_terminal.Count == 0)
                     {
                         SendMessage(string.Format(NoActiveTerminal, zone.zoneName));

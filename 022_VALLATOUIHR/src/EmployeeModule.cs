@@ -384,8 +384,8 @@ namespace VALLATO.UI.HR
             List<VALLATO.Entities.Terminals.Terminal> terminalList = terminalBll.GetAllActiveTerminals(false);
             foreach (VALLATO.Entities.Terminals.Terminal terminal in terminalList)
             {
-                // Only category 1 terminals are offered as enrollment machines.
-                if (terminal.terminal_category == 1)
+                // Only standalone (Linux category) terminals are offered as enrollment machines.
+                if (terminal.terminal_category == (int)TerminalCategory.Linux)
                 {
                     cmbMachines.Properties.Items.Add(terminal);
                 }

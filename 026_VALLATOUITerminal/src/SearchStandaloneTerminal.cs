@@ -90,7 +90,7 @@ namespace VALLATO.UI.Terminal
                 terminal_port = port.ToInt(),
                 terminal_sns = sn,
                 terminal_sn = number,
-                terminal_category = 1,
+                terminal_category = (int)TerminalCategory.Linux,
                 terminal_status = 1
             };
         }

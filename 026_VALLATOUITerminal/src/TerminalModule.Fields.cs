@@ -252,7 +252,7 @@ namespace VALLATO.UI.Terminal
             _terminal = new Terminal();
             _terminal.terminal_no = terminalBLL.GetMaxNumber(); // already the next free number
             _terminal.terminal_port = 4370;
-            _terminal.terminal_category = 1;
+            _terminal.terminal_category = (int)TerminalCategory.Linux;
             _terminal.terminal_status = 1;
             ShowTerminal(_terminal);
             CCurrentRecord.AllowDelete = false;
