@@ -111,7 +111,7 @@ namespace VALLATO.BLL.HR
                 // A start day of 0 is treated as day 1 for the monthly cycle, since a date cannot
                 // have day 0.
                 int start_from = (company.cmp_startfrom == 0 ? 1 : company.cmp_startfrom);
-                if (company.cmp_paycycle == 0)//pay cycle is monthly
+                if (company.cmp_paycycle == (int)PayCycle.Month)//pay cycle is monthly
                 {
                     // Example: today 2015-03-20 with start day 5 gives end 03-05, start 02-05,
                     // then end 03-04. The period is the month before this month's start day, even
@@ -173,7 +173,7 @@ namespace VALLATO.BLL.HR
             if (company != null)
             {
                 start_from = (company.cmp_startfrom == 0 ? 1 : company.cmp_startfrom);
-                if (company.cmp_paycycle == 0)//pay cycle is monthly
+                if (company.cmp_paycycle == (int)PayCycle.Month)//pay cycle is monthly
                 {
                     // Unlike the parameterless overload, the monthly period starts on the start
                     // day of the given month and runs to one second before the same day next

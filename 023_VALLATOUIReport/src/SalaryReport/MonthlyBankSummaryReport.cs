@@ -11,6 +11,7 @@ using VALLATO.BLL.Report;
 using VALLATO.BLL.Salary;
 using VALLATO.Entities.Attendance;
 using VALLATO.Entities.Report;
+using VALLATO.Global.Core;
 using VALLATO.Global.Utilities;
 namespace VALLATO.UI.Report.SalaryReport
 {
@@ -128,11 +129,11 @@ namespace VALLATO.UI.Report.SalaryReport
 
             //还得判断公司的起算日期
             var company = new CompanyBLL().GetFirstCompany();
-            if (company.cmp_paycycle == 0)//按月
+            if (company.cmp_paycycle == (int)PayCycle.Month)//按月
             {
-                // With pay cycle 0 the window starts on the company's start day, and a value of 0
-                // or less falls back to the 1st. A start day past the end of the month makes the
-                // DateTime constructor throw ArgumentOutOfRangeException.
+                // With a monthly pay cycle the window starts on the company's start day, and a
+                // value of 0 or less falls back to the 1st. A start day past the end of the month
+                // makes the DateTime constructor throw ArgumentOutOfRangeException.
                 startDate = new DateTime(startDate.Year, startDate.Month, company.cmp_startfrom<=0?1:company.cmp_startfrom);
                 endDate = startDate.AddMonths(1).AddDays(-1);
 
