@@ -1025,7 +1025,7 @@ namespace VALLATO.DBUpgrade
                         holidayDetail.hor_code = holidayList.Exists(h => h.hor_code == typeCode) ? ++nextCode : typeCode;
                         holidayDetail.hor_name = hc.holiday_details.holiday_type.hor_name;
                         holidayDetail.hor_date = hc.holiday_details.hod_startdate;
-                        holidayDetail.hor_cycleType = 0;
+                        holidayDetail.hor_cycleType = (int)HolidayCycleType.FixedDate;
                         holidayDetail.hor_days = 1;
                         list.Add(holidayDetail);
                         holidayList.Add(holidayDetail);
