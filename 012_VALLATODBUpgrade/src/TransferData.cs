@@ -8,6 +8,7 @@ using VALLATO.Global.Utilities;
 using System.Xml;
 using DomainModelEntity = VALLATO.DomainModel.Entities;
 using VALLATO.Entities;
+using VALLATO.Entities.Constants;
 using VALLATO.Entities.System;
 using VALLATO.Entities.Attendance;
 using VALLATO.Entities.HR;
@@ -1385,9 +1386,9 @@ namespace VALLATO.DBUpgrade
                 foreach (DomainModelEntity.Terminal t in oldList)
                 {
                     ter = new Terminal();
-                    // Every migrated terminal starts with the same connection mode, and is flagged
+                    // Every migrated terminal starts in the TCP/IP connection mode, and is flagged
                     // for a first connection so that it is set up again.
-                    ter.connection_model = 0;
+                    ter.connection_model = (int)CommunicationType.TCPIP;
                     ter.first_connect = true;
                     ter.isfromWDMS = 0;
                     ter.policy = t.policy;
