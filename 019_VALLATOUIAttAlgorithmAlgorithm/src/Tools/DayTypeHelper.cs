@@ -68,7 +68,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
             isHoliday = null;
             foreach (HolidayDetails hor in holidays)
             {
-                if (hor.hor_cycleType == Convert.ToInt32(HolidayCycleType.Monthly))
+                if (hor.hor_cycleType == (int)HolidayCycleType.FixedDate)
                 {
                     // A fixed-date holiday covering hor_days days from hor_date; 3 days from the
                     // 10th covers the 10th to the 12th.
@@ -78,7 +78,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
                         break;
                     }
                 }
-                else if (hor.hor_cycleType == Convert.ToInt32(HolidayCycleType.Daily))
+                else if (hor.hor_cycleType == (int)HolidayCycleType.CycleYear)
                 {
                     // Repeats every year on the same month and day; hor_days extends it across
                     // later days. A day the year does not have (29 February) is no holiday that year.
@@ -93,7 +93,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
                         break;
                     }
                 }
-                else if (hor.hor_cycleType == Convert.ToInt32(HolidayCycleType.Cycle))
+                else if (hor.hor_cycleType == (int)HolidayCycleType.CycleDate)
                 {
                     bool isHolidayCycle = IsCycleDateHoliday(hor, currentDate);
 
