@@ -16,13 +16,13 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
         /// Holidays take priority over weekends: a holiday that falls on a weekend day is reported
         /// as Holiday.
         /// </summary>
-        public static DayType GetDayType(List<Payclass> payclasses,List<HolidayDetails> holidays,DateTime currentDate,out HolidayDetails isHoliday)
+        public static DayType GetDayType(List<Payclass> payclasses,List<HolidayDetails> holidays,DateTime currentDate,out HolidayDetails holiday)
         {
             DayType dayType = DayType.Unknow;
             bool b = true;
 
-            isHoliday = null;
-            if (IsHoliday(holidays, currentDate, out isHoliday))
+            holiday = null;
+            if (IsHoliday(holidays, currentDate, out holiday))
             {
                 dayType = DayType.Holiday;
                 b = false;
@@ -61,11 +61,11 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
         }
 
         /// <summary>
-        /// Returns the first matching holiday in list order and hands it back through isHoliday.
+        /// Hands the first matching holiday, in list order, back through the out parameter.
         /// </summary>
-        public static bool IsHoliday(List<HolidayDetails> holidays,DateTime currentDate,out HolidayDetails isHoliday)
+        public static bool IsHoliday(List<HolidayDetails> holidays,DateTime currentDate,out HolidayDetails holiday)
         {
-            isHoliday = null;
+            holiday = null;
             foreach (HolidayDetails hor in holidays)
             {
                 if (hor.hor_cycleType == (int)HolidayCycleType.FixedDate)
@@ -74,7 +74,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
                     // 10th covers the 10th to the 12th.
                     if (currentDate.Date >= hor.hor_date.Value.Date && currentDate.Date <= hor.hor_date.Value.AddDays(hor.hor_days - 1))
                     {
-                        isHoliday = hor;
+                        holiday = hor;
                         break;
                     }
                 }
@@ -89,7 +89,7 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
                     // currentDate should have no time part.
                     if (currentDate>=currentHolidayDate && currentDate <= currentHolidayDate.AddDays(hor.hor_days-1))
                     {
-                        isHoliday = hor;
+                        holiday = hor;
                         break;
                     }
                 }
@@ -99,12 +99,12 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm.Tools
 
                     if (isHolidayCycle)
                     {
-                        isHoliday = hor;
+                        holiday = hor;
                         break;
                     }
                 }
             }
-            return isHoliday != null;
+            return holiday != null;
         }
 
         /// <summary>
