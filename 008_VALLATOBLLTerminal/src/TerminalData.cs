@@ -307,7 +307,7 @@ namespace VALLATO.BLL.Terminal
                     // New staff get today's date as hire date, the default department and only the
                     // default zone.
                     tuser.emp_hiredate = DateTime.Now.Date;
-                    tuser.emp_operationmode = Convert.ToInt32(OperationMode.UserPin);
+                    tuser.emp_operationmode = (int)OperationMode.Salary;
                     tuser.department = defaultDepartment;
                     tuser.zoneList = new List<Entities.Terminals.Zone> { defaultZone };
                     list_saveUsers.Add(tuser);

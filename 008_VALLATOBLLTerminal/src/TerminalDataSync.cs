@@ -272,7 +272,7 @@ namespace VALLATO.BLL.Terminal
                         // them.
                         emp.emp_active = 1;
                         emp.emp_hiredate = new DateTime(1970, 1, 1);
-                        emp.emp_operationmode = Convert.ToInt32(OperationMode.OperationMode_2);
+                        emp.emp_operationmode = (int)OperationMode.Salary;
                         emp.department = defaultDepartment;
                         emp.zoneList = new List<Zone> { zone };
                         // Adding to both the database list and the zone list lets a later terminal
