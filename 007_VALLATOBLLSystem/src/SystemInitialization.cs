@@ -664,7 +664,7 @@ namespace VALLATO.BLL.System
             Role role = new Role();
             role.role_name = crm.GetString("Administrator", "Administrator");
             role.defaultRole = 1;
-            role.role_type = (int)RoleType.System;
+            role.role_type = (int)RoleType.Admin;
             PrivilegeDAL privilegeDal = new PrivilegeDAL();
             List<Privilege> olist = new List<Privilege>(privilegeDal.FindAll());
             role.role_rightsList = olist;
