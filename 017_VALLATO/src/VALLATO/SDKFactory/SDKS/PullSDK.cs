@@ -568,7 +568,7 @@ namespace VALLATO.SDKFactory.SDKS
                     template_len = int.Parse(emp[0]),
                     template_type = emp[4].Substring(0, 3) == "oco" ? 9 : 10,
                     template_str = emp[4].Trim(),// trimmed to fix a duplicate finger error
-                    flag = Convert.ToInt32(TemplateType.ResidentedInDevice),
+                    flag = (int)TemplateType.ResidentedInDevice,
                     effective = 1,
 
                 };

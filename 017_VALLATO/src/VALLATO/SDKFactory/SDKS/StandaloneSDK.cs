@@ -236,7 +236,7 @@ namespace VALLATO.SDKFactory.SDKS
                 template_type = type,
                 template_str = data,
                 template_len = data.Length,
-                flag = Convert.ToInt32(TemplateType.ResidentedInDevice),
+                flag = (int)TemplateType.ResidentedInDevice,
                 effective = 1
             };
         }
