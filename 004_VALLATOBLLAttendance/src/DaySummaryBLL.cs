@@ -74,11 +74,11 @@ namespace VALLATO.BLL.Attendance
                 sb += " and s.employee_id in(" + subin + ")";
             }
             sb += " and e.emp_active=1 order by e.pin,s.att_date";
-            Hashtable hbpal = new Hashtable();
-            hbpal.Add("@FromDate", Convert.ToDateTime(templateEntity.FormDate));
-            hbpal.Add("@ToDate", Convert.ToDateTime(templateEntity.ToDate));
+            Hashtable parameters = new Hashtable();
+            parameters.Add("@FromDate", Convert.ToDateTime(templateEntity.FormDate));
+            parameters.Add("@ToDate", Convert.ToDateTime(templateEntity.ToDate));
 
-            return GetDailySummary(sb, hbpal);
+            return GetDailySummary(sb, parameters);
         }
 
         /// <summary>
@@ -99,10 +99,10 @@ namespace VALLATO.BLL.Attendance
                 sb += " and s.employee_id in(" + subin + ") ";
             }
             sb += " and e.emp_active=1 order by e.pin,s.att_date";
-            Hashtable hbpal = new Hashtable();
-            hbpal.Add("@FromDate", Convert.ToDateTime(templateEntity.FormDate));
-            hbpal.Add("@ToDate", Convert.ToDateTime(templateEntity.ToDate));
-            return GetDailySummary(sb, hbpal);
+            Hashtable parameters = new Hashtable();
+            parameters.Add("@FromDate", Convert.ToDateTime(templateEntity.FormDate));
+            parameters.Add("@ToDate", Convert.ToDateTime(templateEntity.ToDate));
+            return GetDailySummary(sb, parameters);
         }
         /// <summary>
         /// 获取缺勤记录
@@ -123,11 +123,11 @@ namespace VALLATO.BLL.Attendance
 
 
 
-            Hashtable hbpal = new Hashtable();
-            hbpal.Add("@FromDate", Convert.ToDateTime(templateEntity.FormDate));
-            hbpal.Add("@ToDate", Convert.ToDateTime(templateEntity.ToDate));
+            Hashtable parameters = new Hashtable();
+            parameters.Add("@FromDate", Convert.ToDateTime(templateEntity.FormDate));
+            parameters.Add("@ToDate", Convert.ToDateTime(templateEntity.ToDate));
 
-            return GetDailySummary(sb, hbpal);
+            return GetDailySummary(sb, parameters);
         }
         #endregion
         /// <summary>
@@ -146,10 +146,10 @@ namespace VALLATO.BLL.Attendance
             }
             sb += " and pc.pc_code=" + pc_code;
             sb += " order by e.pin,s.att_date";
-            Hashtable hbpal = new Hashtable();
-            hbpal.Add("@FromDate", date.Date);
-            hbpal.Add("@ToDate", date.Date.AddDays(1).AddSeconds(-1));
-            return GetDailySummary(sb, hbpal);
+            Hashtable parameters = new Hashtable();
+            parameters.Add("@FromDate", date.Date);
+            parameters.Add("@ToDate", date.Date.AddDays(1).AddSeconds(-1));
+            return GetDailySummary(sb, parameters);
         }
 
         private DataTable GetDailySummary(string sql, Hashtable parameters)

@@ -901,20 +901,20 @@ namespace VALLATO.BLL.HR
         /// <summary>
         /// 删除指定员工的模板
         /// </summary>
-        public bool DeleteEmpsTemplate(List<Employee> empList,int flag)
+        public bool DeleteEmpsTemplate(List<Employee> empList,int templateType)
         {
-            string empIDs = string.Empty,sql=string.Empty;
+            string typeCondition = string.Empty,sql=string.Empty;
             string Ids = "0";
             empList.ForEach(p => Ids = Ids + "," + p.id);
-            if (flag==9 || flag==10)
+            if (templateType==9 || templateType==10)
             {
-                empIDs = " (template_type = '9' or template_type = '10') and ";
+                typeCondition = " (template_type = '9' or template_type = '10') and ";
             }
-            else if (flag == 99)
+            else if (templateType == 99)
             {
-                empIDs = " template_type = '99' and ";
+                typeCondition = " template_type = '99' and ";
             }
-            sql = string.Format("delete from hr_template where {0} employee_id in ({1})", empIDs, Ids);
+            sql = string.Format("delete from hr_template where {0} employee_id in ({1})", typeCondition, Ids);
             return employeeDAL.CreateSQLQuery(sql) >= 0;
         }
 

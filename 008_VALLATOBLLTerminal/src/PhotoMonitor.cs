@@ -187,14 +187,14 @@ namespace VALLATO.BLL.Terminal
 
         private Entities.Terminals.Terminal GetTerminalStamp(string ip)
         {
-            TerminalBLL bllter = new TerminalBLL();
-            return bllter.GetTerminalStamp(ip);
+            TerminalBLL terminalBLL = new TerminalBLL();
+            return terminalBLL.GetTerminalStamp(ip);
         }
 
         private bool IsIPExisted(string sn, string ip)
         {
-            TerminalBLL bllter = new TerminalBLL();
-            bool rst = bllter.IPExist(ip, 0);
+            TerminalBLL terminalBLL = new TerminalBLL();
+            bool rst = terminalBLL.IPExist(ip, 0);
             if (!rst)
             {
                 if (transePhotoSetting.AddNewTerminal)
@@ -210,14 +210,14 @@ namespace VALLATO.BLL.Terminal
 
         private void UpdateTerminalSN(string ip, string sn)
         {
-            TerminalBLL bllter = new TerminalBLL();
-            bllter.UpdateTerminalSNByIP(ip, sn);
+            TerminalBLL terminalBLL = new TerminalBLL();
+            terminalBLL.UpdateTerminalSNByIP(ip, sn);
         }
 
         private void UpdateTerminalStamp(string sn, string stampType, string PhotoStamp)
         {
-            TerminalBLL bllter = new TerminalBLL();
-            bllter.UpdateTerminalStamp(sn, stampType, PhotoStamp);
+            TerminalBLL terminalBLL = new TerminalBLL();
+            terminalBLL.UpdateTerminalStamp(sn, stampType, PhotoStamp);
         }
         #endregion
 
@@ -679,38 +679,38 @@ namespace VALLATO.BLL.Terminal
             //PIN(\t)DateTime(\t)Status(\t)Verify(\tWorkCode)(\tReserved1)(\tReserved2)(\t.....)
             #region analy
             string PIN = attlog.Substring(0, attlog.IndexOf("\t", 1));
-            string str1 = attlog.Substring(attlog.IndexOf("\t", 1) + 1);
+            string afterPin = attlog.Substring(attlog.IndexOf("\t", 1) + 1);
 
-            string Cardtime = str1.Substring(0, str1.IndexOf("\t", 1));
-            string str2 = str1.Substring(str1.IndexOf("\t", 1) + 1);
+            string Cardtime = afterPin.Substring(0, afterPin.IndexOf("\t", 1));
+            string afterTime = afterPin.Substring(afterPin.IndexOf("\t", 1) + 1);
 
-            string InOrOut = str2.Substring(0, str2.IndexOf("\t", 1));
-            string str3 = str2.Substring(str2.IndexOf("\t", 1) + 1);
+            string InOrOut = afterTime.Substring(0, afterTime.IndexOf("\t", 1));
+            string afterStatus = afterTime.Substring(afterTime.IndexOf("\t", 1) + 1);
 
             string verifytype = string.Empty;
             string workcode = "0";
 
-            string res1 = string.Empty;
-            string res2 = string.Empty;
-            string res3 = "0";
+            string afterVerify = string.Empty;
+            string afterWorkCode = string.Empty;
+            string reserved1 = "0";
             try
             {
-                verifytype = str3.Substring(0, str3.IndexOf("\t", 1));
-                res1 = str3.Substring(str3.IndexOf("\t", 1) + 1);
-                workcode = res1.Substring(0, res1.IndexOf("\t", 1));
+                verifytype = afterStatus.Substring(0, afterStatus.IndexOf("\t", 1));
+                afterVerify = afterStatus.Substring(afterStatus.IndexOf("\t", 1) + 1);
+                workcode = afterVerify.Substring(0, afterVerify.IndexOf("\t", 1));
 
-                res2 = res1.Substring(res1.IndexOf("\t", 1) + 1);
-                res3 = res2.Substring(0, res2.IndexOf("\t", 1));
-                if (res3 == "255") res3 = "0";
+                afterWorkCode = afterVerify.Substring(afterVerify.IndexOf("\t", 1) + 1);
+                reserved1 = afterWorkCode.Substring(0, afterWorkCode.IndexOf("\t", 1));
+                if (reserved1 == "255") reserved1 = "0";
             }
             catch
             {
-                verifytype = str3;
+                verifytype = afterStatus;
                 workcode = "0";
-                res3 = "0";
+                reserved1 = "0";
             }
             #endregion
-            Entities.Terminals.MonitorDetail mdon = new Entities.Terminals.MonitorDetail()
+            Entities.Terminals.MonitorDetail monitorDetail = new Entities.Terminals.MonitorDetail()
             {
                 occurtime = Convert.ToDateTime(Cardtime),
                 pin = PIN,
@@ -721,11 +721,11 @@ namespace VALLATO.BLL.Terminal
             };
             if (!string.IsNullOrEmpty(sn))
             {
-                mdon.terminal = new Entities.Terminals.Terminal() { terminal_sns = sn };
+                monitorDetail.terminal = new Entities.Terminals.Terminal() { terminal_sns = sn };
             }
             if (null != OnNewPunch)
             {
-                OnNewPunch(mdon);
+                OnNewPunch(monitorDetail);
             }
         }
     }

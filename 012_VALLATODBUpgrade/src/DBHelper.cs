@@ -170,16 +170,16 @@ namespace VALLATO.DBUpgrade
                 {
                     try
                     {
-                        IQuery queyr = session.CreateQuery(strHQL);
+                        IQuery query = session.CreateQuery(strHQL);
                         if (parameter != null)
                         {
                             foreach (DictionaryEntry de in parameter)
                             {
-                                queyr.SetParameter(de.Key.ToString(), de.Value);
+                                query.SetParameter(de.Key.ToString(), de.Value);
                             }
                         }
                         // Results are cast to T, so the HQL select must return that type.
-                        IList<T> result = queyr.List<T>();
+                        IList<T> result = query.List<T>();
                         transaction.Commit();
                         return result;
 

@@ -101,9 +101,9 @@ namespace VALLATO.UI.Report.AttendanceReport
             tempEntity.FormDate = Convert.ToDateTime(templateEntity.FormDate).AddDays(-15).ToString();
             tempEntity.ToDate = Convert.ToDateTime(templateEntity.ToDate).AddDays(15).ToString();
 
-            var blll = new DaySummaryBLL();
+            var daySummaryBLL = new DaySummaryBLL();
 
-            var tblEmpSummary = blll.ConvertTableRowAndCol(paycodeList, subin, tempEntity, false);
+            var tblEmpSummary = daySummaryBLL.ConvertTableRowAndCol(paycodeList, subin, tempEntity, false);
 
             return tblEmpSummary;
 
