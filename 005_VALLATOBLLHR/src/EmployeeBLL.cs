@@ -63,7 +63,7 @@ namespace VALLATO.BLL.HR
             return employeeList;
         }
 
-        public List<Employee> GetMainFields2(string filter = "")
+        public List<Employee> GetDeviceUserFields(string filter = "")
         {
             string hql = string.Format(" select e.id,e.emp_pin,e.emp_Name,e.emp_cardNumber,e.emp_pwd,e.emp_pin2,e.emp_privilege,e.emp_group from Employee e {0}", filter);
             hql += " order by e.id ";
@@ -98,7 +98,7 @@ namespace VALLATO.BLL.HR
             return employeeList;
         }
 
-        public List<Employee> GetMainFields3(string filter = "")
+        public List<Employee> GetEmployeesWithPhoto(string filter = "")
         {
             string hql = string.Format(" select e.id,e.emp_pin,e.emp_Name,e.emp_photo from Employee e {0}", filter);
             hql += " order by e.id ";
@@ -120,7 +120,7 @@ namespace VALLATO.BLL.HR
             return employeeList;
         }
 
-        public List<Employee> GetMainFields4(string filter = "")
+        public List<Employee> GetContactFields(string filter = "")
         {
             string hql = string.Format(" select e.id,e.emp_pin,e.emp_Name,e.emp_photo,e.emp_email,e.emp_birthday,e.emp_phone,e.emp_address,e.nationalID,e.middleware_id,e.emp_gender,e.department.id from Employee e {0}", filter);
             hql += " order by e.id ";
@@ -437,7 +437,7 @@ namespace VALLATO.BLL.HR
             EmpPushqueue empPushQueue = new EmpPushqueue();
             if (empPushQueue.bWDMSyncData)
             {
-                List<Employee> tempEmps = GetMainFields2(string.Format(" where e.id in ({0})", ids));
+                List<Employee> tempEmps = GetDeviceUserFields(string.Format(" where e.id in ({0})", ids));
                 empPushQueue.SaveData(tempEmps, EnumCRUD.delete, needpush, bSucess);
             }
 
@@ -628,7 +628,7 @@ namespace VALLATO.BLL.HR
             return employeeList;
         }
 
-        public List<Employee> GetEmpMainFieldByZone2(int zone_id)
+        public List<Employee> GetEmpPinAndNameByZone(int zone_id)
         {
             string hql = "select e.id,e.emp_Name,e.middleware_id,e.emp_pin from Employee e left join e.zoneList z where z.id=" + zone_id;
             List<Object[]> dataResult = new List<Object[]>(employeeDAL.GetMainFields(hql));
@@ -643,7 +643,7 @@ namespace VALLATO.BLL.HR
             dataResult.Clear();
             return employeeList;
         }
-        public List<Employee> GetEmpMainFieldByZone3(int zone_id)
+        public List<Employee> GetEmpContactFieldsByZone(int zone_id)
         {
             string hql = " select e.id,e.emp_pin,e.emp_Name,e.emp_photo,e.emp_email,e.emp_birthday,e.emp_phone,e.emp_address,e.nationalID,e.middleware_id,e.emp_gender from Employee e left join e.zoneList z where z.id=" + zone_id;
             List<Object[]> dataResult = new List<Object[]>(employeeDAL.GetMainFields(hql));

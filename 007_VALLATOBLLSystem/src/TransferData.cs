@@ -2043,7 +2043,7 @@ namespace VALLATO.BLL.System
                         if (IsRestore == true)
                             emps = DBHelper.GetEntities<Employee>(_isession, string.Format(" from Employee e left join fetch e.zoneList b where b.id={0}", zoneid), null);
                         else
-                            emps = empbll.GetEmpMainFieldByZone2(zoneid);
+                            emps = empbll.GetEmpPinAndNameByZone(zoneid);
                         if (emps.Count > 0)
                         {
                             sql = string.Empty;

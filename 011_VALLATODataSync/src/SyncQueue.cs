@@ -190,7 +190,7 @@ namespace VALLATO.DataSync
             info.Add("middleware_id", employee.middleware_id);
             if (keyOnly)
                 return info.ToString();
-            // The columns the Android screens edit and AssignEmployee loads (EmployeeBLL.GetMainFields4).
+            // The columns the Android screens edit and AssignEmployee loads (EmployeeBLL.GetContactFields).
             EmployeeName name = employee.emp_Name;
             return info.Add("emp_firstname", name == null ? null : name.emp_firstname)
                 .Add("emp_lastname", name == null ? null : name.emp_lastname)

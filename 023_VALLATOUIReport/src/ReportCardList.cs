@@ -175,7 +175,7 @@ namespace VALLATO.UI.Report
         }
         private void BeginToExportPunches()
         {
-            AttendanceReportTemplateEntity attendanceReportTemplateEntity = GetTemplateValue();
+            AttendanceReportTemplateEntity attendanceReportTemplateEntity = GetAttendanceTemplateValue();
 
             ExportLogsInCustomFormatForm frm = new ExportLogsInCustomFormatForm();
             frm.TemplateEntity = attendanceReportTemplateEntity;
@@ -260,7 +260,7 @@ namespace VALLATO.UI.Report
 
         private void ViewEmpReport(ReportTemplate reportTemplate)
         {
-            EmployeeReportTemplateEntity templateValue = GetTemplateValue1(reportTemplate.Template);
+            EmployeeReportTemplateEntity templateValue = GetEmployeeTemplateValue(reportTemplate.Template);
             List<ReportTypes> reportTypeList = ReportTypes.GetEmployeeReportType(crm);
             bool flag = reportTypeList.Any(P => P.ActualValue == reportTemplate.ReportID);
             if (flag)
@@ -326,7 +326,7 @@ namespace VALLATO.UI.Report
                     frm.ShowDialog();
                     return;
                 }
-                AttendanceReportTemplateEntity templateValue = GetTemplateValue();
+                AttendanceReportTemplateEntity templateValue = GetAttendanceTemplateValue();
                 if (pro == "ContinuousAbnormalityReport")
                 {
                     ContinuousAbnormalitySettingForm settingForm = new ContinuousAbnormalitySettingForm();
@@ -395,7 +395,7 @@ namespace VALLATO.UI.Report
             {
                 ReportTypes reportType = reportTypeList.First(P => P.ActualValue == reportTemplate.ReportID);
                 string pro = reportType.DispalyReport.GetType().Name;//选择报表的类名称
-                AttendanceReportTemplateEntity templateValue = GetTemplateValue();
+                AttendanceReportTemplateEntity templateValue = GetAttendanceTemplateValue();
                 this.progressBarReport.Visible = true;
                 reportType.DispalyReport.setMaxValue = new PopMessage.SetProgressBarMaxValue(SetProgressBarMax);
                 reportType.DispalyReport.increment = new PopMessage.ProgressBarIncrement(Increment);
@@ -480,7 +480,7 @@ namespace VALLATO.UI.Report
             return selectIDs;
         }
 
-        private AttendanceReportTemplateEntity GetTemplateValue()
+        private AttendanceReportTemplateEntity GetAttendanceTemplateValue()
         {
             AttendanceReportTemplateEntity attRpt = new AttendanceReportTemplateEntity();
             if (this.cmbEmployeeGroup.SelectedIndex == 0)
@@ -503,7 +503,7 @@ namespace VALLATO.UI.Report
             return attRpt;
         }
 
-        private EmployeeReportTemplateEntity GetTemplateValue1(byte[] template)
+        private EmployeeReportTemplateEntity GetEmployeeTemplateValue(byte[] template)
         {
             EmployeeReportTemplateEntity empRpt = new EmployeeReportTemplateEntity();
             if (this.cmbEmployeeGroup.SelectedIndex == 0)

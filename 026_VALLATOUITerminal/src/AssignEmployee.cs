@@ -123,9 +123,9 @@ namespace VALLATO.UI.Terminal
         public void generateTreeView()
         {
             //get employee from db
-            allDBEmployeeList = empBLL.GetMainFields4("");//get all employee from db
+            allDBEmployeeList = empBLL.GetContactFields("");//get all employee from db
             //get employee in zone
-            zoneEmplst = empBLL.GetMainFields4("left join e.zoneList z where z.id=" + _zone.id);//employees assigned in zone
+            zoneEmplst = empBLL.GetContactFields("left join e.zoneList z where z.id=" + _zone.id);//employees assigned in zone
             //generate tree
             GetChildNode(1, 0, null, null);
             // Expanding happens only after GetChildNode has built every level, so all companies,

@@ -117,12 +117,12 @@ namespace VALLATO.UI.Terminal
         }
 
         /// <summary>
-        /// The users come from EmployeeBLL.GetMainFields2, which gives every number Convert2uDiskUser
+        /// The users come from EmployeeBLL.GetDeviceUserFields, which gives every number Convert2uDiskUser
         /// parses (an employee saved without a card has card 0, one without a user number its id).
         /// </summary>
         private void Export(string drive, ImportExportPara para)
         {
-            List<UserInfo> users = TerminalData.Convert2uDiskUser(new EmployeeBLL().GetMainFields2());
+            List<UserInfo> users = TerminalData.Convert2uDiskUser(new EmployeeBLL().GetDeviceUserFields());
             List<TemplateInfo> templates = TerminalData.Convert2uDiskTemplate(new TemplateBLL().GetAllTemplate(), TemplateType(para));
             UDisk.WriteUsers(Path.Combine(drive, CommonString.UserInfoFieName), users);
             UDisk.WriteTemplates(TemplateFile(drive, para), templates);

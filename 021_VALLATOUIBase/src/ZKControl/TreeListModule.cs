@@ -200,7 +200,7 @@ namespace VALLATO.ZKControl
                 EmployeeBLL employeeBLL = new EmployeeBLL();
                 // The same filter AssignEmployee uses for a zone's employees.
                 string filter = zone == null ? string.Empty : string.Format("left join e.zoneList z where z.id={0}", zone.id);
-                foreach (Employee emp in employeeBLL.GetMainFields4(filter))
+                foreach (Employee emp in employeeBLL.GetContactFields(filter))
                 {
                     if (emp.department == null)
                     {

@@ -164,7 +164,7 @@ namespace VALLATO.UI.Terminal.AttPhotoManage
             if (AllEmp.Count <= 0)
             {
                 EmployeeBLL empbll = new EmployeeBLL();
-                AllEmp = empbll.GetMainFields2("");
+                AllEmp = empbll.GetDeviceUserFields("");
             }
         }
         /// <summary>
