@@ -411,7 +411,7 @@ namespace VALLATO.UI.Report.AttendanceReport
                 {
                     // Math.Round on a decimal rounds a midpoint to even, so 479.5 becomes 480 and
                     // 480.5 also becomes 480. Floor has nothing left to drop after that.
-                    int hminute = (int)(Math.Floor(Math.Round(decimal.Parse(e.Value.ToString()))));
+                    int hminute = (int)Math.Round(decimal.Parse(e.Value.ToString()));
                     // Zero is printed as an empty cell rather than a zero time.
                     if (hminute == 0)
                     {

@@ -646,7 +646,7 @@ namespace VALLATO.UI.Report.AttendanceReport
                 // rounds halves to even, so 12.5 becomes 12, 13.5 becomes 14 and 7.6 becomes 8.
                 // Text that is not a number throws FormatException. The result replaces the HH:mm
                 // formatted value from the binding.
-                var fv = (int)Math.Floor(Math.Round(decimal.Parse(e.Value.ToString())));
+                var fv = (int)Math.Round(decimal.Parse(e.Value.ToString()));
 
                 e.Value = ReportDateTimeFormat.TimetoString(fv);
             }
@@ -662,7 +662,7 @@ namespace VALLATO.UI.Report.AttendanceReport
                 {
                     // Group totals use the same rounding as the detail cells, so both show
                     // matching text.
-                    var fv = (int)Math.Floor(Math.Round(decimal.Parse(e.Value.ToString())));
+                    var fv = (int)Math.Round(decimal.Parse(e.Value.ToString()));
 
                     e.Text = ReportDateTimeFormat.TimetoString(fv);
 

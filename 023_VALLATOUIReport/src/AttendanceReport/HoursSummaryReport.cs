@@ -295,7 +295,7 @@ namespace VALLATO.UI.Report.AttendanceReport
                     // gives 92; Floor then changes nothing. The whole number replaces the
                     // "{0:#0.00}" text. This handler is shared by the per-employee cells and the
                     // footer totals.
-                    int minutes = (int)Math.Floor(Math.Round(decimal.Parse(e.Value.ToString())));
+                    int minutes = (int)Math.Round(decimal.Parse(e.Value.ToString()));
                     e.Text = VALLATO.Global.Utilities.ReportDateTimeFormat.TimetoString(minutes);
                 }
             }

@@ -567,7 +567,7 @@ namespace VALLATO.UI.Report.AttendanceReport
                 {
                     return;
                 }
-                int m_time = (int)Math.Floor(Math.Round(decimal.Parse(e.Value.ToString())));
+                int m_time = (int)Math.Round(decimal.Parse(e.Value.ToString()));
                 e.Value = ReportDateTimeFormat.TimetoString(m_time);
 
             }
@@ -583,7 +583,7 @@ namespace VALLATO.UI.Report.AttendanceReport
             {
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    int m_time = (int)Math.Floor(Math.Round(decimal.Parse(e.Value.ToString())));
+                    int m_time = (int)Math.Round(decimal.Parse(e.Value.ToString()));
                     e.Text = ReportDateTimeFormat.TimetoString(m_time);
                 }
             }

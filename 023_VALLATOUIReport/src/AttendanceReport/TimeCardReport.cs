@@ -172,7 +172,7 @@ namespace VALLATO.UI.Report.AttendanceReport
                 }
             }
             // Rounds the total to a whole minute, e.g. 479.6 becomes 480.
-            int minutes = (int)(Math.Floor(Math.Round(worked)));
+            int minutes = (int)Math.Round(worked);
             Worked.Text = ReportDateTimeFormat.TimetoString(minutes);
             PageInfo.Format = crm.GetString("TipPageInfo", "");
             PageDateTime.Text = crm.GetString("TipPageDateTime", "") + ReportDateTimeFormat.GetReportDateTimeString(DateTime.Now.ToString());

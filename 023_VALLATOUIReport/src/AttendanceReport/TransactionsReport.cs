@@ -85,7 +85,7 @@ namespace VALLATO.UI.Report.AttendanceReport
             int index = 1; string checkinString = string.Empty, checkoutString = string.Empty;
             // Both delegates must be assigned before this call, or invoking them throws
             // NullReferenceException. The maximum counts every selected employee, active or not.
-            setMaxValue((int)employees.Count);
+            setMaxValue(employees.Count);
             foreach (VALLATO.Entities.HR.Employee employee in employees)
             {
                 // Only employees with emp_active equal to 1 get rows.
