@@ -241,8 +241,7 @@ namespace VALLATO.BLL.Attendance
 
             try
             {
-                Int32 count = exceptionAssignDal.CreateSQLQuery(strSQL, ht);
-                return count;
+                return exceptionAssignDal.CreateSQLQuery(strSQL, ht);
             }
             catch
             {

@@ -23,8 +23,7 @@ namespace VALLATO.BLL.HR
 
         public List<DeletedEmployee> GetAll()
         {
-            List<DeletedEmployee> list = new List<DeletedEmployee>(deletedEmployeeDAL.FindAll());
-            return list;
+            return new List<DeletedEmployee>(deletedEmployeeDAL.FindAll());
         }
 
 

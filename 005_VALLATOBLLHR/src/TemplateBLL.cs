@@ -251,14 +251,12 @@ namespace VALLATO.BLL.HR
             string hql = "from Template a where a.employee.id=:empID";
             Hashtable ht = new Hashtable();
             ht.Add("empID", empID);
-            List<Template> list = new List<Template>(templateDAL.GetEntities(hql, ht));
-            return list;
+            return new List<Template>(templateDAL.GetEntities(hql, ht));
         }
 
         public List<Template> GetTempByEmplst(List<Employee> emplst)
         {
-            List<Template> lst = new List<Template>(templateDAL.GetEmployeesTemplate(emplst));
-            return lst;
+            return new List<Template>(templateDAL.GetEmployeesTemplate(emplst));
         }
 
         public List<Template> GetTempByEmpMiddlewareID(long middlewareID)
@@ -267,8 +265,7 @@ namespace VALLATO.BLL.HR
             string hql = "from Template a where a.employee.middleware_id=:middlewareID";
             Hashtable ht = new Hashtable();
             ht.Add("middlewareID", middlewareID);
-            List<Template> list = new List<Template>(templateDAL.GetEntities(hql, ht));
-            return list;
+            return new List<Template>(templateDAL.GetEntities(hql, ht));
         }
     }
 }

@@ -39,8 +39,7 @@ namespace VALLATO.BLL.Terminal
         //获取所有Message2Entity
         public List<Message2Entity> GetAllMessage2Entity()
         {
-            List<Message2Entity> list = new List<Message2Entity>(message2EntityDAL.FindAll());
-            return list;
+            return new List<Message2Entity>(message2EntityDAL.FindAll());
         }
         //创建一个Message2Entity
         public ErrorCode CreateMessage2Entity(Message2Entity Message2Entity)

@@ -34,8 +34,7 @@ namespace VALLATO.BLL.Terminal
         //获取所有message
         public List<Message> GetAllMessage()
         {
-            List<Message> list = new List<Message>(messageDAL.FindAll());
-            return list;
+            return new List<Message>(messageDAL.FindAll());
         }
         //创建一个Message
         public ErrorCode CreateMessage(Message Message)
@@ -250,8 +249,7 @@ namespace VALLATO.BLL.Terminal
             string strsql = "select distinct m from Message m left join fetch m.msgEntityList b where m.middle_message_id=:middlewareID";
             Hashtable ht = new Hashtable();
             ht.Add("middlewareID",middlewareID);
-            var msg = messageDAL.GetEntities(strsql, ht).SingleOrDefault();
-            return msg;
+            return messageDAL.GetEntities(strsql, ht).SingleOrDefault();
         }
         /// <summary>
         /// 获取短信和关联表Entity信息

@@ -231,8 +231,7 @@ namespace VALLATO.BLL.Terminal
                 pushTerminalBll.SaveData(terminallist, EnumCRUD.delete, needpush, true);
             }
 
-            int i = terminalDAL.CreateSQLQuery(sqlstr, null);
-            return i;
+            return terminalDAL.CreateSQLQuery(sqlstr, null);
         }
 
 

@@ -146,8 +146,7 @@ namespace VALLATO.BLL.Terminal
             string strsql = " from ZKProtoSyncQueue e where e.op_id=:op_id";
             Hashtable ht = new Hashtable();
             ht.Add("op_id", op_id);
-            var syncQueue = syncQueueDAL.GetEntities(strsql, ht).SingleOrDefault();
-            return syncQueue;
+            return syncQueueDAL.GetEntities(strsql, ht).SingleOrDefault();
         }
         public int SetErrorQueue(long op_id)
         {

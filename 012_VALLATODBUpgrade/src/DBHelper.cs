@@ -147,8 +147,7 @@ namespace VALLATO.DBUpgrade
                     {
                         // The list is fully loaded before the session closes, but lazy
                         // associations on its entities cannot be loaded later.
-                        IList<T> result = session.QueryOver<T>().List();
-                        return result;
+                        return session.QueryOver<T>().List();
                     }
                     catch (HibernateException e)
                     {

@@ -203,9 +203,7 @@ namespace VALLATO.UI.Report
             entity.ToDate = Convert.ToDateTime(templateEntity.ToDate).AddDays(15).ToString();
 
             DaySummaryBLL daySummaryBll = new DaySummaryBLL();
-            DataTable dt = daySummaryBll.ConvertTableRowAndCol(paycodeList, includeEmployees, entity, false);
-
-            return dt;
+            return daySummaryBll.ConvertTableRowAndCol(paycodeList, includeEmployees, entity, false);
         }
 
         /// <summary>

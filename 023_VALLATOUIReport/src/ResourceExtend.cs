@@ -25,8 +25,7 @@ namespace VALLATO.UI.Report
             // must check for null.
             if (pro == null) return null;
             // The "as" cast also returns null when the resource exists but is not a Bitmap.
-            Bitmap pic = pro.GetValue(rs, null) as Bitmap;
-            return pic;
+            return pro.GetValue(rs, null) as Bitmap;
         }
 
     }

@@ -139,8 +139,7 @@ namespace VALLATO.UI.Salary
             cp.ReferencedAssemblies.Add("System.dll");
             cp.GenerateExecutable = false;
             cp.GenerateInMemory = true;
-            CompilerResults cr = cscp.CompileAssemblyFromSource(cp, code);
-            return cr;
+            return cscp.CompileAssemblyFromSource(cp, code);
         }
 
         private static bool CompilePass(CompilerResults compileRet)

@@ -53,9 +53,7 @@ namespace VALLATO.DAL.HR
 
                 else
                 {
-                    var result = session.QueryOver<Employee>().OrderBy(e => e.pin).Asc.List();
-
-                    return result;
+                    return session.QueryOver<Employee>().OrderBy(e => e.pin).Asc.List();
                 }
 
             }

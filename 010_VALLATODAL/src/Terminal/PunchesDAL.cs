@@ -52,8 +52,7 @@ namespace VALLATO.DAL.Terminal
         /// </summary>
         public bool IsPunchesExist(string sql, DateTime punchTime)
         {
-            bool flag = NHibernateDaoHelper.punchExists(sql, punchTime);
-            return flag;
+            return NHibernateDaoHelper.punchExists(sql, punchTime);
         }
     }
 }

@@ -103,9 +103,7 @@ namespace VALLATO.UI.Report.AttendanceReport
 
             var daySummaryBLL = new DaySummaryBLL();
 
-            var tblEmpSummary = daySummaryBLL.ConvertTableRowAndCol(paycodeList, subin, tempEntity, false);
-
-            return tblEmpSummary;
+            return daySummaryBLL.ConvertTableRowAndCol(paycodeList, subin, tempEntity, false);
 
         }
 

@@ -80,8 +80,7 @@ namespace VALLATO.UI.Report.AttendanceReport
             List<Paycode> paycodeList = paycodeBLL.GetAllPaycode();
 
             DaySummaryBLL daySummaryBLL = new DaySummaryBLL();
-            DataTable dt = daySummaryBLL.ConvertTableRowAndCol(paycodeList, subin, templateEntity, false);
-            return dt;
+            return daySummaryBLL.ConvertTableRowAndCol(paycodeList, subin, templateEntity, false);
         }
 
         /// <summary>
