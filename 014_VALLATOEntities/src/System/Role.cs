@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using VALLATO.Global.Utilities;
 namespace VALLATO.Entities.System
 {
     [Serializable]
@@ -65,7 +66,7 @@ namespace VALLATO.Entities.System
         /// </summary>
         public bool Equals(Role entity)
         {
-            if (this.role_name != entity.role_name || ((remark ?? string.Empty) != (entity.remark ?? string.Empty)) || this.defaultRole != entity.defaultRole)
+            if (this.role_name != entity.role_name || !SerializationHelper.CompareString(remark, entity.remark) || this.defaultRole != entity.defaultRole)
             {
                 return false;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using VALLATO.Global.Utilities;
 
 namespace VALLATO.Entities.System
 {
@@ -49,8 +50,8 @@ namespace VALLATO.Entities.System
         /// </summary>
         public bool Equals(User entity)
         {
-            if (((username ?? string.Empty) != (entity.username ?? string.Empty)) || ((user_pwd ?? string.Empty) != (entity.user_pwd ?? string.Empty)) || ((user_email ?? string.Empty) != (entity.user_email ?? string.Empty))
-                || ((remark ?? string.Empty) != (entity.remark ?? string.Empty)))
+            if (!SerializationHelper.CompareString(username, entity.username) || !SerializationHelper.CompareString(user_pwd, entity.user_pwd) || !SerializationHelper.CompareString(user_email, entity.user_email)
+                || !SerializationHelper.CompareString(remark, entity.remark))
             {
                 return false;
             }
