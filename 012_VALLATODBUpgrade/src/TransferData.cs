@@ -1004,7 +1004,6 @@ namespace VALLATO.DBUpgrade
                 HolidayDetails holidayDetail;
                 Company company;
                 List<object> list = new List<object>();
-                List<HolidayDetails> holidayList = new List<HolidayDetails>();
                 Dictionary<string, HolidayDetails> merged = new Dictionary<string, HolidayDetails>();
                 // hor_code is unique over all holidays, so another company's entry of a type
                 // already taken gets the next code above every old one.
@@ -1023,13 +1022,12 @@ namespace VALLATO.DBUpgrade
                         holidayDetail.company = company;
                         holidayDetail.hod_count = hc.holiday_details.hod_count;
                         holidayDetail.hod_count_type = hc.holiday_details.hod_count_type;
-                        holidayDetail.hor_code = holidayList.Exists(h => h.hor_code == typeCode) ? ++nextCode : typeCode;
+                        holidayDetail.hor_code = merged.Values.Any(h => h.hor_code == typeCode) ? ++nextCode : typeCode;
                         holidayDetail.hor_name = hc.holiday_details.holiday_type.hor_name;
                         holidayDetail.hor_date = hc.holiday_details.hod_startdate;
                         holidayDetail.hor_cycleType = (int)HolidayCycleType.FixedDate;
                         holidayDetail.hor_days = 1;
                         list.Add(holidayDetail);
-                        holidayList.Add(holidayDetail);
                         merged.Add(key, holidayDetail);
                     }
                     else
@@ -1042,7 +1040,6 @@ namespace VALLATO.DBUpgrade
                 if (list.Count > 0)
                 {
                     DBHelper.BatchAddEntity(_ToSessionFactory, list);
-                    holidayList.Clear();
                     list.Clear();
                 }
                 return true;
