@@ -173,32 +173,30 @@ namespace VALLATO.UI.Systems
             byte[] data = SerializationHelper.SerializeToBytes(emailSet);
             try
             {
+                bool saved;
                 if (currentEmailSet != null)
                 {
                     // Reuses the loaded record and replaces only its Data.
                     currentEmailSet.Data = data;
-                    if (!ConfigBLLProxy.UpdateConfig(currentEmailSet))
-                    {
-                        XtraMessageBoxHelper.Error(crm.GetString("SaveFailed", "Saving failed."));
-                        return;
-                    }
+                    saved = ConfigBLLProxy.UpdateConfig(currentEmailSet);
                 }
                 else
                 {
                     Config config = new Config();
                     config.ConfigType = (short)ConfigType.Email;
                     config.Data = data;
-                    if (ConfigBLLProxy.CreateConfig(config) == ErrorCode.Successful)
+                    saved = ConfigBLLProxy.CreateConfig(config) == ErrorCode.Successful;
+                    if (saved)
                     {
                         // The record is cached only when creation succeeds, so later saves update
                         // it instead of creating another.
                         currentEmailSet = config;
                     }
-                    else
-                    {
-                        XtraMessageBoxHelper.Error(crm.GetString("SaveFailed", "Saving failed."));
-                        return;
-                    }
+                }
+                if (!saved)
+                {
+                    XtraMessageBoxHelper.Error(crm.GetString("SaveFailed", "Saving failed."));
+                    return;
                 }
                 errorProvider1.Clear();
                 XtraMessageBoxHelper.Information(MsgSaveSucceed);
