@@ -356,10 +356,10 @@ namespace VALLATO.UI.HR
 
             // Only a positive return from Connect counts as a live link; zero and negative codes
             // leave the module disconnected and no SDK events hooked.
-            bool ret = SDK.Connect(true, true) > 0;
-            // A second Connect call is made here just to test for -111, which shows the
-            // low-password notice; the result of the first call is not reused.
-            if (SDK.Connect(true, true) == ConnectState.LOW_PASSWORD_COMPLEXITY)
+            int connectResult = SDK.Connect(true, true);
+            bool ret = connectResult > 0;
+            // The same result tells whether to show the low-password notice.
+            if (connectResult == ConnectState.LOW_PASSWORD_COMPLEXITY)
             {
                 XtraMessageBoxHelper.Information(crm.GetString("LowPassWord"));
             };

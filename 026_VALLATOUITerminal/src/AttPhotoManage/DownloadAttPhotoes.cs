@@ -172,7 +172,8 @@ namespace VALLATO.UI.Terminal.AttPhotoManage
                     sdk = new StandaloneSDK(tmp);
                     // Only a positive return counts as connected. Terminals that fail to connect
                     // are skipped, but Disconnect is still called for them.
-                    if (sdk.Connect(false, true) > 0)
+                    int connectResult = sdk.Connect(false, true);
+                    if (connectResult > 0)
                     {
                         terMachineSN = tmp.terminal_sns;
                         if (string.IsNullOrEmpty(terMachineSN))
@@ -250,11 +251,8 @@ namespace VALLATO.UI.Terminal.AttPhotoManage
                     }
                     sdk.Disconnect();
 
-                    // A second connect is made only to detect the -111 return. The resulting
-                    // connection is closed straight away.
-                    int reconnectResult = sdk.Connect(false, true);
-                    sdk.Disconnect();
-                    if (reconnectResult == ConnectState.LOW_PASSWORD_COMPLEXITY)
+                    // The same connect result tells whether to show the low-password notice.
+                    if (connectResult == ConnectState.LOW_PASSWORD_COMPLEXITY)
                     {
                         Base.XtraMessageBoxHelper.Information(crm.GetString("LowPassWord", ""));
                     }
