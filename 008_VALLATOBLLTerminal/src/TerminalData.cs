@@ -240,8 +240,8 @@ namespace VALLATO.BLL.Terminal
             foreach (Template temp in empfps)
             {
                 TemplateInfo uDiskTemplate = new TemplateInfo() { Size = temp.template_len, fingerID = temp.template_index, Valid = temp.effective, TemplateStr = temp.template_str, TemplateType = temp.template_type.ToString() };
-                // Templates whose employee has no emp_pin2 are keyed by database id, matching the
-                // fallback in GetAllDBEmployee.
+                // Templates whose employee has no emp_pin2, or 0, are keyed by database id,
+                // matching the fallback in GetAllDBEmployee.
                 if (temp.employee.emp_pin2 == null || Convert.ToInt32(temp.employee.emp_pin2) == 0)
                 {
                     uDiskTemplate.Pin = temp.employee.id;

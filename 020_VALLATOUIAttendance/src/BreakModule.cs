@@ -502,7 +502,7 @@ namespace VALLATO.UI.Attendance
                     {
                         if (breakBLL.DeleteBreak(_break) == ErrorCode.SUCCESS)
                         {
-                            // The focused row handle is used directly as the index into breakList.
+                            // The focused row's data-source index is its index in breakList.
                             breakList.RemoveAt(gridView1.GetFocusedDataSourceRowIndex());
                             this.gridControl1.RefreshDataSource();
                             _break = null;
@@ -553,8 +553,8 @@ namespace VALLATO.UI.Attendance
             if (_break == null)
                 return false;
 
-            // The snapshot is taken before save() copies the screen into _break, so comparing the
-            // two shows whether anything on screen differs from the record as it was.
+            // save() then copies the screen into a clone, so the record as it was (the grid's row
+            // object) stays unchanged and comparing the two shows whether anything differs.
             Break copy = _break;
             _break = SerializationHelper.DeepClone(copy) as Break;
             // save() writes the screen values into _break even when this is only a change check.

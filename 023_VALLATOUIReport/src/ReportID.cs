@@ -3,8 +3,8 @@ namespace VALLATO.UI.Report
     public class ReportID
     {
         /// <summary>
-        /// Only the two prefix constants here are spelled "Reort". The attendance one does
-        /// match the "AttendanceReport_" keys below by value.
+        /// Only the two prefix constants' names are spelled "Reort"; their values match the
+        /// "EmployeeReport_" and "AttendanceReport_" keys below.
         /// </summary>
         public const string EmployeeReortPrefix = "EmployeeReport";
         public const string AttendanceReortPrefix = "AttendanceReport";
