@@ -218,7 +218,7 @@ namespace VALLATO.BLL.Attendance
         /// becomes "5,12". A single bad part, including an empty one from "5,,6" or a trailing
         /// comma, returns null for the whole list.
         /// </summary>
-        private static string FormatIdList(string idList)
+        internal static string FormatIdList(string idList)
         {
             if (idList == null) return null;
             List<string> ids = new List<string>();

@@ -71,7 +71,9 @@ namespace VALLATO.BLL.Attendance
 
             if (!string.IsNullOrEmpty(subin))
             {
-                sb += " and s.employee_id in(" + subin + ")";
+                string idList = DayDetailsBLL.FormatIdList(subin);
+                if (idList == null) return new DataTable();
+                sb += " and s.employee_id in(" + idList + ")";
             }
             sb += " and e.emp_active=1 order by e.pin,s.att_date";
             Hashtable parameters = new Hashtable();
@@ -96,7 +98,9 @@ namespace VALLATO.BLL.Attendance
             sb += " and s.pc_results > 0 and pc.pc_code=" + paycode;
             if (!string.IsNullOrEmpty(subin))
             {
-                sb += " and s.employee_id in(" + subin + ") ";
+                string idList = DayDetailsBLL.FormatIdList(subin);
+                if (idList == null) return new DataTable();
+                sb += " and s.employee_id in(" + idList + ") ";
             }
             sb += " and e.emp_active=1 order by e.pin,s.att_date";
             Hashtable parameters = new Hashtable();
@@ -117,7 +121,9 @@ namespace VALLATO.BLL.Attendance
 
             if (!string.IsNullOrEmpty(subin))
             {
-                sb += " and s.employee_id in(" + subin + ")";
+                string idList = DayDetailsBLL.FormatIdList(subin);
+                if (idList == null) return new DataTable();
+                sb += " and s.employee_id in(" + idList + ")";
             }
             sb += " and e.emp_active=1 order by e.pin,s.att_date";
 
@@ -194,7 +200,9 @@ namespace VALLATO.BLL.Attendance
 
         public int DeleteEmployeesDailySummary(string empoyeelist, DateTime start, DateTime end)
         {
-            string sql = string.Format(" delete from att_day_summary where att_date>=:start and att_date<= :end and employee_id in({0}", empoyeelist) + ")";
+            string idList = DayDetailsBLL.FormatIdList(empoyeelist);
+            if (idList == null) return 0;
+            string sql = string.Format(" delete from att_day_summary where att_date>=:start and att_date<= :end and employee_id in({0}", idList) + ")";
 
             Hashtable hsMonthLock = new Hashtable();
             hsMonthLock.Add("end", end);
@@ -248,7 +256,9 @@ namespace VALLATO.BLL.Attendance
 
             if (!string.IsNullOrEmpty(employeeFilter))
             {
-                dailySummaryStrSqlWhere += " and a.employee_id in(" + employeeFilter + ")";
+                string idList = DayDetailsBLL.FormatIdList(employeeFilter);
+                if (idList == null) return new DataTable();
+                dailySummaryStrSqlWhere += " and a.employee_id in(" + idList + ")";
             }
 
             dailySummaryStrSqlWhere += " and c.emp_active=1 ";
