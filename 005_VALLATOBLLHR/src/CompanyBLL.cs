@@ -124,11 +124,10 @@ namespace VALLATO.BLL.HR
                 }
                 else if (company.cmp_paycycle == 1)
                 {
-                    // Here cmp_startfrom is used as a day of week (0 = Sunday) without the 0-to-1
-                    // substitution. Example: today Thursday (4) with start 1 gives dow 3, so end
-                    // moves back to Monday. If today is before the start day, dow is negative and
-                    // end moves forward to a date after today.
-                    dow = Convert.ToInt32(end.DayOfWeek) - company.cmp_startfrom;
+                    // Here cmp_startfrom is the day of week plus one, as the company screen stores
+                    // it (1 = Sunday). Example: today Thursday (4) with start 2 (Monday) gives dow
+                    // 3, so end moves back to Monday; today Sunday gives dow 6, the Monday before.
+                    dow = (Convert.ToInt32(end.DayOfWeek) + 1 - company.cmp_startfrom + 7) % 7;
                     end = end.AddDays(-dow);//recalc the date to recently week date by the pay day set. 
                     // Period is the 14 days before that start day; end is then pulled back one day
                     // so it stays inside the period.
@@ -138,7 +137,7 @@ namespace VALLATO.BLL.HR
                 }
                 else if (company.cmp_paycycle == 2)
                 {
-                    dow = Convert.ToInt32(end.DayOfWeek) - company.cmp_startfrom;
+                    dow = (Convert.ToInt32(end.DayOfWeek) + 1 - company.cmp_startfrom + 7) % 7;
                     end = end.AddDays(-dow);//recalc the date to recently week date by the pay day set.
                     start = end.AddDays(-7);
                     end = end.AddDays(-1);
@@ -186,7 +185,7 @@ namespace VALLATO.BLL.HR
                 {
                     // The weekly and fortnightly cycles count back from the first of the given
                     // month, not from today.
-                    dow = Convert.ToInt32(end.DayOfWeek) - company.cmp_startfrom;
+                    dow = (Convert.ToInt32(end.DayOfWeek) + 1 - company.cmp_startfrom + 7) % 7;
                     end = end.AddDays(-dow);//recalc the date to recently week date by the pay day set. 
                     start = end.AddDays(-14);
                     end = end.AddDays(-1);
@@ -194,7 +193,7 @@ namespace VALLATO.BLL.HR
                 }
                 else if (company.cmp_paycycle == 2)//weekly pay cycle
                 {
-                    dow = Convert.ToInt32(end.DayOfWeek) - company.cmp_startfrom;
+                    dow = (Convert.ToInt32(end.DayOfWeek) + 1 - company.cmp_startfrom + 7) % 7;
                     end = end.AddDays(-dow);//recalc the date to recently week date by the pay day set.
                     start = end.AddDays(-7);
                     end = end.AddDays(-1);

@@ -120,7 +120,7 @@ namespace VALLATO.Tests
         }
 
         [Fact]
-        public void MonthlyPayPeriodWithAStartDayMissingInSomeMonths()
+        public void PayPeriodsOfEachCycleFollowTheCompanysStartDay()
         {
             CompanyBLL bll = new CompanyBLL();
             Company company = bll.GetDefaultCompany();
@@ -129,11 +129,26 @@ namespace VALLATO.Tests
                 new CompanyDAL().Create(new Company { cmp_name = "Pay Ltd" });
                 company = bll.GetDefaultCompany();
             }
+            DateTime start, end;
+            // Weekly, starting Monday (stored as the company screen does, weekday plus one): the
+            // period counted back from Sunday 1 February 2015 is the week before the last Monday.
+            company.cmp_paycycle = 2;
+            company.cmp_startfrom = 2;
+            Assert.Equal(ErrorCode.OK, bll.UpdateCompany(company));
+            bll.GetPayPeriod("2/2015", out start, out end);
+            Assert.Equal(new[] { new DateTime(2015, 1, 19), new DateTime(2015, 1, 25) }, new[] { start, end });
+            // Fortnightly, starting tomorrow's weekday: the last such period ends before today.
+            company.cmp_paycycle = 1;
+            company.cmp_startfrom = (int)DateTime.Today.AddDays(1).DayOfWeek + 1;
+            Assert.Equal(ErrorCode.OK, bll.UpdateCompany(company));
+            bll.GetPayPeriod(out start, out end);
+            Assert.Equal(DateTime.Today.AddDays(1).DayOfWeek, start.DayOfWeek);
+            Assert.True(end < DateTime.Today);
+
             company.cmp_paycycle = 0;
             company.cmp_startfrom = 31;
             Assert.Equal(ErrorCode.OK, bll.UpdateCompany(company));
 
-            DateTime start, end;
             bll.GetPayPeriod("1/2015", out start, out end);
             Assert.Equal(new DateTime(2015, 1, 31), start);
             Assert.Equal(new DateTime(2015, 2, 27, 23, 59, 59), end);
