@@ -145,6 +145,21 @@ namespace VALLATO.Tests
             Assert.Contains(bank, l => l.StartsWith("Totals | 35000 |") && l.EndsWith("| 48466.67"));
             string[] lop = Fill(new MonthlyLOPDetailsReport());
             Assert.Contains(lop, l => l.StartsWith("2 | 8202 | Rep.B | 15000") && l.EndsWith("| 0 | 2 | 2 | 1100"));
+            // Start day 31: November's window runs from its last day to 30 December, 31 days.
+            CompanyBLL companies = new CompanyBLL();
+            Company company = companies.GetFirstCompany();
+            int startFrom = company.cmp_startfrom;
+            company.cmp_startfrom = 31;
+            companies.UpdateCompany(company);
+            try
+            {
+                Assert.Contains(Fill(new MonthlyBankSummaryReport()), l => l.StartsWith("1 | 8201 | Rep.A | 11/2027 | 31 |"));
+            }
+            finally
+            {
+                company.cmp_startfrom = startFrom;
+                companies.UpdateCompany(company);
+            }
         }
 
         // The Transactions card's export: the chosen columns of each punch, comma-separated, in a

@@ -132,10 +132,12 @@ namespace VALLATO.UI.Report.SalaryReport
             if (company.cmp_paycycle == (int)PayCycle.Month)//按月
             {
                 // With a monthly pay cycle the window starts on the company's start day, and a
-                // value of 0 or less falls back to the 1st. A start day past the end of the month
-                // makes the DateTime constructor throw ArgumentOutOfRangeException.
-                startDate = new DateTime(startDate.Year, startDate.Month, company.cmp_startfrom<=0?1:company.cmp_startfrom);
-                endDate = startDate.AddMonths(1).AddDays(-1);
+                // value of 0 or less falls back to the 1st. A start day past the end of a month
+                // falls on its last day, and the window ends the day before next month's start.
+                int startDay = company.cmp_startfrom<=0?1:company.cmp_startfrom;
+                startDate = new DateTime(startDate.Year, startDate.Month, Math.Min(startDay, startDate.DaysInMonth()));
+                DateTime nextMonth = startDate.AddMonths(1);
+                endDate = new DateTime(nextMonth.Year, nextMonth.Month, Math.Min(startDay, nextMonth.DaysInMonth())).AddDays(-1);
 
 
                 // The count is inclusive of both ends. With a start day of 21 in March, the window
