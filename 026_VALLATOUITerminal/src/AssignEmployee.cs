@@ -168,8 +168,8 @@ namespace VALLATO.UI.Terminal
                         }
                         break;
                     }
-                // Departments are found by parent code; parentNo 0 gives the top-level ones.
-                // Sub-departments are added before the department's employees, so they come first
+                // Departments are found by parent code; parentNo 0 gives the top-level ones, each
+                // under its own company's node. Sub-departments are added before the department's employees, so they come first
                 // among its children.
                 case 2:
                     {
@@ -179,6 +179,10 @@ namespace VALLATO.UI.Terminal
                             depBll.GetMainFields(string.Format(" where d.dept_parentcode={0}", parentNo));
                         foreach (var dep in depList)
                         {
+                            if (parentNo == 0 && dep.company != null && dep.company.id != ((Company)pNode1.Tag).id)
+                            {
+                                continue;
+                            }
                             var node1 = AddTreeNode(UnAssignEmpTreeList.treeView1, pNode1, dep.dept_name, dep.dept_name,
                                                     dep, 1);
                             var node2 = AddTreeNode(AssignEmpTreeList.treeView1, pNode2, dep.dept_name, dep.dept_name, dep,

@@ -114,6 +114,9 @@ namespace VALLATO.Tests
             Department department = new DepartmentDAL().FindAll().First(d => d.dept_parentcode == 0);
             Employee emp = new Employee { emp_pin = "5417", emp_Name = new EmployeeName { emp_firstname = "Mover" }, department = department };
             new EmployeeBLL().CreateEmployee(emp);
+            // With a second company its department, and so the employee, stands once in each tree.
+            if (new CompanyDAL().FindAll().Count < 2)
+                new CompanyDAL().Create(new Company { cmp_name = "Second Ltd" });
             using (AssignEmployee dialog = new AssignEmployee(new ZoneDAL().FindAll().First()))
             {
                 dialog.generateTreeView();
