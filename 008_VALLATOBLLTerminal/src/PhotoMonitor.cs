@@ -150,9 +150,18 @@ namespace VALLATO.BLL.Terminal
                         }
                         if (s.Available <= 0) continue;
                         byte[] buffer = new byte[1024 * 1024 * 2];
-                        int iReceive = s.Receive(buffer);
+                        // A photo can arrive in several pieces: read on until the terminal has sent
+                        // nothing more for half a second, and pass on only the bytes received.
+                        int iReceive = 0;
+                        do
+                        {
+                            int received = s.Receive(buffer, iReceive, buffer.Length - iReceive, SocketFlags.None);
+                            if (received <= 0) break;
+                            iReceive += received;
+                        }
+                        while (iReceive < buffer.Length && s.Poll(500 * 1000, SelectMode.SelectRead));
                         byte[] bReceive = new byte[iReceive];
-                        bReceive = buffer;
+                        Array.Copy(buffer, bReceive, iReceive);
                         Analysis(bReceive, s);
                     }
                     catch (Exception)

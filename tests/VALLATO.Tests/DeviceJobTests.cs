@@ -326,6 +326,22 @@ namespace VALLATO.Tests
                     door = new TerminalBLL().GetTerminalByIP(Loopback);
                     // The listener answers before it writes the photo.
                     Assert.True(WaitFor(() => (photos = AttPhotoManager.GetPhotos(new List<Terminal> { door })).Count == 1 && new FileInfo(photos[0].FilePath).Length == Jpeg.Length));
+                    // A second photo without a size field, sent in two pieces 0.7 s apart.
+                    body = "PIN=20320303091500-7101.jpg\nSN=5556501\n";
+                    DeviceTests.Send(port, Encoding.ASCII.GetBytes(
+                        "POST /iclock/getrequest?SN=5556501&table=ATTPHOTO&Stamp=89 HTTP/1.1\r\nHost: 127.0.0.1\r\nContent-Length: " + body.Length + "\r\n\r\n" + body));
+                    using (TcpClient client = new TcpClient())
+                    {
+                        client.Connect(IPAddress.Loopback, port);
+                        NetworkStream stream = client.GetStream();
+                        head = Encoding.ASCII.GetBytes("POST /iclock/fdata?SN=5556501 HTTP/1.1\r\nHost: 127.0.0.1\r\nContent-Length: " + (Jpeg.Length + 6) + "\r\n\r\nphoto\0");
+                        stream.Write(head.Concat(Jpeg.Take(1000)).ToArray(), 0, head.Length + 1000);
+                        Thread.Sleep(700);
+                        stream.Write(Jpeg, 1000, Jpeg.Length - 1000);
+                        stream.ReadTimeout = 10000;
+                        stream.CopyTo(new MemoryStream());
+                    }
+                    Assert.True(WaitFor(() => (photos = AttPhotoManager.GetPhotos(new List<Terminal> { door })).Count == 2));
                 }
                 finally
                 {
@@ -334,9 +350,9 @@ namespace VALLATO.Tests
                 }
                 Assert.Equal("5556501", door.terminal_sns);
                 Assert.Equal(5556501, door.terminal_sn);
-                Assert.Equal("7101", photos[0].empPin);
-                Assert.Equal(new DateTime(2032, 3, 3, 9, 10, 0), photos[0].CapturedTime);
-                Assert.Equal(Jpeg, File.ReadAllBytes(photos[0].FilePath));
+                Assert.All(photos, p => Assert.Equal("7101", p.empPin));
+                Assert.Equal(new[] { new DateTime(2032, 3, 3, 9, 10, 0), new DateTime(2032, 3, 3, 9, 15, 0) }, photos.Select(p => p.CapturedTime).OrderBy(t => t));
+                Assert.All(photos, p => Assert.Equal(Jpeg, File.ReadAllBytes(p.FilePath)));
             }
         }
 
