@@ -13,7 +13,8 @@ namespace VALLATO.PullSDK
 {
     /// <summary>
     /// Calls return 0 (or a count) on success and a negative code on failure, which PullLastError
-    /// repeats; Connect returns a handle above 0, or 0. Data goes out as ASCII text ending in a NUL:
+    /// repeats; Connect returns a handle above 0, or 0. Data goes out as text in the system's code
+    /// page (Encoding.Default, as a native library marshals its strings) ending in a NUL:
     /// a header row of the field names, then one row per record, columns separated by commas and rows
     /// by CRLF. Data comes in as CRLF-separated lines of tab-separated Key=Value pairs.
     /// </summary>
@@ -306,7 +307,7 @@ namespace VALLATO.PullSDK
 
         private static bool Write(string text, byte[] buffer, int bufferSize)
         {
-            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            byte[] bytes = Encoding.Default.GetBytes(text);
             int size = Math.Min(bufferSize, buffer == null ? 0 : buffer.Length);
             if (bytes.Length + 1 > size)
                 return false;

@@ -200,6 +200,10 @@ namespace VALLATO.Tests
                 Employee cid = new Employee { emp_pin = "7003", emp_Name = new EmployeeName { emp_firstname = "Cid" }, emp_cardNumber = "70039" };
                 Assert.Equal(1, sdk.SetEmps(new List<Employee> { cid }, false, false, out message));
                 Assert.Contains("user\tPIN=7003\tName=Cid\tCard=70039\tPIN2=7003", File.ReadAllLines(device));
+                // A name outside ASCII comes back as it went in.
+                Employee zoe = new Employee { emp_pin = "7004", emp_Name = new EmployeeName { emp_firstname = "Zoë" } };
+                Assert.Equal(1, sdk.SetEmps(new List<Employee> { zoe }, false, false, out message));
+                Assert.Equal("Zoë", sdk.GetEmps().Single(e => e.emp_pin == "7004").emp_Name.emp_firstname);
                 Assert.Equal(1, sdk.ClearAttLog());
                 Assert.Empty(Records(device, "routelog"));
             }

@@ -597,8 +597,9 @@ namespace VALLATO.SDKFactory.SDKS
                     break;
                 }
             }
-            // ASCII decoding turns bytes above 127 into '?'.
-            return Encoding.ASCII.GetString(buffer, 0, length).Trim();
+            // The panel gives text back in the system's code page, the one its library was handed
+            // the names in.
+            return Encoding.Default.GetString(buffer, 0, length).Trim();
         }
 
         private string string2Data(string stringData)
