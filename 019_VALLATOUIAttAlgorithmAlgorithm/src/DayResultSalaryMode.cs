@@ -1066,7 +1066,8 @@ namespace VALLATO.UI.AttAlgorithm.Algorithm
                 FlexibleTimetable fltimetable = timetable.flexibleTimetableList.FirstOrDefault();
                 calFlexibleTimetable(totalMins, fltimetable, out work, out ot1Mins, out ot2Mins, out ot3Mins);
             }
-            else
+            // A company without a pay class has no limits, which split as limits of 0 would.
+            else if (payclass != null)
             {
                 switch (currentDate.DayOfWeek)
                 {

@@ -290,6 +290,27 @@ namespace VALLATO.Tests
             Assert.Equal(0, week.Summary(week.S, 12)[1]);
         }
 
+        // A default company without a pay class: the day is still worked out, its 540 minutes in Total.
+        [Fact]
+        public void DayOfACompanyWithoutAPayClassIsWorkedOut()
+        {
+            PayclassDAL payclasses = new PayclassDAL();
+            Company company = new CompanyBLL().GetDefaultCompany();
+            List<Payclass> own = payclasses.FindAll().Where(p => p.company.id == company.id).ToList();
+            Company holder = new Company { cmp_name = "Pay class holder" };
+            new CompanyDAL().Create(holder);
+            own.ForEach(p => { p.company = holder; payclasses.Update(p); });
+            try
+            {
+                DayResult result = Calculator.Calculate(new List<Employee> { week.S }, CalculationWeek.Monday, CalculationWeek.Monday);
+                Assert.Equal(540, result.list_daysummary.Single(s => s.paycode.pc_code == 1).pc_results);
+            }
+            finally
+            {
+                own.ForEach(p => { p.company = company; payclasses.Update(p); });
+            }
+        }
+
         // The Calculate dialog's run stores the days of the active employees, replacing what an earlier run stored, and keeps the range.
         [Fact]
         public void CalculateMenuReplacesStoredDays()
