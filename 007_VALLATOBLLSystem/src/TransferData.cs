@@ -1677,20 +1677,22 @@ namespace VALLATO.BLL.System
                     list.Add(t);
                 }
 
-                        // Any exception from the batch insert is swallowed here and not logged, so
-                        // this step returns true even when no punch was stored. Exceptions raised
-                        // during the remapping above still reach the outer catch.
+                        // A failed batch insert is logged and ends this step with false, as a
+                        // failed remapping above does through the outer catch.
                         try
                         {
                             if (IsRestore == true)
                             {
-                                bll.BatchCreatePunhces(list);
+                                if (!bll.BatchCreatePunhces(list))
+                                    return false;
                             }
                             else
                                 DBHelper.BatchAddEntity(_isession, list);
                         }
-                        catch
+                        catch (Exception e)
                         {
+                            LogHelper.Error(e.Message);
+                            return false;
                         }
 
                 return true;

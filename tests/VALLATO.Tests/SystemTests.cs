@@ -123,6 +123,19 @@ namespace VALLATO.Tests
             Assert.Single(read.Single(e => e.emp_pin == "7001").zoneList);
             Assert.Equal(new[] { "7003", "7002" }, new PunchesBLL().GetAllPunches().OrderBy(p => p.punch_time).Select(p => p.employee.emp_pin));
             Assert.Equal(new[] { "7002 200", "7003 300" }, new LoanRepayBLL().getAllRepayment().Select(r => r.loanId.empId.emp_pin + " " + r.installmentAmount.ToString("0")));
+
+            // Into a file whose punch table has a further required column the punches cannot be
+            // written, and their step says so.
+            string strict = "Data Source=" + Path.Combine(TestDatabase.Folder, "strict.db");
+            using (System.Data.SQLite.SQLiteConnection conn = new System.Data.SQLite.SQLiteConnection(strict))
+            {
+                conn.Open();
+                new System.Data.SQLite.SQLiteCommand("create table att_punches (id integer primary key, required integer not null)", conn).ExecuteNonQuery();
+            }
+            Configuration target = DBManager.BackupDatabase(strict, false);
+            VALLATO.BLL.System.TransferData.IsRestore = false;
+            using (ISessionFactory factory = target.BuildSessionFactory())
+                Assert.False(VALLATO.BLL.System.TransferData.TransferPunches(factory));
         }
 
         // First the old install's setting names MySQL with four parts (server, database, user,
