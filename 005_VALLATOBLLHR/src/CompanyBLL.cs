@@ -124,10 +124,9 @@ namespace VALLATO.BLL.HR
                 }
                 else if (company.cmp_paycycle == 1)
                 {
-                    // Here cmp_startfrom is the day of week plus one, as the company screen stores
-                    // it (1 = Sunday). Example: today Thursday (4) with start 2 (Monday) gives dow
-                    // 3, so end moves back to Monday; today Sunday gives dow 6, the Monday before.
-                    dow = (Convert.ToInt32(end.DayOfWeek) + 1 - company.cmp_startfrom + 7) % 7;
+                    // Example: today Thursday with start 2 (Monday) gives dow 3, so end moves back
+                    // to Monday; today Sunday gives dow 6, the Monday before.
+                    dow = DaysSinceStartWeekday(end, company.cmp_startfrom);
                     end = end.AddDays(-dow);//recalc the date to recently week date by the pay day set. 
                     // Period is the 14 days before that start day; end is then pulled back one day
                     // so it stays inside the period.
@@ -137,7 +136,7 @@ namespace VALLATO.BLL.HR
                 }
                 else if (company.cmp_paycycle == 2)
                 {
-                    dow = (Convert.ToInt32(end.DayOfWeek) + 1 - company.cmp_startfrom + 7) % 7;
+                    dow = DaysSinceStartWeekday(end, company.cmp_startfrom);
                     end = end.AddDays(-dow);//recalc the date to recently week date by the pay day set.
                     start = end.AddDays(-7);
                     end = end.AddDays(-1);
@@ -185,7 +184,7 @@ namespace VALLATO.BLL.HR
                 {
                     // The weekly and fortnightly cycles count back from the first of the given
                     // month, not from today.
-                    dow = (Convert.ToInt32(end.DayOfWeek) + 1 - company.cmp_startfrom + 7) % 7;
+                    dow = DaysSinceStartWeekday(end, company.cmp_startfrom);
                     end = end.AddDays(-dow);//recalc the date to recently week date by the pay day set. 
                     start = end.AddDays(-14);
                     end = end.AddDays(-1);
@@ -193,7 +192,7 @@ namespace VALLATO.BLL.HR
                 }
                 else if (company.cmp_paycycle == 2)//weekly pay cycle
                 {
-                    dow = (Convert.ToInt32(end.DayOfWeek) + 1 - company.cmp_startfrom + 7) % 7;
+                    dow = DaysSinceStartWeekday(end, company.cmp_startfrom);
                     end = end.AddDays(-dow);//recalc the date to recently week date by the pay day set.
                     start = end.AddDays(-7);
                     end = end.AddDays(-1);
@@ -204,9 +203,18 @@ namespace VALLATO.BLL.HR
 
 
         /// <summary>
+        /// Days back from day to the latest start weekday on or before it, 0 to 6. startFrom is the
+        /// weekday plus one, as the company screen stores it (1 = Sunday).
+        /// </summary>
+        private static int DaysSinceStartWeekday(DateTime day, int startFrom)
+        {
+            return (Convert.ToInt32(day.DayOfWeek) + 1 - startFrom + 7) % 7;
+        }
+
+        /// <summary>
         /// The start day in the month of the given date; past the month's length, its last day.
         /// </summary>
-        private static DateTime PayDay(DateTime month, int day)
+        public static DateTime PayDay(DateTime month, int day)
         {
             return new DateTime(month.Year, month.Month, Math.Min(day, DateTime.DaysInMonth(month.Year, month.Month)));
         }

@@ -135,9 +135,8 @@ namespace VALLATO.UI.Report.SalaryReport
                 // value of 0 or less falls back to the 1st. A start day past the end of a month
                 // falls on its last day, and the window ends the day before next month's start.
                 int startDay = company.cmp_startfrom<=0?1:company.cmp_startfrom;
-                startDate = new DateTime(startDate.Year, startDate.Month, Math.Min(startDay, startDate.DaysInMonth()));
-                DateTime nextMonth = startDate.AddMonths(1);
-                endDate = new DateTime(nextMonth.Year, nextMonth.Month, Math.Min(startDay, nextMonth.DaysInMonth())).AddDays(-1);
+                startDate = CompanyBLL.PayDay(startDate, startDay);
+                endDate = CompanyBLL.PayDay(startDate.AddMonths(1), startDay).AddDays(-1);
 
 
                 // The count is inclusive of both ends. With a start day of 21 in March, the window
