@@ -169,8 +169,8 @@ namespace VALLATO.UI.Terminal
                         break;
                     }
                 // Departments are found by parent code; parentNo 0 gives the top-level ones, each
-                // under its own company's node. Sub-departments are added before the department's employees, so they come first
-                // among its children.
+                // under its own company's node. Sub-departments are added before the department's
+                // employees, so they come first among its children.
                 case 2:
                     {
                         //department
