@@ -179,7 +179,8 @@ namespace VALLATO.UI.Terminal
                             depBll.GetMainFields(string.Format(" where d.dept_parentcode={0}", parentNo));
                         foreach (var dep in depList)
                         {
-                            if (parentNo == 0 && dep.company != null && dep.company.id != ((Company)pNode1.Tag).id)
+                            // One without a company stands under the first company, as in the main tree.
+                            if (parentNo == 0 && (dep.company == null ? pNode1.Index > 0 : dep.company.id != ((Company)pNode1.Tag).id))
                             {
                                 continue;
                             }
